@@ -36,7 +36,7 @@ namespace Keyboard_GAP.Framework.Hardware.Cameras.Impl
 
         public override string Raw
         {
-            get => _params.ToString();
+            get => _params.toString();
             set => _params.formString(value);
         }
 

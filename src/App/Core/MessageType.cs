@@ -1,0 +1,10 @@
+namespace Keyboard_GAP.App.Core
+{
+    public enum MessageType
+    {
+        Success,
+        Error,
+        Warn,
+        Info,
+    }
+}

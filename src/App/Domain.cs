@@ -1,0 +1,23 @@
+using Keyboard_GAP.App.Core;
+
+namespace Keyboard_GAP.App
+{
+    /// <summary>
+    /// The program's root: creates its services in Init and releases them in Clean.
+    /// </summary>
+    public partial class Domain
+    {
+        public static Domain Instance { get; private set; }
+
+        public static void Init()
+        {
+            Instance = new Domain();
+            AppConfig.Load();
+        }
+
+        public static void Clean()
+        {
+            Instance = null;
+        }
+    }
+}
