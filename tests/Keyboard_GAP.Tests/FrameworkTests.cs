@@ -1,10 +1,36 @@
+using Keyboard_GAP.App.Core.PropertyConverter;
+using Keyboard_GAP.Framework.Authorization;
 using Keyboard_GAP.Framework.DataStructure;
+using Keyboard_GAP.Framework.Hardware.Cameras;
+using Keyboard_GAP.Framework.Hardware.Cameras.Impl;
+using Keyboard_GAP.Framework.Tasking;
+using System.Collections.Concurrent;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace Keyboard_GAP.Tests
 {
     public class FrameworkTests
     {
+        public enum Side
+        {
+            [Description("左边")] Left,
+            Right,
+        }
+
+        public class Sample
+        {
+            [TypeConverter(typeof(DescriptionEnumConverter))]
+            public Side Side { get; set; }
+
+            [PropertyOrder(2)] public int B { get; set; }
+            [PropertyOrder(1)] public int A { get; set; }
+        }
+
         [Fact]
         public void ToleranceRange_ChecksAroundStandard()
         {
@@ -14,6 +40,80 @@ namespace Keyboard_GAP.Tests
             Assert.False(range.Check(0.8f));
             Assert.False(range.Check(null));
             Assert.True(new ToleranceRange().Check(null));
+        }
+
+        [Fact]
+        public void BlockingTask_ConsumesItemsAndCancels()
+        {
+            var consumed = new ConcurrentBag<int>();
+            var task = new BlockingTask<int>(10);
+            task.ConsumeItem += (s, e) => consumed.Add(e.Item);
+            task.Start();
+            task.Add(1);
+            task.Add(2);
+            task.CompleteAdding();
+            Assert.True(task.WaitForStop(5000));
+            Assert.Equal(new[] { 1, 2 }, consumed.OrderBy(i => i));
+
+            bool canceled = false;
+            task.Canceled += (s, e) => canceled = true;
+            task.Start();
+            Assert.True(task.IsRunning);
+            // Canceling before the watcher task runs cancels the task itself instead of raising Canceled.
+            SpinWait.SpinUntil(() => task.Status == TaskStatus.Running, 5000);
+            task.Cancel();
+            task.WaitForStop(5000);
+            Assert.False(task.IsRunning);
+            Assert.True(canceled);
+        }
+
+        [Fact]
+        public void PasswordManager_ChecksAndChangesKeys()
+        {
+            Assert.True(PasswordManager.CheckAdmin("123123123"));
+            Assert.False(PasswordManager.SetNormalKey("wrong", "abc"));
+            Assert.True(PasswordManager.SetNormalKey("123123123", "abc"));
+            Assert.True(PasswordManager.CheckNormal("abc"));
+            Assert.False(PasswordManager.CheckNormal("123123"));
+            Assert.True(PasswordManager.SetNormalKey("123123123", "123123"));
+        }
+
+        [Fact]
+        public void Converters_ShowDescriptionsAndOrderProperties()
+        {
+            var property = TypeDescriptor.GetProperties(typeof(Sample))[nameof(Sample.Side)];
+            Assert.Equal("左边", property.Converter.ConvertToString(Side.Left));
+            Assert.Equal("Right", property.Converter.ConvertToString(Side.Right));
+            Assert.Equal(Side.Left, property.Converter.ConvertFromString("左边"));
+            Assert.Equal(Side.Right, property.Converter.ConvertFromString("Right"));
+
+            var names = new SorterObjectConverter().GetProperties(null, new Sample(), null)
+                .Cast<PropertyDescriptor>().Select(p => p.Name).ToArray();
+            Assert.Equal(new[] { "Side", "A", "B" }, names);
+        }
+
+        [Fact]
+        public void CameraFactory_OpensFetchesAndSetsParameters()
+        {
+            var info = CameraFactory.Enumerate(Brand.Hikvision).First();
+            var camera = CameraFactory.GetCamera(info);
+            Assert.True(camera.Open());
+            Bitmap image = null;
+            Assert.True(camera.FetchImage(ref image));
+            Assert.True(image.Width > 0);
+            image.Dispose();
+
+            var parameters = new HikCameraParams { Exposure = 2000.7f, Gain = 3f, Gamma = 0.8f };
+            Assert.True(camera.LoadParameter(parameters));
+            Assert.True(camera.GetParameter(out var read));
+            var hik = HikCameraParams.FromCameraParams(read);
+            Assert.Equal(2000f, hik.Exposure);
+            Assert.Equal(3f, hik.Gain);
+            Assert.Equal(0.8f, hik.Gamma);
+            Assert.True(camera.Close());
+
+            Assert.Null(CameraFactory.GetCamera(Brand.Hikvision, "NO-SUCH-CAMERA"));
+            Assert.Contains("NO-SUCH-CAMERA", CameraFactory.LastError);
         }
     }
 }
