@@ -1,4 +1,16 @@
 namespace Keyboard_GAP.ServiceReference1 {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.ServiceContractAttribute(Namespace="http://tempuri.org/DBConnect.WebService/DBConnect", ConfigurationName="ServiceReference1.DBConnectSoap")]
+    public interface DBConnectSoap {
+        
+        // CODEGEN: Generating message contract since the wrapper name (FillDataSetWithSchema) of message FillDataSetWithSchema does not match the default value (FillDataSet1)
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/DBConnect.WebService/DBConnect/FillDataSetWithSchema", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
+        Keyboard_GAP.ServiceReference1.FillDataSetWithSchema1 FillDataSet1(Keyboard_GAP.ServiceReference1.FillDataSetWithSchema request);
+    }
+    
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
@@ -130,6 +142,35 @@ namespace Keyboard_GAP.ServiceReference1 {
         public FillDataSetWithSchema1(bool FillDataSetWithSchemaResult, System.Data.DataSet DataSet) {
             this.FillDataSetWithSchemaResult = FillDataSetWithSchemaResult;
             this.DataSet = DataSet;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    public interface DBConnectSoapChannel : Keyboard_GAP.ServiceReference1.DBConnectSoap, System.ServiceModel.IClientChannel {
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    public partial class DBConnectSoapClient : System.ServiceModel.ClientBase<Keyboard_GAP.ServiceReference1.DBConnectSoap>, Keyboard_GAP.ServiceReference1.DBConnectSoap {
+        
+        public DBConnectSoapClient(string endpointConfigurationName) : 
+                base(endpointConfigurationName) {
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        Keyboard_GAP.ServiceReference1.FillDataSetWithSchema1 Keyboard_GAP.ServiceReference1.DBConnectSoap.FillDataSet1(Keyboard_GAP.ServiceReference1.FillDataSetWithSchema request) {
+            return base.Channel.FillDataSet1(request);
+        }
+        
+        public bool FillDataSet1(string Schema, string SqlString, string TableName, ref System.Data.DataSet DataSet) {
+            Keyboard_GAP.ServiceReference1.FillDataSetWithSchema inValue = new Keyboard_GAP.ServiceReference1.FillDataSetWithSchema();
+            inValue.Schema = Schema;
+            inValue.SqlString = SqlString;
+            inValue.TableName = TableName;
+            inValue.DataSet = DataSet;
+            Keyboard_GAP.ServiceReference1.FillDataSetWithSchema1 retVal = ((Keyboard_GAP.ServiceReference1.DBConnectSoap)(this)).FillDataSet1(inValue);
+            DataSet = retVal.DataSet;
+            return retVal.FillDataSetWithSchemaResult;
         }
     }
 }
