@@ -5,41 +5,8 @@ namespace Keyboard_GAP.WebReference {
     using System.Data;
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="WebServiceSoap", Namespace="http://localhost/Tester.WebService/WebService")]
     public partial class WebService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
-        private System.Threading.SendOrPostCallback LinkUsnWorkingPalletIdOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback GetLinkUSNOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback BarcodeValidationWithGivenCategoryOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback SetMoOnLineOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback LinkWorkingPalletCSNOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback SwapPalletIDUSNOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback SwapWorkingPalletOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback UnlinkWorkingPalletOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback RequestLabelPrintOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback IsCPNCompleteOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback AssignUserGroupCodeOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback GetAndProcessKtlOutEventOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback GetDynamicDataOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback CheckRouteOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback CompleteOperationCompleted;
         
         private void OnRecordESOPInfoOperationCompleted(object arg) {
             if ((this.RecordESOPInfoCompleted != null)) {
@@ -545,6 +512,27 @@ namespace Keyboard_GAP.WebReference {
         
         public void CompleteWithSingleTrnDataAsync(string UnitSerialNumber, string Line, string StageCode, string StationName, string EmployeeID, bool Pass, string TrnData) {
             this.CompleteWithSingleTrnDataAsync(UnitSerialNumber, Line, StageCode, StationName, EmployeeID, Pass, TrnData, null);
+        }
+        
+        public void CompleteWithSingleTrnDataAsync(string UnitSerialNumber, string Line, string StageCode, string StationName, string EmployeeID, bool Pass, string TrnData, object userState) {
+            if ((this.CompleteWithSingleTrnDataOperationCompleted == null)) {
+                this.CompleteWithSingleTrnDataOperationCompleted = new System.Threading.SendOrPostCallback(this.OnCompleteWithSingleTrnDataOperationCompleted);
+            }
+            this.InvokeAsync("CompleteWithSingleTrnData", new object[] {
+                        UnitSerialNumber,
+                        Line,
+                        StageCode,
+                        StationName,
+                        EmployeeID,
+                        Pass,
+                        TrnData}, this.CompleteWithSingleTrnDataOperationCompleted, userState);
+        }
+        
+        private void OnCompleteWithSingleTrnDataOperationCompleted(object arg) {
+            if ((this.CompleteWithSingleTrnDataCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.CompleteWithSingleTrnDataCompleted(this, new CompleteWithSingleTrnDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
         }
     }
 }
