@@ -6,16 +6,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetScrapQualifyCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetScrapQualifyCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal GetScrapQualifyCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -24,16 +16,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UpdateFixtureStatusCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UpdateFixtureStatusCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal UpdateFixtureStatusCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -42,16 +26,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class IACSReturnPrepareMaterialStatusToSFCSCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal IACSReturnPrepareMaterialStatusToSFCSCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal IACSReturnPrepareMaterialStatusToSFCSCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -60,16 +36,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UploadTestLogFileInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UploadTestLogFileInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal UploadTestLogFileInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -78,16 +46,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetWebServiceInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetWebServiceInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public clsWSInfo Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((clsWSInfo)(this.results[0]));
-            }
-        }
+        internal GetWebServiceInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public clsWSInfo Result { get { this.RaiseExceptionIfNecessary(); return ((clsWSInfo)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -96,16 +56,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetWebServiceConfigCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetWebServiceConfigCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public clsWSConfig[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((clsWSConfig[])(this.results[0]));
-            }
-        }
+        internal GetWebServiceConfigCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public clsWSConfig[] Result { get { this.RaiseExceptionIfNecessary(); return ((clsWSConfig[])(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -114,22 +66,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetUSNlistByRangeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetUSNlistByRangeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string[])(this.results[0]));
-            }
-        }
-        public string GetResult {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[1]));
-            }
-        }
+        internal GetUSNlistByRangeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string[] Result { get { this.RaiseExceptionIfNecessary(); return ((string[])(this.results[0])); } }
+        public string GetResult { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -138,16 +77,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UploadRuninRackUnitStateCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UploadRuninRackUnitStateCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal UploadRuninRackUnitStateCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -156,16 +87,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UploadFixtureUsedTimesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UploadFixtureUsedTimesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal UploadFixtureUsedTimesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -174,16 +97,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class CheckSFCDLSkillCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal CheckSFCDLSkillCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal CheckSFCDLSkillCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -192,16 +107,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UploadSonyIDDataCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UploadSonyIDDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal UploadSonyIDDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -210,16 +117,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UploadSonyIDDatasCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UploadSonyIDDatasCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal UploadSonyIDDatasCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -228,22 +127,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class AllocateSonyKeyCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal AllocateSonyKeyCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public string IDData {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[1]));
-            }
-        }
+        internal AllocateSonyKeyCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public string IDData { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -252,28 +138,10 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class AllocateSonyKeysCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal AllocateSonyKeysCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public string KeyQuantity {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[1]));
-            }
-        }
-        public string[] IDDatas {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string[])(this.results[2]));
-            }
-        }
+        internal AllocateSonyKeysCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public string KeyQuantity { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[1])); } }
+        public string[] IDDatas { get { this.RaiseExceptionIfNecessary(); return ((string[])(this.results[2])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -282,28 +150,10 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class BindingUSNRIPalletIDCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal BindingUSNRIPalletIDCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public string RIPalletID {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[1]));
-            }
-        }
-        public string UnitSerialNumber {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[2]));
-            }
-        }
+        internal BindingUSNRIPalletIDCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public string RIPalletID { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[1])); } }
+        public string UnitSerialNumber { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[2])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -312,16 +162,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class LinkUSNRIPalletIDCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal LinkUSNRIPalletIDCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal LinkUSNRIPalletIDCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -330,22 +172,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetDcsChassisInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetDcsChassisInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public clsDcsChassisInfo Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((clsDcsChassisInfo)(this.results[0]));
-            }
-        }
-        public string GetResult {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[1]));
-            }
-        }
+        internal GetDcsChassisInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public clsDcsChassisInfo Result { get { this.RaiseExceptionIfNecessary(); return ((clsDcsChassisInfo)(this.results[0])); } }
+        public string GetResult { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -354,16 +183,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetCfiNewSiListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetCfiNewSiListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal GetCfiNewSiListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -372,16 +193,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetCfiSiInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetCfiSiInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public clsSINumberInfo Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((clsSINumberInfo)(this.results[0]));
-            }
-        }
+        internal GetCfiSiInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public clsSINumberInfo Result { get { this.RaiseExceptionIfNecessary(); return ((clsSINumberInfo)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -390,16 +203,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UpdateCfiSiStatusCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UpdateCfiSiStatusCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal UpdateCfiSiStatusCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -408,16 +213,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetCfiDataCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetCfiDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public clsUnitCfiData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((clsUnitCfiData)(this.results[0]));
-            }
-        }
+        internal GetCfiDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public clsUnitCfiData Result { get { this.RaiseExceptionIfNecessary(); return ((clsUnitCfiData)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -426,16 +223,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UploadCfiHwInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UploadCfiHwInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal UploadCfiHwInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -444,16 +233,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UploadBurnInRoomTemperatureCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UploadBurnInRoomTemperatureCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal UploadBurnInRoomTemperatureCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -462,16 +243,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class IPCUSNPositionLinkageCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal IPCUSNPositionLinkageCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal IPCUSNPositionLinkageCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -480,16 +253,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class CheckInOutIPCBurnInRoomCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal CheckInOutIPCBurnInRoomCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal CheckInOutIPCBurnInRoomCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -498,16 +263,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class TransferIPCBurnInLocationCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal TransferIPCBurnInLocationCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal TransferIPCBurnInLocationCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -516,16 +273,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class LinkMultiBoardUSNCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal LinkMultiBoardUSNCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal LinkMultiBoardUSNCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -534,16 +283,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class RequstJDMD3FileJobCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal RequstJDMD3FileJobCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal RequstJDMD3FileJobCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -552,16 +293,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetJDMD3FileJobInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetJDMD3FileJobInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public clsJDMD3FileJobInfo[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((clsJDMD3FileJobInfo[])(this.results[0]));
-            }
-        }
+        internal GetJDMD3FileJobInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public clsJDMD3FileJobInfo[] Result { get { this.RaiseExceptionIfNecessary(); return ((clsJDMD3FileJobInfo[])(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -570,16 +303,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UpdateJDMD3FileJobStatusCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UpdateJDMD3FileJobStatusCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal UpdateJDMD3FileJobStatusCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -588,16 +313,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetAISImageFileNameCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetAISImageFileNameCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal GetAISImageFileNameCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -606,16 +323,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetAISImageFileNameSplitCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetAISImageFileNameSplitCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal GetAISImageFileNameSplitCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -624,16 +333,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetIDValueByMOCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetIDValueByMOCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public clsMOIDValue Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((clsMOIDValue)(this.results[0]));
-            }
-        }
+        internal GetIDValueByMOCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public clsMOIDValue Result { get { this.RaiseExceptionIfNecessary(); return ((clsMOIDValue)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -642,16 +343,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetICPNCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetICPNCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal GetICPNCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -660,16 +353,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetEngravingInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetEngravingInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public clsEngravingInfo Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((clsEngravingInfo)(this.results[0]));
-            }
-        }
+        internal GetEngravingInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public clsEngravingInfo Result { get { this.RaiseExceptionIfNecessary(); return ((clsEngravingInfo)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -678,16 +363,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetMacSecurityKeyCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetMacSecurityKeyCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal GetMacSecurityKeyCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -696,16 +373,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UploadRendyResultCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UploadRendyResultCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal UploadRendyResultCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -714,16 +383,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UploadRendyAntiTheftCCIDCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UploadRendyAntiTheftCCIDCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal UploadRendyAntiTheftCCIDCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -732,16 +393,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UploadTpsUpnInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UploadTpsUpnInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal UploadTpsUpnInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -750,22 +403,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetTeNotReadyMoListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetTeNotReadyMoListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public string[] MOs {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string[])(this.results[1]));
-            }
-        }
+        internal GetTeNotReadyMoListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public string[] MOs { get { this.RaiseExceptionIfNecessary(); return ((string[])(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -774,16 +414,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UpdateTeReadyFlagByMoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UpdateTeReadyFlagByMoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal UpdateTeReadyFlagByMoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -792,16 +424,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetMoInfoByMoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetMoInfoByMoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal GetMoInfoByMoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -810,22 +434,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetMOItemByMoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetMOItemByMoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public clsMOItem[] MOItems {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((clsMOItem[])(this.results[1]));
-            }
-        }
+        internal GetMOItemByMoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public clsMOItem[] MOItems { get { this.RaiseExceptionIfNecessary(); return ((clsMOItem[])(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -834,22 +445,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetTVKeyCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetTVKeyCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public clsTVKeyData clsTVKeyData {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((clsTVKeyData)(this.results[1]));
-            }
-        }
+        internal GetTVKeyCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public clsTVKeyData clsTVKeyData { get { this.RaiseExceptionIfNecessary(); return ((clsTVKeyData)(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -858,16 +456,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UploadTVKeyCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UploadTVKeyCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal UploadTVKeyCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -876,22 +466,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetDefectUsnListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetDefectUsnListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public string[] UnitSerialNumbers {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string[])(this.results[1]));
-            }
-        }
+        internal GetDefectUsnListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public string[] UnitSerialNumbers { get { this.RaiseExceptionIfNecessary(); return ((string[])(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -900,22 +477,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetUsnDefectCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetUsnDefectCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public System.Data.DataSet DataTable {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[1]));
-            }
-        }
+        internal GetUsnDefectCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public System.Data.DataSet DataTable { get { this.RaiseExceptionIfNecessary(); return ((System.Data.DataSet)(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -924,16 +488,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class RosaHddMoLinkCRUDCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal RosaHddMoLinkCRUDCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal RosaHddMoLinkCRUDCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -942,28 +498,10 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetLastTransactionDataCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetLastTransactionDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public string Workstation {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[1]));
-            }
-        }
-        public string TransactionDate {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[2]));
-            }
-        }
+        internal GetLastTransactionDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public string Workstation { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[1])); } }
+        public string TransactionDate { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[2])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -972,22 +510,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetLastFixtureIdCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetLastFixtureIdCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public string FixtureId {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[1]));
-            }
-        }
+        internal GetLastFixtureIdCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public string FixtureId { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -996,22 +521,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetUsnRepairCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetUsnRepairCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public System.Data.DataSet DataTable {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[1]));
-            }
-        }
+        internal GetUsnRepairCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public System.Data.DataSet DataTable { get { this.RaiseExceptionIfNecessary(); return ((System.Data.DataSet)(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1020,22 +532,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetUsnInfoAtStageCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetUsnInfoAtStageCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public clsKeyValue[] KeyValues {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((clsKeyValue[])(this.results[1]));
-            }
-        }
+        internal GetUsnInfoAtStageCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public clsKeyValue[] KeyValues { get { this.RaiseExceptionIfNecessary(); return ((clsKeyValue[])(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1044,16 +543,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UploadRfEquTestTimeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UploadRfEquTestTimeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal UploadRfEquTestTimeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1062,22 +553,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetAutoStickLabelPNCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetAutoStickLabelPNCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public clsAutoStickLabelPN[] AutoStickLabelPNs {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((clsAutoStickLabelPN[])(this.results[1]));
-            }
-        }
+        internal GetAutoStickLabelPNCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public clsAutoStickLabelPN[] AutoStickLabelPNs { get { this.RaiseExceptionIfNecessary(); return ((clsAutoStickLabelPN[])(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1086,22 +564,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class RosaSwPoNackRuleCheckCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal RosaSwPoNackRuleCheckCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public int Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((int)(this.results[0]));
-            }
-        }
-        public string Message {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[1]));
-            }
-        }
+        internal RosaSwPoNackRuleCheckCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public int Result { get { this.RaiseExceptionIfNecessary(); return ((int)(this.results[0])); } }
+        public string Message { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1110,22 +575,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UpdateEDI860SignalCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UpdateEDI860SignalCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public string MESSAGE {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[1]));
-            }
-        }
+        internal UpdateEDI860SignalCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public string MESSAGE { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1134,22 +586,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetUsnByIdCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetUsnByIdCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public string UnitSerialNumber {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[1]));
-            }
-        }
+        internal GetUsnByIdCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public string UnitSerialNumber { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1158,22 +597,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UploadPcbLotCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UploadPcbLotCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public string UnitSerialNumber {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[1]));
-            }
-        }
+        internal UploadPcbLotCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public string UnitSerialNumber { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1182,16 +608,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UploadEngravingResultCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UploadEngravingResultCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal UploadEngravingResultCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1200,16 +618,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UploadAstroMoInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UploadAstroMoInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal UploadAstroMoInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1218,22 +628,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetUpnInfoFromViewCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetUpnInfoFromViewCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public clsInfoNameValue[] InfoNameValues {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((clsInfoNameValue[])(this.results[1]));
-            }
-        }
+        internal GetUpnInfoFromViewCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public clsInfoNameValue[] InfoNameValues { get { this.RaiseExceptionIfNecessary(); return ((clsInfoNameValue[])(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1242,22 +639,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetKeyInfoFromViewCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetKeyInfoFromViewCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public clsInfoNameValue[] InfoNameValues {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((clsInfoNameValue[])(this.results[1]));
-            }
-        }
+        internal GetKeyInfoFromViewCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public clsInfoNameValue[] InfoNameValues { get { this.RaiseExceptionIfNecessary(); return ((clsInfoNameValue[])(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1266,16 +650,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UploadRuninRackStatusCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UploadRuninRackStatusCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal UploadRuninRackStatusCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1284,22 +660,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class AllocateAndroidKeyCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal AllocateAndroidKeyCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public string ResultValue {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[1]));
-            }
-        }
+        internal AllocateAndroidKeyCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public string ResultValue { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1308,16 +671,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class CheckEngravingBoradBarcLotNoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal CheckEngravingBoradBarcLotNoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal CheckEngravingBoradBarcLotNoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1326,22 +681,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class AllocateAwaitingUnitSnListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal AllocateAwaitingUnitSnListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public string UnitSerialNumberList {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[1]));
-            }
-        }
+        internal AllocateAwaitingUnitSnListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public string UnitSerialNumberList { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1350,16 +692,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UploadCompleteEngravingUnitSnCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UploadCompleteEngravingUnitSnCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal UploadCompleteEngravingUnitSnCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1368,22 +702,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetMoAndBoardInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetMoAndBoardInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public clsMOAndBoardInfo ClassMOAndBoardInfo {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((clsMOAndBoardInfo)(this.results[1]));
-            }
-        }
+        internal GetMoAndBoardInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public clsMOAndBoardInfo ClassMOAndBoardInfo { get { this.RaiseExceptionIfNecessary(); return ((clsMOAndBoardInfo)(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1392,22 +713,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class Get2SLabelInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal Get2SLabelInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public cls2SLabelInfo Class2SLabelInfo {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((cls2SLabelInfo)(this.results[1]));
-            }
-        }
+        internal Get2SLabelInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public cls2SLabelInfo Class2SLabelInfo { get { this.RaiseExceptionIfNecessary(); return ((cls2SLabelInfo)(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1416,16 +724,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class Upload2SLabelInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal Upload2SLabelInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal Upload2SLabelInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1434,22 +734,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetUsnInformationListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetUsnInformationListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public clsInfoNameValue[] InfoNameValues {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((clsInfoNameValue[])(this.results[1]));
-            }
-        }
+        internal GetUsnInformationListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public clsInfoNameValue[] InfoNameValues { get { this.RaiseExceptionIfNecessary(); return ((clsInfoNameValue[])(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1458,22 +745,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetTvDacDataListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetTvDacDataListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public clsTvDacData[] TvDacDataArray {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((clsTvDacData[])(this.results[1]));
-            }
-        }
+        internal GetTvDacDataListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public clsTvDacData[] TvDacDataArray { get { this.RaiseExceptionIfNecessary(); return ((clsTvDacData[])(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1482,16 +756,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class SwapUSNCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal SwapUSNCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal SwapUSNCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1500,22 +766,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetEllaRackLoctionCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetEllaRackLoctionCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public clsInfoNameValue[] InfoNameValues {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((clsInfoNameValue[])(this.results[1]));
-            }
-        }
+        internal GetEllaRackLoctionCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public clsInfoNameValue[] InfoNameValues { get { this.RaiseExceptionIfNecessary(); return ((clsInfoNameValue[])(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1524,16 +777,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UploadOCRInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UploadOCRInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal UploadOCRInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1542,16 +787,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetBomPnDescriptionCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetBomPnDescriptionCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public clsBomPnDescription[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((clsBomPnDescription[])(this.results[0]));
-            }
-        }
+        internal GetBomPnDescriptionCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public clsBomPnDescription[] Result { get { this.RaiseExceptionIfNecessary(); return ((clsBomPnDescription[])(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1560,16 +797,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UploadBomTransferUPNCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UploadBomTransferUPNCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal UploadBomTransferUPNCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1578,16 +807,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class RecordLogMessageCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal RecordLogMessageCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal RecordLogMessageCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1596,16 +817,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class RecordESOPInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal RecordESOPInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal RecordESOPInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1614,16 +827,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class LinkUsnWorkingPalletIdCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal LinkUsnWorkingPalletIdCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal LinkUsnWorkingPalletIdCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1632,22 +837,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetLinkUSNCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetLinkUSNCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string[])(this.results[0]));
-            }
-        }
-        public string ResultMessage {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[1]));
-            }
-        }
+        internal GetLinkUSNCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string[] Result { get { this.RaiseExceptionIfNecessary(); return ((string[])(this.results[0])); } }
+        public string ResultMessage { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1656,16 +848,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class BarcodeValidationWithGivenCategoryCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal BarcodeValidationWithGivenCategoryCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal BarcodeValidationWithGivenCategoryCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1674,16 +858,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class SetMoOnLineCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal SetMoOnLineCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal SetMoOnLineCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1692,16 +868,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class LinkWorkingPalletCSNCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal LinkWorkingPalletCSNCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal LinkWorkingPalletCSNCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1710,16 +878,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class SwapPalletIDUSNCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal SwapPalletIDUSNCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal SwapPalletIDUSNCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1728,16 +888,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class SwapWorkingPalletCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal SwapWorkingPalletCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal SwapWorkingPalletCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1746,16 +898,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UnlinkWorkingPalletCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UnlinkWorkingPalletCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal UnlinkWorkingPalletCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1764,16 +908,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class RequestLabelPrintCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal RequestLabelPrintCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal RequestLabelPrintCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1782,16 +918,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class IsCPNCompleteCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal IsCPNCompleteCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal IsCPNCompleteCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1800,16 +928,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class AssignUserGroupCodeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal AssignUserGroupCodeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal AssignUserGroupCodeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1818,22 +938,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetAndProcessKtlOutEventCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetAndProcessKtlOutEventCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public clsKtlOutEvent[] ReturnKtlOutEvent {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((clsKtlOutEvent[])(this.results[1]));
-            }
-        }
+        internal GetAndProcessKtlOutEventCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public clsKtlOutEvent[] ReturnKtlOutEvent { get { this.RaiseExceptionIfNecessary(); return ((clsKtlOutEvent[])(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1842,16 +949,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetDynamicDataCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetDynamicDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
-        }
+        internal GetDynamicDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public System.Data.DataSet Result { get { this.RaiseExceptionIfNecessary(); return ((System.Data.DataSet)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1860,16 +959,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class CheckRouteCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal CheckRouteCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal CheckRouteCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1878,16 +969,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class CompleteCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal CompleteCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal CompleteCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -1896,16 +979,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class CompleteWithSingleTrnDataCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal CompleteWithSingleTrnDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal CompleteWithSingleTrnDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2001,16 +1076,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UploadRuninRackUnitStartDateCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UploadRuninRackUnitStartDateCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal UploadRuninRackUnitStartDateCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2019,16 +1086,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class CheckTestFixtureCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal CheckTestFixtureCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal CheckTestFixtureCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2037,16 +1096,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UploadUSNInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UploadUSNInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal UploadUSNInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2055,16 +1106,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UploadUSNInfoWithUniqueCheckFlagCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UploadUSNInfoWithUniqueCheckFlagCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal UploadUSNInfoWithUniqueCheckFlagCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2073,16 +1116,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetMOInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetMOInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal GetMOInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2091,16 +1126,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetTransactionTimeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetTransactionTimeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal GetTransactionTimeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2109,16 +1136,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class SetReflowStageCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal SetReflowStageCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal SetReflowStageCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2127,16 +1146,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetSetCA210OffsetTableCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetSetCA210OffsetTableCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public clsCA210OffsetResult[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((clsCA210OffsetResult[])(this.results[0]));
-            }
-        }
+        internal GetSetCA210OffsetTableCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public clsCA210OffsetResult[] Result { get { this.RaiseExceptionIfNecessary(); return ((clsCA210OffsetResult[])(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2145,16 +1156,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetTestSuiteInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetTestSuiteInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public clsGetTestSuiteInfoResult Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((clsGetTestSuiteInfoResult)(this.results[0]));
-            }
-        }
+        internal GetTestSuiteInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public clsGetTestSuiteInfoResult Result { get { this.RaiseExceptionIfNecessary(); return ((clsGetTestSuiteInfoResult)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2163,16 +1166,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetTestSuiteInfoWithDataSearchTypeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetTestSuiteInfoWithDataSearchTypeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public clsGetTestSuiteInfoResult Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((clsGetTestSuiteInfoResult)(this.results[0]));
-            }
-        }
+        internal GetTestSuiteInfoWithDataSearchTypeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public clsGetTestSuiteInfoResult Result { get { this.RaiseExceptionIfNecessary(); return ((clsGetTestSuiteInfoResult)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2181,16 +1176,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetUSNInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetUSNInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public clsGetUSNInfoResult Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((clsGetUSNInfoResult)(this.results[0]));
-            }
-        }
+        internal GetUSNInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public clsGetUSNInfoResult Result { get { this.RaiseExceptionIfNecessary(); return ((clsGetUSNInfoResult)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2199,16 +1186,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetMOItemCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetMOItemCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public clsMOItem[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((clsMOItem[])(this.results[0]));
-            }
-        }
+        internal GetMOItemCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public clsMOItem[] Result { get { this.RaiseExceptionIfNecessary(); return ((clsMOItem[])(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2217,16 +1196,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UploadMonitorLpByUsnCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UploadMonitorLpByUsnCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal UploadMonitorLpByUsnCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2235,16 +1206,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UploadMonitorLPCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UploadMonitorLPCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal UploadMonitorLPCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2253,16 +1216,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class CheckErrorCodeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal CheckErrorCodeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public bool Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((bool)(this.results[0]));
-            }
-        }
+        internal CheckErrorCodeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public bool Result { get { this.RaiseExceptionIfNecessary(); return ((bool)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2271,22 +1226,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetRIRackPositionByUSNCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetRIRackPositionByUSNCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public string RIRackPosition {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[1]));
-            }
-        }
+        internal GetRIRackPositionByUSNCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public string RIRackPosition { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2295,22 +1237,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetUSNByRIRackPositionCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetUSNByRIRackPositionCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public string UnitSerialNumber {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[1]));
-            }
-        }
+        internal GetUSNByRIRackPositionCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public string UnitSerialNumber { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2319,16 +1248,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UploadDownTimeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UploadDownTimeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal UploadDownTimeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2337,22 +1258,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetUSNInformationCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetUSNInformationCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public string InfoValue {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[1]));
-            }
-        }
+        internal GetUSNInformationCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public string InfoValue { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2361,22 +1269,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetUSNByUSNInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetUSNByUSNInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public string UnitSerialNumber {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[1]));
-            }
-        }
+        internal GetUSNByUSNInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public string UnitSerialNumber { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2385,16 +1280,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetMessageCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetMessageCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public clsMessage Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((clsMessage)(this.results[0]));
-            }
-        }
+        internal GetMessageCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public clsMessage Result { get { this.RaiseExceptionIfNecessary(); return ((clsMessage)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2403,16 +1290,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetSPCConfigCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetSPCConfigCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public clsSPCConfig Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((clsSPCConfig)(this.results[0]));
-            }
-        }
+        internal GetSPCConfigCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public clsSPCConfig Result { get { this.RaiseExceptionIfNecessary(); return ((clsSPCConfig)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2421,22 +1300,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetUPNInformationCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetUPNInformationCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public string InfoValue {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[1]));
-            }
-        }
+        internal GetUPNInformationCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public string InfoValue { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2445,22 +1311,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetPanelParameterCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetPanelParameterCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public string PanelParameter {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[1]));
-            }
-        }
+        internal GetPanelParameterCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public string PanelParameter { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2469,22 +1322,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetPanelParameterWithDataSearchTypeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetPanelParameterWithDataSearchTypeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public string PanelParameter {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[1]));
-            }
-        }
+        internal GetPanelParameterWithDataSearchTypeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public string PanelParameter { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2493,16 +1333,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetUUTDataCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetUUTDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public clsRequestData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((clsRequestData)(this.results[0]));
-            }
-        }
+        internal GetUUTDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public clsRequestData Result { get { this.RaiseExceptionIfNecessary(); return ((clsRequestData)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2511,16 +1343,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetUSNByCSNCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetUSNByCSNCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal GetUSNByCSNCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2529,16 +1353,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UploadCertifyPOCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UploadCertifyPOCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal UploadCertifyPOCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2547,22 +1363,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetSWCPNForUPNCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetSWCPNForUPNCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public clsSWCPN[] SWCPNs {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((clsSWCPN[])(this.results[1]));
-            }
-        }
+        internal GetSWCPNForUPNCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public clsSWCPN[] SWCPNs { get { this.RaiseExceptionIfNecessary(); return ((clsSWCPN[])(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2571,64 +1374,16 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetUSNInfoByMACCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetUSNInfoByMACCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public string ModelFamily {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[1]));
-            }
-        }
-        public string Model {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[2]));
-            }
-        }
-        public string UnitPartNumber {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[3]));
-            }
-        }
-        public string MO {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[4]));
-            }
-        }
-        public string UnitSerialNumber {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[5]));
-            }
-        }
-        public string[] AllMAC {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string[])(this.results[6]));
-            }
-        }
-        public string ImagePartNumber {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[7]));
-            }
-        }
-        public string CheckRouteResult {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[8]));
-            }
-        }
+        internal GetUSNInfoByMACCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public string ModelFamily { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[1])); } }
+        public string Model { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[2])); } }
+        public string UnitPartNumber { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[3])); } }
+        public string MO { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[4])); } }
+        public string UnitSerialNumber { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[5])); } }
+        public string[] AllMAC { get { this.RaiseExceptionIfNecessary(); return ((string[])(this.results[6])); } }
+        public string ImagePartNumber { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[7])); } }
+        public string CheckRouteResult { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[8])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2637,16 +1392,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UpdateSyncStatusCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UpdateSyncStatusCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal UpdateSyncStatusCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2655,16 +1402,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetEarliestSIListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetEarliestSIListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal GetEarliestSIListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2673,16 +1412,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UpdateDeleteSIInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UpdateDeleteSIInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal UpdateDeleteSIInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2691,16 +1422,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetAvailableGradeListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetAvailableGradeListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal GetAvailableGradeListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2709,16 +1432,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetLastGradeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetLastGradeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal GetLastGradeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2727,16 +1442,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class CheckSamplingCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal CheckSamplingCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal CheckSamplingCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2745,22 +1452,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetSkuBomDataCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetSkuBomDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public clsSkuBomData[] SkuBomData {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((clsSkuBomData[])(this.results[1]));
-            }
-        }
+        internal GetSkuBomDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public clsSkuBomData[] SkuBomData { get { this.RaiseExceptionIfNecessary(); return ((clsSkuBomData[])(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2769,16 +1463,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetCurrentDBSysdateCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetCurrentDBSysdateCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal GetCurrentDBSysdateCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2787,22 +1473,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetUSNByRIPalletIDCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetUSNByRIPalletIDCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public string UnitSerialNumber {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[1]));
-            }
-        }
+        internal GetUSNByRIPalletIDCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public string UnitSerialNumber { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2811,16 +1484,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class BreakUpUSNRIPalletByUSNCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal BreakUpUSNRIPalletByUSNCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal BreakUpUSNRIPalletByUSNCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2829,22 +1494,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetMO53PNItemCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetMO53PNItemCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public string Item53PNDesc {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[1]));
-            }
-        }
+        internal GetMO53PNItemCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public string Item53PNDesc { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2853,22 +1505,9 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetTEModelNameCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetTEModelNameCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        public string TEModelName {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[1]));
-            }
-        }
+        internal GetTEModelNameCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
+        public string TEModelName { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[1])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2877,16 +1516,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetMFGTypeByStageCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetMFGTypeByStageCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal GetMFGTypeByStageCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2895,16 +1526,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UploadTestEquipmentsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UploadTestEquipmentsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal UploadTestEquipmentsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2913,16 +1536,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UploadTestDataCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UploadTestDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal UploadTestDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2931,16 +1546,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UploadTestEquipmentsWithStringCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UploadTestEquipmentsWithStringCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal UploadTestEquipmentsWithStringCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2949,16 +1556,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UploadTestDataWithStringCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UploadTestDataWithStringCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal UploadTestDataWithStringCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2967,16 +1566,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class UploadFGCodeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal UploadFGCodeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal UploadFGCodeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -2985,21 +1576,8 @@ namespace Keyboard_GAP.WebReference {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public partial class GetPreparedMOListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
-        internal GetPreparedMOListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        public clsPreparedMO[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((clsPreparedMO[])(this.results[0]));
-            }
-        }
-        public string GetResult {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[1]));
-            }
-        }
+        internal GetPreparedMOListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+        public clsPreparedMO[] Result { get { this.RaiseExceptionIfNecessary(); return ((clsPreparedMO[])(this.results[0])); } }
+        public string GetResult { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[1])); } }
     }
 }
