@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.ServiceModel;
 using LabelerStation;
 using MySqlConnector;
@@ -13,6 +14,7 @@ namespace Keyboard_GAP.Tests
     /// SQLQuery through the DBConnect stand-in on a free loopback port, against the MariaDB server that
     /// stubs/db/setup.sh starts. Each test works on rows of its own (unique USN, line).
     /// </summary>
+    [Collection("Web services")]
     public sealed class SqlQueryTests : IDisposable
     {
         private const string Db = "Server=127.0.0.1;Port=3306;User ID=fa;Password=fa;Database=FA";
@@ -23,10 +25,24 @@ namespace Keyboard_GAP.Tests
 
         public SqlQueryTests()
         {
+            RestoreExeConfiguration();
             service = new DBConnect.WebService.DBConnect(url, Db);
         }
 
         public void Dispose() => service.Dispose();
+
+        /// <summary>
+        /// Under Mono the first SOAP web-service client (the MES tests) puts System.Web's configuration
+        /// system in place of the exe's, which then finds no client endpoints: put the exe's back.
+        /// </summary>
+        private static void RestoreExeConfiguration()
+        {
+            var old = typeof(System.Web.Configuration.WebConfigurationManager)
+                .GetField("oldConfig", BindingFlags.NonPublic | BindingFlags.Static)?.GetValue(null);
+            if (old != null)
+                typeof(System.Configuration.ConfigurationManager)
+                    .GetProperty("ConfigurationSystem", BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, old);
+        }
 
         private static int FreePort()
         {
