@@ -8,6 +8,7 @@ using Keyboard_GAP.App.Core.Project;
 using Keyboard_GAP.App.UI;
 using LeBaiTu.AlgorithmLib.DataType;
 using LeBaiTu.AlgorithmLib.Library;
+using Match = LeBaiTu.AlgorithmLib.Library.Match;
 using LeBaiTu.Common;
 using LeBaiTu.EasyCanvas;
 using LeBaiTu.Geometry;
