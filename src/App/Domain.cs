@@ -13,10 +13,12 @@ namespace Keyboard_GAP.App
         {
             Instance = new Domain();
             AppConfig.Load();
+            Instance.InitHardware();
         }
 
         public static void Clean()
         {
+            Instance?.CleanHardware();
             Instance = null;
         }
     }

@@ -57,6 +57,11 @@ namespace Keyboard_GAP.App.Core
         public TcpConfig TcpConfig { get; set; } = new TcpConfig();
         public bool KeyInfoViewEnabled { get; set; }
 
+        // Hardware: TRST light controller (UDP), and offline debugging without PLC or motion card
+        public string TrstLightIp { get; set; } = "192.168.0.208";
+        public int TrstLightPort { get; set; } = 3205;
+        public bool DebugOffline { get; set; }
+
         // Display
         public int MaxShowRecord { get; set; } = 500;
     }

@@ -1,4 +1,4 @@
-using CalibrationModel;
+using static Keyboard_GAP.App.CalibrationModel;
 using Keyboard_GAP.App.Core;
 using Keyboard_GAP.App.Core.Hardware;
 using Keyboard_GAP.App.Core.Message;
@@ -354,9 +354,9 @@ namespace Keyboard_GAP.App.Hardware
         public int SwitchMaterialMode(int val)
         {
             int rt;
-            // This writes to the CalibrationMode address, while GetMaterialMode reads
-            // MaterialMode, so the two use different addresses.
-            rt = WriteUint16(_config.CalibrationMode, (ushort)val);
+            // Writes the MaterialMode address that GetMaterialMode reads (it wrote CalibrationMode
+            // before, overwriting the calibration-mode register).
+            rt = WriteUint16(_config.MaterialMode, (ushort)val);
             return rt;
         }
 

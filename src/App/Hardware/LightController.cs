@@ -1,3 +1,4 @@
+using Keyboard_GAP.App.Core;
 using LeBaiTu.Common;
 using LeBaiTu.Helios.Light.CSTController;
 using Newtonsoft.Json;
@@ -111,6 +112,7 @@ namespace Keyboard_GAP.App.Hardware
         {
             foreach (var item in Channels)
             {
+                item.Level = 0;
                 item.On = false;
             }
             Update(true);
@@ -183,12 +185,12 @@ namespace Keyboard_GAP.App.Hardware
         /// <summary>
         /// 控制器IP
         /// </summary>
-        public string IPAddress { get; set; } = "192.168.0.208";
+        public string IPAddress { get; set; } = AppConfig.Instance.TrstLightIp;
 
         /// <summary>
         /// 控制器端口
         /// </summary>
-        public int Port { get; set; } = 3205;
+        public int Port { get; set; } = AppConfig.Instance.TrstLightPort;
 
         private System.Net.Sockets.UdpClient _client;
 

@@ -1,6 +1,6 @@
 using LeBaiTu.Common;
 using LeBaiTu.MxComponent;
-using LeBaiTu.MxComponent.Block;
+using MxChannelState = LeBaiTu.MxComponent.ChannelState;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Concurrent;
@@ -53,7 +53,7 @@ namespace Keyboard_GAP.App.Hardware
                     {
                         // Reconnects only from the Error or Closed state. Any other state is left
                         // alone.
-                        if (_clientProxy.ChannelState == ChannelState.Error || _clientProxy.ChannelState == ChannelState.Closed)
+                        if (_clientProxy.ChannelState == MxChannelState.Error || _clientProxy.ChannelState == MxChannelState.Closed)
                         {
                             try
                             {
@@ -97,7 +97,7 @@ namespace Keyboard_GAP.App.Hardware
         /// <returns></returns>
         public IActionResult Stop()
         {
-            if (_clientProxy != null && _clientProxy.ChannelState == ChannelState.Open)
+            if (_clientProxy != null && _clientProxy.ChannelState == MxChannelState.Open)
                 _clientProxy.MxClose();
             return ActionResult.OK;
         }

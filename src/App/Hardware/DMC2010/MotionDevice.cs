@@ -1,5 +1,4 @@
 using Keyboard_GAP.App.Core.Hardware;
-using Keyboard_GAP.App.DAO;
 using LeBaiTu.Common;
 using System;
 using System.Threading;
