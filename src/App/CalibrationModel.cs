@@ -105,7 +105,7 @@ namespace Keyboard_GAP.App
                 item.Dispose();
             }
             Items = EmptyItems;
-            Items = new TaskItem[6];
+            Items = new TaskItem[GetSteps()];
         }
 
         public ISliceImageProvider Fetcher { get; set; }

@@ -14,11 +14,13 @@ namespace Keyboard_GAP.App
             Instance = new Domain();
             AppConfig.Load();
             Instance.InitHardware();
+            Instance.InitCamera();
         }
 
         public static void Clean()
         {
             Instance?.CleanHardware();
+            Instance?.CleanCamera();
             Instance = null;
         }
     }

@@ -1,5 +1,4 @@
 using Keyboard_GAP.App.Arithm;
-using Keyboard_GAP.App.Core.Common;
 using Keyboard_GAP.App.Hardware;
 using Keyboard_GAP.Framework.Hardware.Cameras;
 using Keyboard_GAP.Framework.Tasking;

@@ -1,4 +1,5 @@
 using Keyboard_GAP.App.Hardware;
+using Keyboard_GAP.Framework.Hardware.Cameras;
 using Newtonsoft.Json;
 using System;
 using System.IO;
@@ -61,6 +62,9 @@ namespace Keyboard_GAP.App.Core
         public string TrstLightIp { get; set; } = "192.168.0.208";
         public int TrstLightPort { get; set; } = 3205;
         public bool DebugOffline { get; set; }
+
+        // Cameras: none listed means every camera found
+        public CameraInfo[] Cameras { get; set; } = new CameraInfo[0];
 
         // Display
         public int MaxShowRecord { get; set; } = 500;

@@ -1,5 +1,10 @@
+using Keyboard_GAP.App.Core;
+using Keyboard_GAP.App.Core.Message;
 using Keyboard_GAP.App.UI.Controls;
+using Keyboard_GAP.Framework.WindowsForms;
 using System;
+using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 
 namespace Keyboard_GAP.App.UI
@@ -18,7 +23,11 @@ namespace Keyboard_GAP.App.UI
             Titlebar = new Titlebar { Dock = DockStyle.Top };
             var statusStrip = new StatusStrip();
             statusStrip.Items.Add(PlcStatus);
+            CalibrateButton = new ToolStripButton("相机标定");
+            CalibrateButton.Click += async (_, _) => await Calibrate();
+            CalibrationProgressBar = new ToolStripProgressBar();
             Controls.Add(MonitorLog);
+            Controls.Add(new ToolStrip(CalibrateButton, CalibrationProgressBar) { Dock = DockStyle.Top });
             Controls.Add(Titlebar);
             Controls.Add(statusStrip);
 
@@ -29,6 +38,69 @@ namespace Keyboard_GAP.App.UI
                 FormClosed += (s, e) => hardware.DeviceStatusChanged -= HardwareStatusChanged;
             }
             ShowPlcStatus();
+        }
+
+        public ToolStripButton CalibrateButton { get; }
+        public ToolStripProgressBar CalibrationProgressBar { get; }
+
+        private CalibrationModel _calibrationModel;
+        private bool _calibrationCanceled;
+
+        /// <summary>
+        /// 相机标定：按标定数据的采图位置拍标定板，识别二维码，计算像素尺寸并保存；标定中再按一次取消
+        /// </summary>
+        public async Task Calibrate()
+        {
+            if (_calibrationModel != null)
+            {
+                _calibrationCanceled = true;
+                _calibrationModel.Cancel();
+                return;
+            }
+
+            var domain = Domain.Instance;
+            var ready = domain.CameraSliceImageFetcher.CheckReady();
+            if (!ready.Success)
+            {
+                MessageCenter.Instance.Send($"标定失败：{ready.Message}", MessageType.Error);
+                return;
+            }
+
+            using (var model = new CalibrationModel(domain.CalibrationData) { Fetcher = domain.CameraSliceImageFetcher })
+            using (new ProgressBinder(CalibrationProgressBar, model))
+            {
+                model.Build();
+                domain.HardwareService.WriteFetchPosition(model.Items, model.YPosition);
+                _calibrationModel = model;
+                _calibrationCanceled = false;
+                CalibrateButton.Text = "停止标定";
+                try
+                {
+                    model.Start();
+                    await Task.Run(() => model.WaitForStop());
+                }
+                catch (AggregateException)
+                {
+                    // A cancel before the run got going ends its task as cancelled.
+                }
+                finally
+                {
+                    domain.CameraSliceImageFetcher.CompleteFetching();
+                    _calibrationModel = null;
+                    CalibrateButton.Text = "相机标定";
+                }
+
+                var failed = model.Items.Where(d => !d.IsCalibrated).Select(d => $"位置{d.Index + 1}:{d.Error}").ToArray();
+                if (!_calibrationCanceled && model.CalcPixelSize())
+                {
+                    domain.SaveCalibrationData();
+                    MessageCenter.Instance.Send($"标定完成，像素尺寸{domain.CalibrationData.PixelSize}mm {string.Join(" ", failed)}", MessageType.Success);
+                }
+                else
+                {
+                    MessageCenter.Instance.Send($"标定失败 {string.Join(" ", failed)}", MessageType.Error);
+                }
+            }
         }
 
         public Titlebar Titlebar { get; }
