@@ -82,7 +82,7 @@ namespace Keyboard_GAP.App.Core
                         sb.Append($",{range.GetLower():f2},{range.GetUpper():f2},{result.Max:f3},{result.Min:f3},{result.Slant:f3},{result.ResultText}");
                     }
                     else
-                        sb.Append(",,,,,,,,");
+                        sb.Append(",,,,,,");
                 }
             }
             sb.Append(System.Environment.NewLine);
@@ -161,7 +161,7 @@ namespace Keyboard_GAP.App.Core
                         sb.Append($",{range.GetLower():f2},{range.GetUpper():f2},{result.Max:f3},{result.Min:f3},{result.Slant:f3},{result.ResultText}");
                     }
                     else
-                        sb.Append(",,,,,,,,");
+                        sb.Append(",,,,,,");
                 }
             }
             sb.Append(System.Environment.NewLine);

@@ -567,7 +567,7 @@ namespace Keyboard_GAP.App.Material
                                 // offset, so a label exactly at the limit can still be found
                                 // inside it.
                                 templateMatchInfo.Range = item.GetExpandRect(maxOffsetDistance + 1, maxOffsetDistance + 1, pixelSize, alignRect).RoundRectangleF();
-                                templateMatchInfo.Range.Intersect(cameraRelative);
+                                templateMatchInfo.Range = Rectangle.Intersect(templateMatchInfo.Range, cameraRelative);
                                 // An empty range ends the whole method, not just this template.
                                 // The item then keeps HasResult false.
                                 if (templateMatchInfo.Range.IsEmpty) return;
@@ -1240,7 +1240,7 @@ namespace Keyboard_GAP.App.Material
 
                         templateMatchInfo.Range = item.GetExpandRect(maxOffsetDistance + 1, maxOffsetDistance + 1, pixelSize, alignRect).RoundRectangleF();
                         // Clipped to the template image's rectangle.
-                        templateMatchInfo.Range.Intersect(templateRectRelative);
+                        templateMatchInfo.Range = Rectangle.Intersect(templateMatchInfo.Range, templateRectRelative);
                         if (templateMatchInfo.Range.IsEmpty)
                         {
                             // A single empty range drops the whole result, including templates
@@ -1816,6 +1816,9 @@ namespace Keyboard_GAP.App.Material
         }
         protected override void OnLoading()
         {
+            foreach (GapInspection gapInspection in GapInspections) gapInspection?.LoadImage(ProjectFolder.FullName);
+            foreach (LabelInspection characterInspection in CharacterInspections) characterInspection?.LoadImage(ProjectFolder.FullName, "key");
+            foreach (LabelInspection labelInspection in LabelInspections) labelInspection?.LoadImage(ProjectFolder.FullName, "label");
         }
         #endregion
         #region IDispose接口
@@ -1847,28 +1850,6 @@ namespace Keyboard_GAP.App.Material
             }
         }
         #endregion
-        /// <summary>
-        /// One flaw comparison result. Length is the number of flaws found, and only the first
-        /// Length entries of the point and score arrays are meaningful.
-        /// </summary>
-        public class DetailResult
-        {
-            public DetailResult(int flawCountA, int[] xsA, int[] ysA, float[] scoresA)
-            {
-                Length = flawCountA;
-                PnX = xsA;
-                PnY = ysA;
-                Scores = scoresA;
-            }
-
-            public int Length { get; set; }
-
-            public int[] PnX { get; set; }
-
-            public int[] PnY { get; set; }
-
-            public float[] Scores { get; set; }
-        }
     }
 
     

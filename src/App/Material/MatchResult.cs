@@ -1,4 +1,4 @@
-using SysaLix.AlgorithmLib.DataType;
+using LeBaiTu.AlgorithmLib.DataType;
 
 namespace Keyboard_GAP.App.Material
 {

@@ -1,8 +1,8 @@
 using Keyboard_GAP.App.Core.Common;
 using Keyboard_GAP.App.Core.Object;
 using Keyboard_GAP.App.UI;
-using SysaLix.AlgorithmLib.DataType;
-using SysaLix.Imaging;
+using LeBaiTu.AlgorithmLib.DataType;
+using LeBaiTu.Imaging;
 using System;
 using System.Collections.Generic;
 

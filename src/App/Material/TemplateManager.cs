@@ -138,7 +138,7 @@ namespace Keyboard_GAP.App.Material
                                         Processor.Fill(srcCloned, (int)rect.X, (int)rect.Y, (int)rect.Width, (int)rect.Height, (byte)0);
                                     }
                                 }
-                                var dstCloned = new BitmapData(srcCloned.Width, srcCloned.Height, PixelFormatInfo.Gray_8U, true);
+                                var dstCloned = new LeBaiTu.Imaging.BitmapData(srcCloned.Width, srcCloned.Height, PixelFormatInfo.Gray_8U, true);
                                 var channel = (ImageChannel)Enum.Parse(typeof(ImageChannel), channelName);
                                 Domain.Instance.Bgr2Gray(channel, srcCloned, dstCloned);
                                 // The matcher replaces the -1 with the id it gives the new

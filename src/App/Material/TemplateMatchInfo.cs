@@ -1,6 +1,6 @@
 using Keyboard_GAP.App.UI;
-using SysaLix.AlgorithmLib.DataType;
-using SysaLix.Imaging;
+using LeBaiTu.AlgorithmLib.DataType;
+using LeBaiTu.Imaging;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -15,7 +15,7 @@ namespace Keyboard_GAP.App.Material
     public class TemplateMatchInfo : IDisposable
     {
         [System.ComponentModel.Browsable(false)]
-        public List<SysaLix.Imaging.Rect> Rects = new List<SysaLix.Imaging.Rect>();
+        public List<LeBaiTu.Imaging.Rect> Rects = new List<LeBaiTu.Imaging.Rect>();
 
         // 基本信息
         public string TemplateName { get; set; }

@@ -17,7 +17,7 @@ namespace Keyboard_GAP.App.Core.PropertyConverter
 
         public override PropertyDescriptorCollection GetProperties(
             ITypeDescriptorContext context, 
-            Object value, 
+            object value, 
             Attribute[] attributes)
         {
             // Keeps the editor's attribute filter, so only the properties it would show get
