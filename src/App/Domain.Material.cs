@@ -1,0 +1,89 @@
+using Keyboard_GAP.App.Core;
+using Keyboard_GAP.App.Core.Common;
+using Keyboard_GAP.App.Core.Data;
+using Keyboard_GAP.App.Material;
+using LeBaiTu.AlgorithmLib.Library;
+using LeBaiTu.Imaging;
+using LeBaiTu.Imaging.GDI;
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+
+namespace Keyboard_GAP.App
+{
+    /// <summary>
+    /// 物料（机种配方）、检测结果与图像算法对象
+    /// </summary>
+    public partial class Domain
+    {
+        /// <summary>
+        /// 当前选用的机种配方
+        /// </summary>
+        public GapMaterial CurrentMaterial { get; private set; }
+
+        /// <summary>
+        /// 当前这一台的检测结果
+        /// </summary>
+        public ResultSet ResultSet { get; set; } = new ResultSet();
+
+        public CharactorMatch CharactorMatch { get; } = new CharactorMatch();
+
+        public Gray8Process Gray8Process { get; } = new Gray8Process();
+
+        /// <summary>
+        /// 载入并选用机种配方，原来的配方随之释放
+        /// </summary>
+        public void SelectMaterial(string name)
+        {
+            var material = Material.ProjectManager.Instance.LoadProject(name);
+            var old = CurrentMaterial;
+            CurrentMaterial = material;
+            old?.Dispose();
+        }
+
+        /// <summary>
+        /// 按通道把 src 转成 8 位灰度写入 dst（同尺寸）；src 已是灰度时直接复制
+        /// </summary>
+        public void Bgr2Gray(ImageChannel channel, IBitmapData src, IBitmapData dst)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// 直线 start→end 与 X 轴的夹角（度），Y 向下为正
+        /// </summary>
+        public float GetAngle4Line(PointF start, PointF end)
+        {
+            return (float)(Math.Atan2(end.Y - start.Y, end.X - start.X) * 180 / Math.PI);
+        }
+
+        /// <summary>
+        /// SKU 中类型与标签项相同的料号，即标签模板名；找不到为 null
+        /// </summary>
+        public string GetTemplateName(LabelItem item, SkuItem skuItem)
+        {
+            return skuItem?.Labels?.FirstOrDefault(x => x.CPNType == item.CpnType)?.CPN;
+        }
+
+        /// <summary>
+        /// 标签模板库中模板 name 的图片 &lt;prefix&gt;&lt;检测项名&gt;-&lt;kind&gt;.bmp，按通道转成灰度，Tag 为检测项名
+        /// </summary>
+        public Bitmap[] GetTemplate(string name, ImageChannel channel, string kind, string prefix)
+        {
+            var folder = TemplateManager.Instance.GetProjectFolder(name);
+            if (!folder.Exists) return new Bitmap[0];
+            var suffix = "-" + kind + ".bmp";
+            return folder.GetFiles(prefix + "*" + suffix).Select(file =>
+            {
+                using var bitmap = BitmapHelper.LoadBitmap(file.FullName);
+                using var src = bitmap.CloneData(true);
+                using var gray = new LeBaiTu.Imaging.BitmapData(src.Width, src.Height, PixelFormatInfo.Gray_8U, true);
+                Bgr2Gray(channel, src, gray);
+                var result = gray.ToBitmap();
+                result.Tag = file.Name.Substring(prefix.Length, file.Name.Length - prefix.Length - suffix.Length);
+                return result;
+            }).ToArray();
+        }
+    }
+}

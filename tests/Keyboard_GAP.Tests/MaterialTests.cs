@@ -1,0 +1,270 @@
+using Keyboard_GAP.App;
+using Keyboard_GAP.App.Core;
+using Keyboard_GAP.App.Material;
+using Keyboard_GAP.App.UI;
+using Keyboard_GAP.Framework.DataStructure;
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+namespace Keyboard_GAP.Tests
+{
+    public class MaterialTests : IDisposable
+    {
+        private readonly string _folder = Path.Combine(Path.GetTempPath(), "kbgap-material-" + Guid.NewGuid().ToString("N"));
+
+        public MaterialTests() => Directory.CreateDirectory(_folder);
+
+        public void Dispose() => Directory.Delete(_folder, true);
+
+        private static Bitmap Image(int width, int height) => new Bitmap(width, height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+
+        /// <summary>
+        /// A gap, a character and a label inspection, each with its image.
+        /// </summary>
+        private static void Fill(BindingList<GapInspection> gaps, BindingList<LabelInspection> characters, BindingList<LabelInspection> labels)
+        {
+            var key = new KeyItem { Name = "Esc", Location = new PointF(10, 10), Width = 16, Height = 16 };
+            gaps.Add(new GapInspection
+            {
+                Name = "Gap",
+                LargeImage = Image(40, 30),
+                TemplateImage = Image(20, 15),
+                KeyItems = { key },
+                GapItems = { new GapItem { Location = new PointF(3, 10), Width = 2, Height = 12, Direction = DirectionType.LeftRight } }
+            });
+            characters.Add(new LabelInspection { Name = "Keys", LabelImage = Image(12, 8), Items = { new LabelItem { Name = "A" } } });
+            labels.Add(new LabelInspection { Name = "Label", LabelImage = Image(14, 6), Items = { new LabelItem { Name = "CE" } } });
+        }
+
+        private static void AssertImagesBack(BindingList<GapInspection> gaps, BindingList<LabelInspection> characters, BindingList<LabelInspection> labels)
+        {
+            Assert.Equal(new Size(40, 30), gaps.Single().LargeImage.Size);
+            Assert.Equal(new Size(20, 15), gaps.Single().TemplateImage.Size);
+            Assert.Equal("Esc", gaps.Single().KeyItems.Single().Name);
+            Assert.Equal(DirectionType.LeftRight, gaps.Single().GapItems.Single().Direction);
+            Assert.Equal(new Size(12, 8), characters.Single().LabelImage.Size);
+            Assert.Equal(new Size(14, 6), labels.Single().LabelImage.Size);
+            Assert.Equal("CE", labels.Single().Items.Single().Name);
+        }
+
+        [Fact]
+        public void GapMaterial_SavedListedLoadedCopiedDeleted()
+        {
+            var manager = new App.Material.ProjectManager { Folder = _folder };
+            using (var material = manager.NewProject("KB-1"))
+            {
+                material.ReplaceMaterialList.Add("KB-1A");
+                Fill(material.GapInspections, material.CharacterInspections, material.LabelInspections);
+                material.Save();
+            }
+
+            var info = manager.GetProjectList().Single();
+            Assert.Equal("KB-1", info.Name);
+            Assert.Equal("KB-1A", info.ReplaceMaterials);
+
+            using (var loaded = manager.LoadProject("KB-1"))
+            {
+                AssertImagesBack(loaded.GapInspections, loaded.CharacterInspections, loaded.LabelInspections);
+                loaded.SaveAsCopy(manager.GetProjectFolder("KB-2").FullName);
+                Assert.Equal("KB-1", loaded.Name);
+            }
+
+            Assert.True(manager.DeleteProject("KB-1"));
+            Assert.Equal(new[] { "KB-2" }, manager.GetProjectList().Select(x => x.Name));
+            using var copy = manager.LoadProject("KB-2");
+            AssertImagesBack(copy.GapInspections, copy.CharacterInspections, copy.LabelInspections);
+        }
+
+        [Fact]
+        public void GapTemplate_SavedListedLoadedCopiedDeleted()
+        {
+            var manager = new TemplateManager { Folder = _folder };
+            using (var template = manager.NewProject("TPL-1"))
+            {
+                Fill(template.GapInspections, template.CharacterInspections, template.LabelInspections);
+                template.Save();
+            }
+
+            // A template with character inspections is listed as a keyboard template.
+            Assert.Equal("Keyboard", manager.GetProjectList().Single().CpnType);
+
+            using (var loaded = manager.LoadProject("TPL-1"))
+            {
+                AssertImagesBack(loaded.GapInspections, loaded.CharacterInspections, loaded.LabelInspections);
+                loaded.SaveAsCopy(manager.GetProjectFolder("TPL-2").FullName);
+            }
+
+            Assert.True(manager.DeleteProject("TPL-1"));
+            Assert.False(manager.DeleteProject("TPL-1"));
+            using var copy = manager.LoadProject("TPL-2");
+            AssertImagesBack(copy.GapInspections, copy.CharacterInspections, copy.LabelInspections);
+        }
+
+        [Fact]
+        public void FormMain_ListsRecipesAndDomainKeepsThePickedOne()
+        {
+            App.Material.ProjectManager.Instance.Folder = _folder;
+            using (var material = App.Material.ProjectManager.Instance.NewProject("KB-9"))
+            {
+                Fill(material.GapInspections, material.CharacterInspections, material.LabelInspections);
+                material.Save();
+            }
+
+            if (Domain.Instance == null) Domain.Init();
+            using var form = new FormMain();
+            Assert.Equal(new object[] { "KB-9" }, form.MaterialBox.Items.Cast<object>());
+            form.MaterialBox.SelectedIndex = 0;
+            Domain.Instance.SelectMaterial((string)form.MaterialBox.SelectedItem);
+            Assert.Equal("KB-9", Domain.Instance.CurrentMaterial.Name);
+            Assert.Equal(new Size(40, 30), Domain.Instance.CurrentMaterial.GapInspections[0].LargeImage.Size);
+        }
+
+        /// <summary>
+        /// Key "K1" with two gaps (T measured and passed, B without result) and key "K2" with one
+        /// failed gap (L).
+        /// </summary>
+        private static ResultSet Results()
+        {
+            var range = new ToleranceRange { Standard = 1f, ToleranceLowerLimit = 0.2f, ToleranceUpperLimit = 0.3f };
+            var k1 = new KeyItem { Name = "K1", Location = new PointF(10, 10), Width = 10, Height = 10 };
+            var k2 = new KeyItem { Name = "K2", Location = new PointF(30, 10), Width = 10, Height = 10 };
+            var t = new GapItem { Location = new PointF(10, 6), Direction = DirectionType.TopBottom, Result = new GapItemResult { MaxValue = 1.2f, MinValue = 1.1f, GraspSuccess = true } };
+            var b = new GapItem { Location = new PointF(10, 14), Direction = DirectionType.BottomTop };
+            var l = new GapItem { Location = new PointF(26, 10), Direction = DirectionType.LeftRight, ToleranceRange = range, Result = new GapItemResult { MaxValue = 2f, MinValue = 1.5f, GraspSuccess = true, IsPassed = false } };
+            k1.GapItems.AddRange(new[] { t, b });
+            k2.GapItems.Add(l);
+            var gap = new GapInspection
+            {
+                Name = "Gap",
+                DefaultToleranceRange = new ToleranceRange { Standard = 1f, ToleranceLowerLimit = 0.1f, ToleranceUpperLimit = 0.1f },
+                KeyItems = { k1, k2 },
+                GapItems = { t, b, l }
+            };
+            return new ResultSet
+            {
+                SerialNumber = "SN001",
+                DateTime = new DateTime(2026, 1, 2, 3, 4, 5),
+                GapEnabled = true,
+                GapInspection = gap,
+                KeyItems = { k1, k2 },
+                Items = { new ResultItem(k1, t, 0), new ResultItem(k1, b, 1), new ResultItem(k2, l, 0) }
+            };
+        }
+
+        [Fact]
+        public void ResultSet_Verdicts()
+        {
+            var results = Results();
+            // A gap without result fails, as does a failed gap.
+            Assert.False(results.GapPassed);
+            results.Items.RemoveAt(2);
+            Assert.False(results.GapPassed);
+            results.Items.RemoveAt(1);
+            Assert.True(results.IsPassed);
+
+            results.KeyItems[0].MatchRatePassed = false;
+            results.LabelItems.Add(new LabelItem());
+            results.LabelInspection = new LabelInspection { MostInspectPassed = false };
+            Assert.True(results.KeyboardPassed);
+            Assert.True(results.LabelPassed);
+            results.CharacterEnabled = results.LabelEnabled = true;
+            Assert.False(results.KeyboardPassed);
+            Assert.False(results.LabelPassed);
+            Assert.False(results.IsPassed);
+
+            // Disabled checks pass, whatever their lists hold.
+            var disabled = Results();
+            disabled.GapEnabled = false;
+            Assert.True(disabled.IsPassed);
+        }
+
+        [Fact]
+        public void CsvWriter_Write_HeaderOnceAndColumnsInPlace()
+        {
+            var results = Results();
+            Assert.True(CsvWriter.Instance.Write(results, new DirectoryInfo(_folder)).Success);
+            Assert.True(CsvWriter.Instance.Write(results, new DirectoryInfo(_folder)).Success);
+
+            var lines = File.ReadAllLines(Path.Combine(_folder, "Gap.csv"));
+            Assert.Equal(5, lines.Length);
+            Assert.Equal(",,,\"K1\",,,,,,,,,,,,\"K2\",,,,,", lines[0]);
+            Assert.Equal(",,,T,,,,,,B,,,,,,L,,,,,", lines[1]);
+            var cells = lines[4].Split(',');
+            Assert.Equal(lines[2].Split(',').Length, cells.Length);
+            Assert.Equal(new[] { "2026-01-02 03:04:05", "SN001", "FAILED", "0.90", "1.10", "1.200", "1.100", "0.100", "PASSED" }, cells.Take(9));
+            // The gap without result leaves its six cells empty, and K2's gap stays under its header.
+            Assert.All(cells.Skip(9).Take(6), c => Assert.Equal("", c));
+            Assert.Equal(new[] { "0.80", "1.30", "2.000", "1.500", "0.500", "FAILED" }, cells.Skip(15));
+        }
+
+        [Fact]
+        public void CsvWriter_Write2_OverwritesWithKeyNamedHeaders()
+        {
+            var results = Results();
+            CsvWriter.Instance.Write2(results, new DirectoryInfo(_folder));
+            Assert.True(CsvWriter.Instance.Write2(results, new DirectoryInfo(_folder)).Success);
+
+            var lines = File.ReadAllLines(Path.Combine(_folder, "Gap.csv"));
+            Assert.Equal(4, lines.Length);
+            Assert.Equal(",,,K1-T,,,,,,K1-B,,,,,,K2-L,,,,,", lines[1]);
+            Assert.Equal(lines[2].Split(',').Length, lines[3].Split(',').Length);
+        }
+
+        [Fact]
+        public void CsvWriter_WriteJsonResult()
+        {
+            var results = Results();
+            results.LabelInspection = new LabelInspection { Items = { new LabelItem { Name = "CE", HasResult = true, IsPassed = true } } };
+            Assert.True(CsvWriter.Instance.WriteJsonResult(results, new DirectoryInfo(_folder)).Success);
+
+            var slim = Newtonsoft.Json.JsonConvert.DeserializeObject<ResultSlim>(File.ReadAllText(Path.Combine(_folder, "result.json")));
+            Assert.Equal("CE", slim.LabelCpn);
+            Assert.Equal("SN001", slim.SerialNumber);
+            Assert.False(slim.GapPassed);
+            // No character inspection counts as not passed.
+            Assert.False(slim.KeyboardPassed);
+            Assert.True(slim.LabelPassed);
+            Assert.False(CsvWriter.Instance.WriteJsonResult(null, new DirectoryInfo(_folder)).Success);
+        }
+
+        [Fact]
+        public void CsvWriter_Write3_AppendsMesRecordsToTheDailyFile()
+        {
+            AppConfig.Instance.HistoryPath = _folder;
+            var results = Results();
+            results.KeyItems[0].GapItems.RemoveAt(1);
+            Assert.True(CsvWriter.Instance.Write3(results).Success);
+            Assert.True(CsvWriter.Instance.Write3(results).Success);
+
+            var lines = File.ReadAllLines(Path.Combine(_folder, "CSV", DateTime.Now.ToString("yyyyMMdd") + ".csv"));
+            Assert.Equal(5, lines.Length);
+            Assert.StartsWith("PPID,PROCESS_NAME,PROCESS_START_TIME,CTQ_NAME,CTQ_VALUE", lines[0]);
+            Assert.StartsWith("SN001,KB-GAP-01,2026-01-02T03:04:05", lines[1]);
+            Assert.Contains(",K1_T,1.1,", lines[1]);
+            Assert.Contains(",K2_L,1.5,", lines[4]);
+            Assert.EndsWith(",FAILED,KB-GAP-01", lines[4]);
+        }
+
+        [Fact]
+        public void AteWriter_WritesSheetAndMarkerOnlyWithSecondPath()
+        {
+            AppConfig.Instance.ATELogPath = Path.Combine(_folder, "ate");
+            var results = Results();
+            Assert.True(ATEWriter.Write(results).Success);
+            Assert.Equal(new[] { "SN001", "4445", "Fail", "00000", "000000", "000000" }, File.ReadAllLines(Path.Combine(_folder, "ate", "SN001.txt")));
+
+            var second = Path.Combine(_folder, "ate2");
+            AppConfig.Instance.ATELogPath2 = "";
+            ATEWriter.WriteTempFile("SN001");
+            Assert.False(Directory.Exists(second));
+            AppConfig.Instance.ATELogPath2 = second;
+            ATEWriter.WriteTempFile("SN001");
+            Assert.StartsWith("KBGAP_L01_SN001_0000_", Path.GetFileName(Directory.GetFiles(second).Single()));
+            AppConfig.Instance.ATELogPath2 = "";
+        }
+    }
+}
