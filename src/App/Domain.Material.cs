@@ -9,6 +9,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 
 namespace Keyboard_GAP.App
 {
@@ -47,7 +48,25 @@ namespace Keyboard_GAP.App
         /// </summary>
         public void Bgr2Gray(ImageChannel channel, IBitmapData src, IBitmapData dst)
         {
-            throw new NotImplementedException();
+            var channels = src.PixelFormat.Channels;
+            var row = new byte[src.Stride];
+            var gray = new byte[dst.Width];
+            for (int y = 0; y < dst.Height; y++)
+            {
+                Marshal.Copy(src.Scan0 + y * src.Stride, row, 0, src.Stride);
+                for (int x = 0, i = 0; x < dst.Width; x++, i += channels)
+                {
+                    gray[x] = channels < 3 ? row[i] : channel switch
+                    {
+                        ImageChannel.R => row[i + 2],
+                        ImageChannel.G => row[i + 1],
+                        ImageChannel.B => row[i],
+                        _ => (byte)((row[i + 2] * 299 + row[i + 1] * 587 + row[i] * 114) / 1000)
+                    };
+                }
+
+                Marshal.Copy(gray, 0, dst.Scan0 + y * dst.Stride, dst.Width);
+            }
         }
 
         /// <summary>

@@ -1,8 +1,10 @@
 using Keyboard_GAP.App;
 using Keyboard_GAP.App.Core;
+using Keyboard_GAP.App.Core.Object;
 using Keyboard_GAP.App.Material;
 using Keyboard_GAP.App.UI;
 using Keyboard_GAP.Framework.DataStructure;
+using LeBaiTu.Imaging.GDI;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -123,6 +125,26 @@ namespace Keyboard_GAP.Tests
             Assert.Equal(new Size(40, 30), Domain.Instance.CurrentMaterial.GapInspections[0].LargeImage.Size);
         }
 
+        [Fact]
+        public void GraspLineItem_FindsTheEdgeInItsScanDirection()
+        {
+            // White above y = 30 px, black below; 0.1 mm per pixel.
+            using var bitmap = Image(60, 60);
+            using (var g = Graphics.FromImage(bitmap)) g.FillRectangle(Brushes.White, 0, 0, 60, 30);
+            using var data = bitmap.CloneData(true);
+            var item = new GraspLineItem { Location = new PointF(3, 3), Angle = 90, Width = 4, Height = 4, ConstrastThreshold = 50, ScanType = ScanTypeEnum.BrightToDark };
+
+            item.Run(new DefaultViewTransformer(0.1f, data)).Wait();
+            Assert.True(item.GraspSuccess);
+            Assert.Equal(2.95f, item.GetPoint().Y, 3);
+            Assert.Equal(item.LineStartPoint.Y, item.LineEndPoint.Y, 3);
+
+            // Scanning upwards meets a dark-to-bright edge, which BrightToDark does not take.
+            item.Direction = ScanDirection.Reverse;
+            item.Run(new DefaultViewTransformer(0.1f, data)).Wait();
+            Assert.False(item.GraspSuccess);
+        }
+
         /// <summary>
         /// Key "K1" with two gaps (T measured and passed, B without result) and key "K2" with one
         /// failed gap (L).
@@ -186,6 +208,7 @@ namespace Keyboard_GAP.Tests
         public void CsvWriter_Write_HeaderOnceAndColumnsInPlace()
         {
             var results = Results();
+            results.Items.RemoveAt(1);
             Assert.True(CsvWriter.Instance.Write(results, new DirectoryInfo(_folder)).Success);
             Assert.True(CsvWriter.Instance.Write(results, new DirectoryInfo(_folder)).Success);
 
@@ -196,7 +219,7 @@ namespace Keyboard_GAP.Tests
             var cells = lines[4].Split(',');
             Assert.Equal(lines[2].Split(',').Length, cells.Length);
             Assert.Equal(new[] { "2026-01-02 03:04:05", "SN001", "FAILED", "0.90", "1.10", "1.200", "1.100", "0.100", "PASSED" }, cells.Take(9));
-            // The gap without result leaves its six cells empty, and K2's gap stays under its header.
+            // The gap without result item leaves its six cells empty, and K2's gap stays under its header.
             Assert.All(cells.Skip(9).Take(6), c => Assert.Equal("", c));
             Assert.Equal(new[] { "0.80", "1.30", "2.000", "1.500", "0.500", "FAILED" }, cells.Skip(15));
         }
