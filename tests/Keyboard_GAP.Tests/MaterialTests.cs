@@ -145,6 +145,31 @@ namespace Keyboard_GAP.Tests
             Assert.False(item.GraspSuccess);
         }
 
+        [Fact]
+        public void GapInspection_MaterialRun_MatchesKeysOnTheLargeImage()
+        {
+            if (Domain.Instance == null) Domain.Init();
+            var bitmap = Image(200, 100);
+            using (var g = Graphics.FromImage(bitmap))
+            {
+                g.FillRectangle(Brushes.White, 40, 30, 60, 40);
+                g.FillRectangle(Brushes.Black, 60, 40, 10, 20);
+            }
+
+            var key = new KeyItem { Location = new PointF(7, 5), Width = 8, Height = 6 };
+            var gap = new GapItem { Location = new PointF(4, 5) };
+            var inspection = new GapInspection
+            {
+                PixelSize = 0.1f, LargeImage = bitmap, DefaultKeyMatchLimit = 0.9f,
+                KeyItems = { key }, GapItems = { gap, new GapItem { Location = new PointF(15, 5) } }
+            };
+            inspection.MaterialRun();
+            Assert.Equal(1f, key.MatchRate.Value, 2);
+            Assert.True(key.MatchRatePassed);
+            Assert.Equal(new[] { gap }, key.GapItems);
+            bitmap.Dispose();
+        }
+
         /// <summary>
         /// Key "K1" with two gaps (T measured and passed, B without result) and key "K2" with one
         /// failed gap (L).

@@ -2,10 +2,12 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using Keyboard_GAP.App.Core.Common;
 using Keyboard_GAP.App.Core.Object;
 using Keyboard_GAP.App.Hardware;
 using Keyboard_GAP.Framework.DataStructure;
 using Keyboard_GAP.Framework.Hardware.Cameras;
+using LeBaiTu.Imaging;
 using LeBaiTu.Imaging.GDI;
 using Newtonsoft.Json;
 
@@ -90,13 +92,15 @@ namespace Keyboard_GAP.App.Material
         public float TemplateImageScale { get; set; } = 1;
 
         /// <summary>
-        /// 在 LargeImage 上试运行：按键匹配（模板与被测图都是 LargeImage），每个按键记下其内部的 GAP。
+        /// 在 LargeImage 上试运行：按键匹配（模板与被测图都是 LargeImage 的灰度图），每个按键记下其内部的 GAP。
         /// GAP 间距测量（GapItem.Result）尚未实现，GapItem 的结果保持不变。
         /// </summary>
         public void MaterialRun()
         {
             if (LargeImage == null) return;
-            using var image = LargeImage.CloneData(true);
+            using var bgr = LargeImage.CloneData(true);
+            using var image = new LeBaiTu.Imaging.BitmapData(bgr.Width, bgr.Height, PixelFormatInfo.Gray_8U, true);
+            Domain.Instance.Bgr2Gray(ImageChannel.Gray, bgr, image);
             foreach (var keyItem in KeyItems ?? new List<KeyItem>())
             {
                 keyItem.Clear();
