@@ -26,7 +26,12 @@ namespace Keyboard_GAP.App.UI
             CalibrateButton = new ToolStripButton("相机标定");
             CalibrateButton.Click += async (_, _) => await Calibrate();
             CalibrationProgressBar = new ToolStripProgressBar();
+            MaterialBox = new ComboBox { Dock = DockStyle.Top, DropDownStyle = ComboBoxStyle.DropDownList };
+            MaterialBox.DropDown += (_, _) => ListMaterials();
+            MaterialBox.SelectionChangeCommitted += (_, _) => SelectMaterial();
+            ListMaterials();
             Controls.Add(MonitorLog);
+            Controls.Add(MaterialBox);
             Controls.Add(new ToolStrip(CalibrateButton, CalibrationProgressBar) { Dock = DockStyle.Top });
             Controls.Add(Titlebar);
             Controls.Add(statusStrip);
@@ -100,6 +105,31 @@ namespace Keyboard_GAP.App.UI
                 {
                     MessageCenter.Instance.Send($"标定失败 {string.Join(" ", failed)}", MessageType.Error);
                 }
+            }
+        }
+
+        /// <summary>
+        /// 机种配方列表，选中的由 Domain 载入为当前配方
+        /// </summary>
+        public ComboBox MaterialBox { get; }
+
+        private void ListMaterials()
+        {
+            var selected = MaterialBox.SelectedItem;
+            MaterialBox.Items.Clear();
+            MaterialBox.Items.AddRange(Material.ProjectManager.Instance.GetProjectList().Select(x => (object)x.Name).ToArray());
+            if (selected != null && MaterialBox.Items.Contains(selected)) MaterialBox.SelectedItem = selected;
+        }
+
+        private void SelectMaterial()
+        {
+            try
+            {
+                Domain.Instance.SelectMaterial((string)MaterialBox.SelectedItem);
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show($"载入机种失败：{e.Message}");
             }
         }
 
