@@ -1,6 +1,8 @@
 using Keyboard_GAP.App.Core;
 using Keyboard_GAP.App.Core.Message;
+using Keyboard_GAP.App.Material;
 using Keyboard_GAP.App.UI.Controls;
+using Keyboard_GAP.Framework.Authorization;
 using Keyboard_GAP.Framework.WindowsForms;
 using System;
 using System.Linq;
@@ -26,13 +28,15 @@ namespace Keyboard_GAP.App.UI
             CalibrateButton = new ToolStripButton("相机标定");
             CalibrateButton.Click += async (_, _) => await Calibrate();
             CalibrationProgressBar = new ToolStripProgressBar();
+            TemplateButton = new ToolStripButton("编辑模板");
+            TemplateButton.Click += (_, _) => EditTemplate();
             MaterialBox = new ComboBox { Dock = DockStyle.Top, DropDownStyle = ComboBoxStyle.DropDownList };
             MaterialBox.DropDown += (_, _) => ListMaterials();
             MaterialBox.SelectionChangeCommitted += (_, _) => SelectMaterial();
             ListMaterials();
             Controls.Add(MonitorLog);
             Controls.Add(MaterialBox);
-            Controls.Add(new ToolStrip(CalibrateButton, CalibrationProgressBar) { Dock = DockStyle.Top });
+            Controls.Add(new ToolStrip(CalibrateButton, CalibrationProgressBar, TemplateButton) { Dock = DockStyle.Top });
             Controls.Add(Titlebar);
             Controls.Add(statusStrip);
 
@@ -105,6 +109,50 @@ namespace Keyboard_GAP.App.UI
                 {
                     MessageCenter.Instance.Send($"标定失败 {string.Join(" ", failed)}", MessageType.Error);
                 }
+            }
+        }
+
+        public ToolStripButton TemplateButton { get; }
+
+        /// <summary>
+        /// 编辑模板：提示框中选模板配方（或输入新名称）并输入密码
+        /// </summary>
+        private void EditTemplate()
+        {
+            using (var prompt = new Form { Text = "编辑模板", Width = 300, Height = 130, FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterParent })
+            {
+                var names = new ComboBox { Dock = DockStyle.Top };
+                names.Items.AddRange(TemplateManager.Instance.GetProjectList().Select(x => (object)x.Name).ToArray());
+                var password = new TextBox { Dock = DockStyle.Top, UseSystemPasswordChar = true };
+                var ok = new Button { Text = "确定", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+                prompt.Controls.AddRange(new Control[] { password, names, ok });
+                prompt.AcceptButton = ok;
+                if (prompt.ShowDialog(this) == DialogResult.OK) EditTemplate(names.Text, password.Text);
+            }
+        }
+
+        /// <summary>
+        /// 密码正确时在 FormTemplateEdit 中编辑模板配方 name（没有则新建），确定后保存；取消时丢弃改动（下次从文件重新载入）。
+        /// 管理员密码另显示高级参数。
+        /// </summary>
+        public bool EditTemplate(string name, string password)
+        {
+            var admin = PasswordManager.CheckAdmin(password);
+            if (!admin && !PasswordManager.CheckNormal(password))
+            {
+                MessageCenter.Instance.Send("密码错误", MessageType.Error);
+                return false;
+            }
+            if (string.IsNullOrWhiteSpace(name)) return false;
+
+            var manager = TemplateManager.Instance;
+            using (var template = manager.Exist(name) ? manager.LoadProject(name) : manager.NewProject(name))
+            using (var form = new FormTemplateEdit(template, admin))
+            {
+                if (form.ShowDialog(this) != DialogResult.OK) return false;
+                template.Save();
+                MessageCenter.Instance.Send($"模板 {name} 已保存", MessageType.Success);
+                return true;
             }
         }
 

@@ -1274,6 +1274,21 @@ namespace Keyboard_GAP.App.UI
 
         #region Designer
 
+        /// <summary>
+        /// Property grid colours of the designer, kept apart for the runtimes whose PropertyGrid has them.
+        /// </summary>
+        private void SetPropertyGridColors()
+        {
+            propertyGrid.CanShowVisualStyleGlyphs = false;
+            propertyGrid.CategorySplitterColor = System.Drawing.Color.FromArgb(82, 82, 82);
+            propertyGrid.CommandsBorderColor = System.Drawing.Color.FromArgb(64, 64, 64);
+            propertyGrid.DisabledItemForeColor = System.Drawing.Color.FromArgb(127, 211, 211, 211);
+            propertyGrid.HelpBorderColor = System.Drawing.Color.FromArgb(64, 64, 64);
+            propertyGrid.SelectedItemWithFocusBackColor = System.Drawing.SystemColors.ControlDark;
+            propertyGrid.SelectedItemWithFocusForeColor = System.Drawing.Color.Black;
+            propertyGrid.ViewBorderColor = System.Drawing.Color.FromArgb(45, 45, 48);
+        }
+
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
@@ -2678,30 +2693,24 @@ namespace Keyboard_GAP.App.UI
             // propertyGrid
             // 
             propertyGrid.BackColor = System.Drawing.Color.FromArgb(82, 82, 82);
-            propertyGrid.CanShowVisualStyleGlyphs = false;
             propertyGrid.CategoryForeColor = System.Drawing.Color.LightGray;
-            propertyGrid.CategorySplitterColor = System.Drawing.Color.FromArgb(82, 82, 82);
-            propertyGrid.CommandsBorderColor = System.Drawing.Color.FromArgb(64, 64, 64);
             propertyGrid.CommandsVisibleIfAvailable = false;
-            propertyGrid.DisabledItemForeColor = System.Drawing.Color.FromArgb(127, 211, 211, 211);
             propertyGrid.Dock = DockStyle.Fill;
             propertyGrid.Font = new System.Drawing.Font("宋体", 10F);
             propertyGrid.HelpBackColor = System.Drawing.Color.FromArgb(82, 82, 82);
-            propertyGrid.HelpBorderColor = System.Drawing.Color.FromArgb(64, 64, 64);
             propertyGrid.HelpVisible = false;
             propertyGrid.LineColor = System.Drawing.Color.FromArgb(64, 64, 64);
             propertyGrid.Location = new System.Drawing.Point(0, 0);
             propertyGrid.Margin = new Padding(0);
             propertyGrid.Name = "propertyGrid";
             propertyGrid.PropertySort = PropertySort.Categorized;
-            propertyGrid.SelectedItemWithFocusBackColor = System.Drawing.SystemColors.ControlDark;
-            propertyGrid.SelectedItemWithFocusForeColor = System.Drawing.Color.Black;
             propertyGrid.Size = new System.Drawing.Size(263, 658);
             propertyGrid.TabIndex = 1;
             propertyGrid.ToolbarVisible = false;
             propertyGrid.ViewBackColor = System.Drawing.Color.FromArgb(45, 45, 48);
-            propertyGrid.ViewBorderColor = System.Drawing.Color.FromArgb(45, 45, 48);
             propertyGrid.ViewForeColor = System.Drawing.Color.LightGray;
+            // Mono's PropertyGrid has no setters for these colours, and a method naming them fails to compile there.
+            if (Type.GetType("Mono.Runtime") == null) SetPropertyGridColors();
             // 
             // tabPage2
             // 

@@ -16,7 +16,7 @@ namespace Keyboard_GAP.App.Core.Common
             var list = items.Select(item => (Item: item, Point: location(item))).OrderBy(d => d.Point.Y).ToList();
             if (list.Count < 2) return list.Select(d => d.Item).ToList();
 
-            var nearest = list.Select(a => list.Where(b => !ReferenceEquals(a, b))
+            var nearest = list.Select((a, i) => list.Where((b, j) => i != j)
                     .Min(b => Distance(a.Point, b.Point)))
                 .OrderBy(d => d).ToList();
             var tolerance = nearest[nearest.Count / 2] / 2;

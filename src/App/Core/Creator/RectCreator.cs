@@ -48,13 +48,18 @@ namespace Keyboard_GAP.App.Core.Creator
             {
                 ObjectCreated?.Invoke(this, new ObjectEventArgs(new RectObject
                 {
-                    Location = rect.GetCenterF(),
+                    Location = GetLocation(rect),
                     Width = rect.Width,
                     Height = rect.Height
                 }));
             }
             return true;
         }
+
+        /// <summary>
+        /// Where the created RectObject lies: the centre of the dragged rectangle.
+        /// </summary>
+        protected virtual PointF GetLocation(RectangleF rect) => rect.GetCenterF();
 
         protected override void Paint(PaintContext e)
         {
@@ -84,11 +89,16 @@ namespace Keyboard_GAP.App.Core.Creator
         }
     }
 
-    /// <summary>Picks a region in which keys are found automatically.</summary>
+    /// <summary>
+    /// Picks a region in which keys are found automatically; the region is handed on by its top-left
+    /// corner, the start point its handler searches from.
+    /// </summary>
     public class RectPicker : RectCreator
     {
         public RectPicker() : base("RectPicker")
         {
         }
+
+        protected override PointF GetLocation(RectangleF rect) => rect.Location;
     }
 }

@@ -1,0 +1,152 @@
+using Keyboard_GAP.App;
+using Keyboard_GAP.App.Material;
+using Keyboard_GAP.App.UI;
+using LeBaiTu.EasyCanvas;
+using LeBaiTu.Imaging.GDI;
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Keyboard_GAP.Tests
+{
+    /// <summary>
+    /// The template editor driven through its own controls: toolbar buttons, mouse drags on the canvas
+    /// (world = large-image pixels, 0.1 mm each) and FormMain's way in. The generated large image is a
+    /// dark 400×200 px frame with two rows of five bright 40×40 px keycaps, 20 px apart, from (80, 20).
+    /// </summary>
+    [Collection("Domain")]
+    public class TemplateEditorTests : IDisposable
+    {
+        private readonly string _folder = Path.Combine(Path.GetTempPath(), "kbgap-editor-" + Guid.NewGuid().ToString("N"));
+        private readonly string _oldFolder = TemplateManager.Instance.Folder;
+
+        public TemplateEditorTests()
+        {
+            TemplateManager.Instance.Folder = _folder;
+            if (Domain.Instance == null) Domain.Init();
+            Domain.Instance.CalibrationData.PixelSize = 0.1f;
+        }
+
+        public void Dispose()
+        {
+            TemplateManager.Instance.Folder = _oldFolder;
+            if (Directory.Exists(_folder)) Directory.Delete(_folder, true);
+        }
+
+        private static GapTemplate NewTemplate(string name)
+        {
+            var large = new Bitmap(400, 200, PixelFormat.Format8bppIndexed);
+            large.SetGray8ColorPalette();
+            var data = large.LockBits(new Rectangle(0, 0, 400, 200), ImageLockMode.WriteOnly, large.PixelFormat);
+            for (int y = 0; y < 200; y++)
+            {
+                var row = Enumerable.Range(0, data.Stride).Select(x =>
+                    (byte)(x >= 80 && x < 380 && (x - 80) % 60 < 40 && y >= 20 && y < 140 && (y - 20) % 60 < 40 ? 220 : 30)).ToArray();
+                Marshal.Copy(row, 0, data.Scan0 + y * data.Stride, data.Stride);
+            }
+            large.UnlockBits(data);
+
+            var template = TemplateManager.Instance.NewProject(name);
+            template.GapInspections.Add(new GapInspection { Name = "Template", LargeImage = large, TemplateImage = large.CloneBitmap() });
+            return template;
+        }
+
+        private static T Get<T>(Form form, string field) =>
+            (T)typeof(FormTemplateEdit).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
+        private static void Click(Form form, string button) => Get<ToolStripButton>(form, button).PerformClick();
+
+        /// <summary>Selects the tool with its button and drags it over the canvas between two world points.</summary>
+        private static void Drag(Form form, string button, PointF from, PointF to)
+        {
+            Click(form, button);
+            var panel = Get<CanvasPanel>(form, "canvasPanel1");
+            var view = panel.Canvas.ViewPort;
+            foreach (var (handler, point) in new[] { ("OnMouseDown", from), ("OnMouseMove", to), ("OnMouseUp", to) })
+            {
+                var args = new MouseEventArgs(MouseButtons.Left, 1, (int)Math.Round(point.X * view.Scale + view.Offset.X),
+                    (int)Math.Round(point.Y * view.Scale + view.Offset.Y), 0);
+                typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { args });
+            }
+        }
+
+        [Fact]
+        public void Editor_DrawnKeyGetsFourGaps_RegionFindsTheKeycaps_TrialRunMatchesThem()
+        {
+            using var template = NewTemplate("TPL");
+            using var form = new FormTemplateEdit(template, false);
+            form.Show();
+            Application.DoEvents();
+            var inspection = template.GapInspections.Single();
+            Assert.Equal(inspection.TemplateImage.Size, Get<CanvasPanel>(form, "canvasPanel1").Canvas.Image.Size);
+
+            // A key over the first keycap.
+            Drag(form, "tsbtnDrawKey", new PointF(80, 20), new PointF(120, 60));
+            // The region around the other keycaps of the top row.
+            Drag(form, "tsbtnRectPicker", new PointF(130, 5), new PointF(395, 75));
+            Click(form, "toolStripButton5");
+
+            var keys = inspection.KeyItems;
+            Assert.Equal(5, keys.Count);
+            Assert.Equal(new[] { 10f, 16f, 22f, 28f, 34f }, keys.Select(k => (float)Math.Round(k.Location.X, 1)));
+            Assert.Equal(new[] { DirectionType.LeftRight, DirectionType.RightLeft, DirectionType.TopBottom, DirectionType.BottomTop },
+                keys[0].GapItems.Select(g => g.Direction).ToArray());
+            // Key edges at x = 8 and 12 mm, gaps 2 mm wide.
+            Assert.Equal(new[] { 9.0, 11.0 }, keys[0].GapItems.Take(2).Select(g => Math.Round(g.Location.X, 1)));
+            Assert.All(keys, k => Assert.Equal(4, k.GapItems.Count));
+            Assert.All(keys, k => Assert.True(k.MatchRatePassed));
+            form.Close();
+        }
+
+        [Fact]
+        public void FormMain_EditTemplate_WrongPasswordOpensNothing_OkSavesTheEdits_CancelDropsThem()
+        {
+            using (var template = NewTemplate("TPL")) template.Save();
+            Action<Form> user = null;
+            var opened = 0;
+            using var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var editor = Application.OpenForms.OfType<FormTemplateEdit>().FirstOrDefault(f => f.Visible);
+                if (editor == null || user == null) return;
+                opened++;
+                var act = user;
+                user = null;
+                act(editor);
+            };
+            timer.Start();
+            using var main = new FormMain();
+
+            Assert.False(main.EditTemplate("TPL", "wrong"));
+            Application.DoEvents();
+            Assert.Equal(0, opened);
+
+            user = editor =>
+            {
+                Drag(editor, "tsbtnDrawKey", new PointF(80, 20), new PointF(120, 60));
+                Get<Button>(editor, "btnSave").PerformClick();
+            };
+            Assert.True(main.EditTemplate("TPL", "123123"));
+            user = editor =>
+            {
+                Drag(editor, "tsbtnDrawKey", new PointF(140, 20), new PointF(180, 60));
+                Get<Button>(editor, "btnCancel").PerformClick();
+            };
+            Assert.False(main.EditTemplate("TPL", "123123"));
+            timer.Stop();
+
+            Assert.Equal(2, opened);
+            using var loaded = TemplateManager.Instance.LoadProject("TPL");
+            var inspection = loaded.GapInspections.Single();
+            Assert.Single(inspection.KeyItems);
+            Assert.Equal(4, inspection.GapItems.Count);
+            Assert.Equal(new Size(400, 200), inspection.LargeImage.Size);
+        }
+    }
+}
