@@ -41,6 +41,8 @@ namespace Keyboard_GAP.App
             var old = CurrentMaterial;
             CurrentMaterial = material;
             old?.Dispose();
+            AppConfig.Instance.MaterialName = name;
+            AppConfig.Instance.Save();
         }
 
         /// <summary>

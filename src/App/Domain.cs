@@ -15,10 +15,12 @@ namespace Keyboard_GAP.App
             AppConfig.Load();
             Instance.InitHardware();
             Instance.InitCamera();
+            Instance.InitInspection();
         }
 
         public static void Clean()
         {
+            Instance?.CleanInspection();
             Instance?.CleanHardware();
             Instance?.CleanCamera();
             Instance = null;

@@ -32,6 +32,9 @@ namespace Keyboard_GAP.App.Core
         public string Line { get; set; } = "L01";
         public string LineName { get; set; } = "L01";
 
+        // The recipe chosen last
+        public string MaterialName { get; set; } = "";
+
         // Inspections switched on
         public bool CharacterEnabled { get; set; } = true;
         public bool LabelEnabled { get; set; } = true;

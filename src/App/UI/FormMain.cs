@@ -23,6 +23,9 @@ namespace Keyboard_GAP.App.UI
             Titlebar = new Titlebar { Dock = DockStyle.Top };
             var statusStrip = new StatusStrip();
             statusStrip.Items.Add(PlcStatus);
+            statusStrip.Items.Add(Verdict);
+            InspectButton = new ToolStripButton("启动检测");
+            InspectButton.Click += (_, _) => ToggleInspection();
             CalibrateButton = new ToolStripButton("相机标定");
             CalibrateButton.Click += async (_, _) => await Calibrate();
             CalibrationProgressBar = new ToolStripProgressBar();
@@ -32,7 +35,7 @@ namespace Keyboard_GAP.App.UI
             ListMaterials();
             Controls.Add(MonitorLog);
             Controls.Add(MaterialBox);
-            Controls.Add(new ToolStrip(CalibrateButton, CalibrationProgressBar) { Dock = DockStyle.Top });
+            Controls.Add(new ToolStrip(InspectButton, CalibrateButton, CalibrationProgressBar) { Dock = DockStyle.Top });
             Controls.Add(Titlebar);
             Controls.Add(statusStrip);
 
@@ -43,6 +46,38 @@ namespace Keyboard_GAP.App.UI
                 FormClosed += (s, e) => hardware.DeviceStatusChanged -= HardwareStatusChanged;
             }
             ShowPlcStatus();
+
+            var inspector = Domain.Instance?.GapInspector;
+            if (inspector != null)
+            {
+                inspector.Inspected += Inspector_Inspected;
+                FormClosed += (s, e) => inspector.Inspected -= Inspector_Inspected;
+            }
+        }
+
+        public ToolStripButton InspectButton { get; }
+
+        /// <summary>
+        /// The last unit's serial number and verdict.
+        /// </summary>
+        public ToolStripStatusLabel Verdict { get; } = new ToolStripStatusLabel();
+
+        /// <summary>
+        /// 启动或停止自动检测
+        /// </summary>
+        public void ToggleInspection()
+        {
+            var inspector = Domain.Instance.GapInspector;
+            if (inspector.IsRunning) inspector.Stop();
+            else inspector.Start();
+            InspectButton.Text = inspector.IsRunning ? "停止检测" : "启动检测";
+        }
+
+        private void Inspector_Inspected(object sender, ResultSet resultSet)
+        {
+            var text = $"{resultSet.SerialNumber}: {(((GapInspector)sender).LastPassed ? "PASS" : "FAIL")}";
+            if (IsHandleCreated) BeginInvoke(new Action(() => Verdict.Text = text));
+            else Verdict.Text = text;
         }
 
         public ToolStripButton CalibrateButton { get; }
