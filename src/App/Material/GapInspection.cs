@@ -1,7 +1,9 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using Keyboard_GAP.App.Core.Common;
 using Keyboard_GAP.App.Core.Object;
 using Keyboard_GAP.App.Hardware;
@@ -92,8 +94,8 @@ namespace Keyboard_GAP.App.Material
         public float TemplateImageScale { get; set; } = 1;
 
         /// <summary>
-        /// 在 LargeImage 上试运行：按键匹配（模板与被测图都是 LargeImage 的灰度图），每个按键记下其内部的 GAP。
-        /// GAP 间距测量（GapItem.Result）尚未实现，GapItem 的结果保持不变。
+        /// 在 LargeImage 上试运行：按键匹配（模板与被测图都是 LargeImage 的灰度图），每个按键记下其内部的 GAP，
+        /// 再测量每个 GAP 的间距，结果写入 GapItem.Result。
         /// </summary>
         public void MaterialRun()
         {
@@ -108,6 +110,130 @@ namespace Keyboard_GAP.App.Material
                 keyItem.GapItems.AddRange(GetGapItems(keyItem));
                 keyItem.KeyMatchTest(image, image, this);
             }
+
+            // 所有 GAP 的两条抓边一起跑完再算结果
+            var transformer = new DefaultViewTransformer(PixelSize, image);
+            var runs = (GapItems ?? new List<GapItem>()).Select(d => (gapItem: d, lines: CreateGraspLines(d))).ToArray();
+            Task.WaitAll(runs.SelectMany(d => d.lines).Select(d => d.Run(transformer)).ToArray());
+            foreach (var run in runs)
+            {
+                run.gapItem.Result = GetResult(run.gapItem, run.lines[0], run.lines[1]);
+            }
+        }
+
+        /// <summary>
+        /// GAP 的两把抓边工具：[0] Frame 边（Frame 对比度/去噪），[1] 键帽边（GAP 对比度/去噪）。GAP 沿 Angle
+        /// 由 Frame 一侧（起点）扫向键帽一侧，检测方式决定各自从哪一头、朝哪个方向扫、取第几个边缘。
+        /// </summary>
+        private GraspLineItem[] CreateGraspLines(GapItem gapItem)
+        {
+            var scanType = GetScanType(gapItem);
+            var radian = gapItem.Angle * Math.PI / 180;
+            GraspLineItem Line(float shift, float width, ScanDirection direction, int edgeIndex, int contrast, int antiNoise) => new GraspLineItem
+            {
+                Location = new PointF(gapItem.Location.X + (float)Math.Cos(radian) * shift, gapItem.Location.Y + (float)Math.Sin(radian) * shift),
+                Width = width,
+                Height = gapItem.Height,
+                Angle = gapItem.Angle,
+                Direction = direction,
+                EdgeIndex = edgeIndex,
+                ConstrastThreshold = contrast,
+                AntiNoise = antiNoise,
+                ScanType = scanType
+            };
+
+            GraspLineItem Frame(float shift, float width, ScanDirection direction, int edgeIndex) =>
+                Line(shift, width, direction, edgeIndex, gapItem.FrameContrast ?? Contrast, gapItem.FrameAntiNoise ?? Denoise);
+            GraspLineItem Key(float shift, float width, ScanDirection direction, int edgeIndex) =>
+                Line(shift, width, direction, edgeIndex, gapItem.GapContrast ?? Contrast2, gapItem.GapAntiNoise ?? Denoise2);
+
+            float w = gapItem.Width;
+            switch (scanType)
+            {
+                case ScanTypeEnum.ForwardTwice:
+                    return new[] { Frame(0, w, ScanDirection.Normal, 1), Key(0, w, ScanDirection.Normal, 2) };
+                case ScanTypeEnum.ReverseTwice:
+                    return new[] { Frame(0, w, ScanDirection.Reverse, 2), Key(0, w, ScanDirection.Reverse, 1) };
+                case ScanTypeEnum.InsideToOutside:
+                case ScanTypeEnum.CenterToEdge:
+                    // 从中心分别向两头扫
+                    return new[] { Frame(-w / 4, w / 2, ScanDirection.Reverse, 1), Key(w / 4, w / 2, ScanDirection.Normal, 1) };
+                default:
+                    // 双向由外向内：从两头分别向中心扫
+                    return new[] { Frame(0, w, ScanDirection.Normal, 1), Key(0, w, ScanDirection.Reverse, 1) };
+            }
+        }
+
+        /// <summary>
+        /// 由两条边算 GAP 结果。线与位置为 LargeImage 像素（画布坐标），间距为物理单位；间距沿扫描方向量取，
+        /// 最大、最小值在两线共有长度的两端。两线先按边缘线偏移向外移（正值使 GAP 变宽），偏移取 GAP 自己的
+        /// LineOffset1/2，没有则按 GAP 所在的按键边（L/T/R/B）取 OffsetFrame*/OffsetKey*。CenterOffset 为两线中线
+        /// 相对 GAP 中心沿扫描方向的偏移（像素）。没抓到边即不通过；不在规格内且启用了 NG 补偿时，最大、最小值
+        /// 各加上补偿值再判一次。
+        /// </summary>
+        private GapItemResult GetResult(GapItem gapItem, GraspLineItem frame, GraspLineItem key)
+        {
+            var radian = gapItem.Angle * Math.PI / 180;
+            float dx = (float)Math.Cos(radian), dy = (float)Math.Sin(radian);
+            var center = new PointF(gapItem.Location.X / PixelSize, gapItem.Location.Y / PixelSize);
+            // 0 由左向右（左边）、1 由上向下（上边）、2 右边、3 下边
+            var side = (int)Math.Round((gapItem.Angle % 360 + 360) % 360 / 90) % 4;
+            var frameOffset = (gapItem.LineOffset1 ?? new[] { OffsetFrameL, OffsetFrameT, OffsetFrameR, OffsetFrameB }[side]) / PixelSize;
+            var keyOffset = (gapItem.LineOffset2 ?? new[] { OffsetKeyL, OffsetKeyT, OffsetKeyR, OffsetKeyB }[side]) / PixelSize;
+
+            // GAP 自身坐标：t 沿 GAP 长度方向，u 沿扫描方向，原点为 GAP 中心（像素）
+            PointF ToLocal(PointF phy)
+            {
+                float x = phy.X / PixelSize - center.X, y = phy.Y / PixelSize - center.Y;
+                return new PointF(-dy * x + dx * y, dx * x + dy * y);
+            }
+            PointF ToImage(float t, float u) => new PointF(center.X - dy * t + dx * u, center.Y + dx * t + dy * u);
+
+            var a1 = ToLocal(frame.LineStartPoint);
+            var b1 = ToLocal(frame.LineEndPoint);
+            var a2 = ToLocal(key.LineStartPoint);
+            var b2 = ToLocal(key.LineEndPoint);
+            float U(PointF a, PointF b, float t) => b.X == a.X ? a.Y : a.Y + (b.Y - a.Y) * (t - a.X) / (b.X - a.X);
+            float U1(float t) => U(a1, b1, t) - frameOffset;
+            float U2(float t) => U(a2, b2, t) + keyOffset;
+
+            var result = new GapItemResult { GraspSuccess = frame.GraspSuccess && key.GraspSuccess, IsPassed = false };
+            float t1 = Math.Min(a1.X, b1.X), t2 = Math.Max(a1.X, b1.X);
+            if (result.GraspSuccess)
+            {
+                // 两线共有的一段
+                t1 = Math.Max(t1, Math.Min(a2.X, b2.X));
+                t2 = Math.Min(t2, Math.Max(a2.X, b2.X));
+                result.GraspSuccess = t1 <= t2;
+            }
+
+            if (frame.GraspSuccess) result.Line1 = new[] { ToImage(t1, U1(t1)), ToImage(t2, U1(t2)) };
+            if (!result.GraspSuccess)
+            {
+                if (key.GraspSuccess) result.Line2 = new[] { ToImage(Math.Min(a2.X, b2.X), U2(Math.Min(a2.X, b2.X))), ToImage(Math.Max(a2.X, b2.X), U2(Math.Max(a2.X, b2.X))) };
+                return result;
+            }
+
+            result.Line2 = new[] { ToImage(t1, U2(t1)), ToImage(t2, U2(t2)) };
+            float d1 = (U2(t1) - U1(t1)) * PixelSize, d2 = (U2(t2) - U1(t2)) * PixelSize;
+            var p1 = ToImage(t1, (U1(t1) + U2(t1)) / 2);
+            var p2 = ToImage(t2, (U1(t2) + U2(t2)) / 2);
+            result.MaxValue = Math.Max(d1, d2);
+            result.MaxLocation = d1 >= d2 ? p1 : p2;
+            result.MinValue = Math.Min(d1, d2);
+            result.MinLocation = d1 >= d2 ? p2 : p1;
+            result.CenterOffset = (U1(0) + U2(0)) / 2;
+
+            var range = GetGapToleranceRange(gapItem);
+            result.IsPassed = range.Check(result.MaxValue) && range.Check(result.MinValue);
+            if (!result.IsPassed && EnableNgOffset)
+            {
+                result.MaxValue += MaxValueOffset;
+                result.MinValue += MinValueOffset;
+                result.IsPassed = range.Check(result.MaxValue) && range.Check(result.MinValue);
+            }
+
+            return result;
         }
 
         /// <summary>

@@ -22,7 +22,7 @@ namespace Keyboard_GAP.App.Core.Object
 
     /// <summary>
     /// 抓边（卡尺）工具，单位为物理单位。以 Location 为中心的矩形：沿 Angle 方向扫描 Width 长，
-    /// 垂直方向取 Height 宽；在各条扫描线上找第一个灰度差达到 ConstrastThreshold 的边缘点，
+    /// 垂直方向取 Height 宽；在各条扫描线上找第 EdgeIndex 个灰度差达到 ConstrastThreshold 的边缘点，
     /// 再用最小二乘拟合成一条直线。结果不保存。
     /// </summary>
     public class GraspLineItem : ICloneable
@@ -44,6 +44,16 @@ namespace Keyboard_GAP.App.Core.Object
         public ScanDirection Direction { get; set; }
 
         public int ConstrastThreshold { get; set; } = 30;
+
+        /// <summary>
+        /// 去噪系数：边缘处的灰度差取其后与其前各 AntiNoise 个像素的均值之差，1 即相邻两像素之差
+        /// </summary>
+        public int AntiNoise { get; set; } = 1;
+
+        /// <summary>
+        /// 每条扫描线上取第几个边缘（1 为扫描方向上的第一个）
+        /// </summary>
+        public int EdgeIndex { get; set; } = 1;
 
         /// <summary>
         /// BrightToDark 只找由亮到暗的边，其余方式亮暗两种边都找
@@ -93,28 +103,16 @@ namespace Keyboard_GAP.App.Core.Object
                 var offset = span * ((line + 0.5f) / LineCount - 0.5f);
                 var startX = center.X + nx * offset - dx * length / 2;
                 var startY = center.Y + ny * offset - dy * length / 2;
-                int? previous = null;
-                for (int step = 0; step <= (int)length; step++)
+                var profile = new int?[(int)length + 1];
+                for (int step = 0; step < profile.Length; step++)
                 {
-                    var gray = ReadGray(image, startX + dx * step, startY + dy * step);
-                    if (gray == null)
-                    {
-                        previous = null;
-                        continue;
-                    }
+                    profile[step] = ReadGray(image, startX + dx * step, startY + dy * step);
+                }
 
-                    if (previous != null)
-                    {
-                        var change = gray.Value - previous.Value;
-                        var found = ScanType == ScanTypeEnum.BrightToDark ? -change >= ConstrastThreshold : Math.Abs(change) >= ConstrastThreshold;
-                        if (found)
-                        {
-                            points.Add(new PointF(startX + dx * (step - 0.5f), startY + dy * (step - 0.5f)));
-                            break;
-                        }
-                    }
-
-                    previous = gray;
+                var edge = FindEdge(profile);
+                if (edge != null)
+                {
+                    points.Add(new PointF(startX + dx * edge.Value, startY + dy * edge.Value));
                 }
             }
 
@@ -142,6 +140,64 @@ namespace Keyboard_GAP.App.Core.Object
             LineStartPoint = PointAt(ts.Min());
             LineEndPoint = PointAt(ts.Max());
             GraspSuccess = true;
+        }
+
+        /// <summary>
+        /// 扫描线上第 EdgeIndex 个边缘的位置（以步计，可带小数）。灰度差连续达到阈值（且同号）的一段算一个边缘，
+        /// 取段内灰度差最大处，再用抛物线细化到亚像素；找不到为 null
+        /// </summary>
+        private float? FindEdge(int?[] profile)
+        {
+            var change = new double[profile.Length + 1];
+            for (int i = 1; i < profile.Length; i++)
+            {
+                change[i] = Change(profile, i);
+            }
+
+            int count = 0, best = -1, sign = 0;
+            for (int i = 1; i <= profile.Length; i++)
+            {
+                var value = change[i];
+                var s = ScanType == ScanTypeEnum.BrightToDark ? (-value >= ConstrastThreshold ? -1 : 0) : Math.Abs(value) >= ConstrastThreshold ? Math.Sign(value) : 0;
+                if (s != 0 && s == sign)
+                {
+                    if (s * value > sign * change[best]) best = i;
+                    continue;
+                }
+
+                if (sign != 0 && ++count == EdgeIndex)
+                {
+                    double l = sign * change[best - 1], c = sign * change[best], r = sign * change[best + 1];
+                    var denominator = l - 2 * c + r;
+                    var offset = denominator < 0 ? Math.Max(-0.5, Math.Min(0.5, 0.5 * (l - r) / denominator)) : 0;
+                    // 第 best 步的灰度差落在 best - 1 与 best 两步之间
+                    return (float)(best - 0.5 + offset);
+                }
+
+                sign = s;
+                best = i;
+            }
+
+            return null;
+        }
+
+        /// <summary>
+        /// 第 i 步处的灰度差：[i, i + AntiNoise) 的均值减去 [i - AntiNoise, i) 的均值，窗口在扫描线两端截短；
+        /// 窗口里有图像外的点时为 0
+        /// </summary>
+        private double Change(int?[] profile, int i)
+        {
+            int n = Math.Max(1, AntiNoise);
+            double before = 0, after = 0;
+            int from = Math.Max(0, i - n), to = Math.Min(profile.Length, i + n);
+            for (int j = from; j < to; j++)
+            {
+                if (profile[j] == null) return 0;
+                if (j < i) before += profile[j].Value;
+                else after += profile[j].Value;
+            }
+
+            return after / (to - i) - before / (i - from);
         }
 
         /// <summary>
