@@ -36,6 +36,7 @@ namespace Keyboard_GAP.Tests
 
         public InspectionCycleTests()
         {
+            Directory.CreateDirectory(_folder);
             Domain.Clean();
             var config = AppConfig.Load();
             config.TrstLightIp = "127.0.0.1";
@@ -43,7 +44,8 @@ namespace Keyboard_GAP.Tests
             config.TcpConfig = new TcpConfig("127.0.0.1", config.TcpConfig.Port);
             config.HistoryPath = Path.Combine(_folder, "History");
             config.ATELogPath = Path.Combine(_folder, "ATE");
-            config.CharacterEnabled = config.LabelEnabled = false;
+            config.CharacterEnabled = true;
+            config.LabelEnabled = false;
             config.Save();
             Domain.Init();
             _plc.Connect();
@@ -59,7 +61,8 @@ namespace Keyboard_GAP.Tests
             {
                 var inspection = new GapInspection
                 {
-                    Name = "Gap", PixelSize = 0.1f,
+                    Name = "Gap", PixelSize = 0.1f, TemplateImage = Unit(6), DefaultKeyMatchLimit = 0.8f, Gray2MonoThresh = 128,
+                    LightState = Enumerable.Range(0, 4).Select(_ => new ChannelState(true, 100)).ToArray(),
                     DefaultToleranceRange = new ToleranceRange { Standard = 0.6f, ToleranceLowerLimit = 0.2f, ToleranceUpperLimit = 0.2f }
                 };
                 // The key opening 40..160 x 20..100 px, the keycap 6 px inside it: gaps of 0.6 mm.
@@ -83,21 +86,31 @@ namespace Keyboard_GAP.Tests
         }
 
         /// <summary>
-        /// Frame 120, key opening 30, keycap 220; the right gap is rightGap px wide. Saved mirrored, as
-        /// the stitching mirrors the slice back.
+        /// Frame 120, key opening 30, keycap 220 with a dark "L" (or "T"); the right gap is rightGap px wide.
         /// </summary>
-        private void SaveSlice(int rightGap)
+        private static Bitmap Unit(int rightGap, bool legendT = false)
         {
-            using var image = new Bitmap(200, 120, PixelFormat.Format24bppRgb);
+            var image = new Bitmap(200, 120, PixelFormat.Format24bppRgb);
             using (var g = Graphics.FromImage(image))
             {
                 g.Clear(Color.FromArgb(120, 120, 120));
                 g.FillRectangle(new SolidBrush(Color.FromArgb(30, 30, 30)), 40, 20, 120, 80);
                 g.FillRectangle(new SolidBrush(Color.FromArgb(220, 220, 220)), 46, 26, 114 - rightGap, 68);
+                g.FillRectangles(Brushes.Black, legendT
+                    ? new[] { new Rectangle(70, 40, 40, 8), new Rectangle(86, 40, 8, 40) }
+                    : new[] { new Rectangle(80, 40, 8, 40), new Rectangle(80, 72, 30, 8) });
             }
+            return image;
+        }
+
+        /// <summary>
+        /// Saved mirrored, as the stitching mirrors the slice back.
+        /// </summary>
+        private void SaveSlice(int rightGap, bool legendT = false)
+        {
+            using var image = Unit(rightGap, legendT);
             image.RotateFlip(RotateFlipType.RotateNoneFlipX);
-            using var gray = image.Clone(new Rectangle(Point.Empty, image.Size), PixelFormat.Format24bppRgb);
-            gray.Save(Path.Combine(_folder, "G0_0.bmp"), ImageFormat.Bmp);
+            image.Save(Path.Combine(_folder, "G0_0.bmp"), ImageFormat.Bmp);
         }
 
         private void SendCode(string code)
@@ -105,10 +118,10 @@ namespace Keyboard_GAP.Tests
             using var client = new TcpClient("127.0.0.1", AppConfig.Instance.TcpConfig.Port);
             var bytes = Encoding.ASCII.GetBytes(code);
             client.GetStream().Write(bytes, 0, bytes.Length);
-            for (int i = 0; i < 300 && !Domain.Instance.ScanCodeList.Any(d => d.Message == code); i++) Thread.Sleep(10);
+            for (int i = 0; i < 1000 && !Domain.Instance.ScanCodeList.Any(d => d.Message == code); i++) Thread.Sleep(10);
         }
 
-        private ushort RunUnit(string code)
+        private (ushort Gap, ushort Label) RunUnit(string code)
         {
             var io = HardwareServiceConfig.Instance;
             _plc.WriteUint16(io.InspectionFinished, 0);
@@ -122,20 +135,22 @@ namespace Keyboard_GAP.Tests
             }
             Assert.Equal(1, finished);
             _plc.ReadUint16(io.GapResult, out var gapResult);
-            return gapResult;
+            _plc.ReadUint16(io.LabelResult, out var labelResult);
+            return (gapResult, labelResult);
         }
 
         [Fact]
         public void TrayEvent_InspectsTheUnit_WritesResultsAndTellsThePlc()
         {
-            Directory.CreateDirectory(_folder);
             using var form = new FormMain();
             form.ToggleInspection();
             Assert.True(Domain.Instance.GapInspector.IsRunning);
 
+            var io = HardwareServiceConfig.Instance;
             SaveSlice(6);
-            Assert.Equal(HardwareServiceConfig.Instance.GapOkValue, RunUnit("SN0001"));
+            Assert.Equal(((ushort)io.GapOkValue, (ushort)io.LabelOkValue), RunUnit("SN0001"));
             Assert.Equal("SN0001", Domain.Instance.GapInspector.SerialNumber);
+            Assert.True(Domain.Instance.GapInspector.LastPassed);
             var history = AppConfig.Instance.HistoryPath;
             var csv = Directory.GetFiles(history, "Gap.csv", SearchOption.AllDirectories).Single();
             Assert.Contains("SN0001", File.ReadAllText(csv));
@@ -145,10 +160,14 @@ namespace Keyboard_GAP.Tests
 
             // The right gap made 1.4 mm wide: out of its tolerance.
             SaveSlice(14);
-            Assert.Equal(HardwareServiceConfig.Instance.GapNgValue, RunUnit("SN0002"));
+            Assert.Equal(io.GapNgValue, RunUnit("SN0002").Gap);
             Assert.Contains("Fail", File.ReadAllText(Path.Combine(AppConfig.Instance.ATELogPath, "SN0002.txt")));
             Assert.Equal(2, File.ReadAllLines(csv).Count(d => d.Contains("SN000")));
             Assert.False(Domain.Instance.GapInspector.LastPassed);
+
+            // Another legend on the key: the key match against the recipe's template fails.
+            SaveSlice(6, legendT: true);
+            Assert.Equal(((ushort)io.GapOkValue, (ushort)io.CharacterNgValue), RunUnit("SN0003"));
         }
     }
 }

@@ -100,15 +100,17 @@ namespace Keyboard_GAP.App.Material
         public void MaterialRun()
         {
             if (LargeImage == null) return;
-            using var bgr = LargeImage.CloneData(true);
-            using var image = new LeBaiTu.Imaging.BitmapData(bgr.Width, bgr.Height, PixelFormatInfo.Gray_8U, true);
-            Domain.Instance.Bgr2Gray(ImageChannel.Gray, bgr, image);
+            using var image = ToGray(LargeImage);
+            // The template image is the large image scaled by TemplateImageScale: scaled back, it is the
+            // template the keys of this image are matched against.
+            using var templateImage = TemplateImage == null ? null : PictureProcessCaller.PictureProcessArithm.scale(TemplateImage, 1 / TemplateImageScale, 1 / TemplateImageScale);
+            using var template = templateImage == null ? null : ToGray(templateImage);
             foreach (var keyItem in KeyItems ?? new List<KeyItem>())
             {
                 keyItem.Clear();
                 keyItem.GapItems.Clear();
                 keyItem.GapItems.AddRange(GetGapItems(keyItem));
-                keyItem.KeyMatchTest(image, image, this);
+                keyItem.KeyMatchTest(template ?? image, image, this);
             }
 
             // 所有 GAP 的两条抓边一起跑完再算结果
@@ -119,6 +121,14 @@ namespace Keyboard_GAP.App.Material
             {
                 run.gapItem.Result = GetResult(run.gapItem, run.lines[0], run.lines[1]);
             }
+        }
+
+        private static IBitmapData ToGray(Bitmap bitmap)
+        {
+            using var bgr = bitmap.CloneData(true);
+            var gray = new LeBaiTu.Imaging.BitmapData(bgr.Width, bgr.Height, PixelFormatInfo.Gray_8U, true);
+            Domain.Instance.Bgr2Gray(ImageChannel.Gray, bgr, gray);
+            return gray;
         }
 
         /// <summary>

@@ -1,4 +1,3 @@
-using LeBaiTu.Log;
 using System;
 
 namespace Keyboard_GAP.App.Core.Message
@@ -32,7 +31,7 @@ namespace Keyboard_GAP.App.Core.Message
     }
 
     /// <summary>
-    /// Sends the program's messages to the log and to the display that the mode names.
+    /// Sends the program's messages to the display that the mode names.
     /// </summary>
     public class MessageCenter
     {
@@ -40,8 +39,6 @@ namespace Keyboard_GAP.App.Core.Message
 
         public void Send(string text, MessageType type, MessageMode mode = MessageMode.ListView)
         {
-            if (type == MessageType.Error) LoggerHelper.Error(text);
-            else LoggerHelper.Info(text);
             if (mode == MessageMode.ListView) ListViewProvider.Raise(this, new MessageEventArgs(text, type));
         }
     }
