@@ -86,21 +86,23 @@ namespace Keyboard_GAP.App
         }
 
         /// <summary>
-        /// 标签模板库中模板 name 的图片 &lt;prefix&gt;&lt;检测项名&gt;-&lt;kind&gt;.bmp，按通道转成灰度，Tag 为检测项名
+        /// 标签模板库中模板 name 的各检测项图片，按通道转成灰度，Tag 为检测项名。GapTemplate 存为
+        /// &lt;SaveFileSuffix&gt;&lt;检测项名&gt;-&lt;kind&gt;.bmp（SaveFileSuffix 默认为空），带 prefix 的文件名去掉 prefix
         /// </summary>
         public Bitmap[] GetTemplate(string name, ImageChannel channel, string kind, string prefix)
         {
             var folder = TemplateManager.Instance.GetProjectFolder(name);
             if (!folder.Exists) return new Bitmap[0];
             var suffix = "-" + kind + ".bmp";
-            return folder.GetFiles(prefix + "*" + suffix).Select(file =>
+            return folder.GetFiles("*" + suffix).Select(file =>
             {
                 using var bitmap = BitmapHelper.LoadBitmap(file.FullName);
                 using var src = bitmap.CloneData(true);
                 using var gray = new LeBaiTu.Imaging.BitmapData(src.Width, src.Height, PixelFormatInfo.Gray_8U, true);
                 Bgr2Gray(channel, src, gray);
                 var result = gray.ToBitmap();
-                result.Tag = file.Name.Substring(prefix.Length, file.Name.Length - prefix.Length - suffix.Length);
+                var stem = file.Name.Substring(0, file.Name.Length - suffix.Length);
+                result.Tag = stem.StartsWith(prefix) ? stem.Substring(prefix.Length) : stem;
                 return result;
             }).ToArray();
         }

@@ -15,6 +15,8 @@ namespace Keyboard_GAP.App
             AppConfig.Load();
             Instance.InitHardware();
             Instance.InitCamera();
+            // 多贴检测的特征库登记在本实例的 CharactorMatch 中
+            Material.TemplateManager.Instance.LoadFeature();
         }
 
         public static void Clean()

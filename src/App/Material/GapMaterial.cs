@@ -76,10 +76,10 @@ namespace Keyboard_GAP.App.Material
         /// <summary>
         /// Runs the character pass and then the label pass on the latest camera images. Each item
         /// is matched on its own task. Results are written into the LabelItem objects, and the
-        /// extra-label check runs after that. Being async void, callers cannot await it, and
-        /// exceptions end up in the catch below.
+        /// extra-label check runs after that. The returned task ends when both passes and the
+        /// extra-label check are done; exceptions end up in the catch below.
         /// </summary>
-        public async void RunLabels(LabelInspection characterInspection, LabelInspection labelInspection, SkuItem skuItem)
+        public async Task RunLabels(LabelInspection characterInspection, LabelInspection labelInspection, SkuItem skuItem)
         {
             bool characterEnabled = AppConfig.Instance.CharacterEnabled && (characterInspection?.Enable ?? false);
             bool labelEnabled = AppConfig.Instance.LabelEnabled && (labelInspection?.Enable ?? false);
@@ -92,9 +92,9 @@ namespace Keyboard_GAP.App.Material
             IBitmapData bgrLabelTemplateFull = null;
             IBitmapData labelTemplateFull = null;
             IBitmapData morePostsTestWithMask = null;
+            List<Task> tasks = new List<Task>();
             try
             {
-                List<Task> tasks = new List<Task>();
                 if (characterEnabled)
                 {
                     // If either image is missing, the method returns here. The label pass below is
@@ -112,7 +112,7 @@ namespace Keyboard_GAP.App.Material
                     // block disposes only these copies.
                     bgrKeyTestFull = characterInspection.LabelTestImage.CloneData(true);//相机拍的大图
                     keyTestFull = new LeBaiTu.Imaging.BitmapData(bgrKeyTestFull.Width, bgrKeyTestFull.Height, PixelFormatInfo.Gray_8U, true);//待检测的灰度大图
-                    Domain.Instance.Bgr2Gray(labelInspection.ImageChannel, bgrKeyTestFull, keyTestFull);
+                    Domain.Instance.Bgr2Gray(characterInspection.ImageChannel, bgrKeyTestFull, keyTestFull);
 
                     LoggerHelper.Info($"UseCoordinateSystem:{characterInspection.UseCoordinateSystem}");
                     // The two alignment modes return different parts. The coordinate-system mode
@@ -124,7 +124,7 @@ namespace Keyboard_GAP.App.Material
 
                     bgrKeyTemplateFull = characterInspection.LabelImage.CloneData(true);//模板图
                     keyTemplateFull = new LeBaiTu.Imaging.BitmapData(bgrKeyTemplateFull.Width, bgrKeyTemplateFull.Height, PixelFormatInfo.Gray_8U, true);//模板灰度大图;
-                    Domain.Instance.Bgr2Gray(labelInspection.ImageChannel, bgrKeyTemplateFull, keyTemplateFull);
+                    Domain.Instance.Bgr2Gray(characterInspection.ImageChannel, bgrKeyTemplateFull, keyTemplateFull);
 
                     // Both the template and the test image are inverted, so they keep the same
                     // contrast polarity before matching. The inverted copies replace the gray
@@ -170,7 +170,7 @@ namespace Keyboard_GAP.App.Material
                             // Every item gets the same board-level angle. SingleRunLabel compares
                             // the matched angle against it.
                             keyItem.Angle = deviationAngle;
-                            SingleRunLabel(keyTemplateFull, keyTestFull, keyItem, characterInspection, skuItem);
+                            return SingleRunLabel(keyTemplateFull, keyTestFull, keyItem, characterInspection, skuItem);
                         }));
                     }
                 }
@@ -178,7 +178,7 @@ namespace Keyboard_GAP.App.Material
                 if (labelEnabled)
                 {
                     // Same early return as the character pass. Character tasks already queued
-                    // still run but are not awaited here.
+                    // still run; the finally block waits for them.
                     if (labelInspection.LabelImage == null || labelInspection.LabelTestImage == null) return;
 
                     foreach (LabelItem labelItem in labelInspection.Items)
@@ -215,7 +215,7 @@ namespace Keyboard_GAP.App.Material
                                 labelItem.Location = GdiDrawingHelper.OffsetPoint(labelItem.OriginLocation, labelOffset);
                             }
                             labelItem.Angle = deviationAngle;
-                            SingleRunLabel(labelTemplateFull, labelTestFull, labelItem, labelInspection, skuItem);
+                            return SingleRunLabel(labelTemplateFull, labelTestFull, labelItem, labelInspection, skuItem);
                         }));
                     }
 
@@ -331,6 +331,8 @@ namespace Keyboard_GAP.App.Material
             }
             finally
             {
+                // 字符与标签两组任务都结束后才释放它们读取的图像
+                await Task.WhenAll(tasks).ContinueWith(t => { if (t.IsFaulted) LoggerHelper.Error("RunLabels", t.Exception); });
                 // Disposes only the local copies made above. The inspections' own images stay
                 // alive.
                 morePostsTestWithMask?.Dispose();
@@ -429,7 +431,7 @@ namespace Keyboard_GAP.App.Material
         /// <param name="camImage"></param>
         /// <param name="item"></param>
         /// <param name="labelInspection"></param>
-        public async void SingleRunLabel(IBitmapData template, IBitmapData camImage, LabelItem item, LabelInspection labelInspection, SkuItem skuItem)
+        public async Task SingleRunLabel(IBitmapData template, IBitmapData camImage, LabelItem item, LabelInspection labelInspection, SkuItem skuItem)
         {
             // Per-item values override the inspection's values when they are set.
             var pixelSize = labelInspection.PixelSize;
@@ -560,7 +562,7 @@ namespace Keyboard_GAP.App.Material
                                 {
                                     // Centre keeps the horizontal centre. The vertical shift is
                                     // half the height difference.
-                                    alignRect = new RectangleF(objectRectImage.X + (templateMatchInfo.TemplateSub.Width - objectRectImage.Width) / 2,
+                                    alignRect = new RectangleF(objectRectImage.X - (templateMatchInfo.TemplateSub.Width - objectRectImage.Width) / 2,
                                         objectRectImage.Y - (templateMatchInfo.TemplateSub.Height - objectRectImage.Height) / 2,
                                         templateMatchInfo.TemplateSub.Width, templateMatchInfo.TemplateSub.Height);
                                 }
@@ -1621,7 +1623,7 @@ namespace Keyboard_GAP.App.Material
 
                 // 居中下方对齐
                 _ => new RectangleF(
-                    baseRect.X + (width - baseRect.Width) / 2,
+                    baseRect.X - (width - baseRect.Width) / 2,
                     baseRect.Y - (height - baseRect.Height) / 2,
                     width,
                     height)

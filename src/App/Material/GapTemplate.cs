@@ -31,7 +31,7 @@ namespace Keyboard_GAP.App.Material
 
         public TemplateType TemplateType { get; set; }
 
-        public async void RunLabels(LabelInspection characterInspection, LabelInspection labelInspection)
+        public async Task RunLabels(LabelInspection characterInspection, LabelInspection labelInspection)
         {
             if (characterInspection.LabelImage == null || labelInspection.LabelImage == null) return;
             if (characterInspection.LabelTestImage == null || labelInspection.LabelTestImage == null) return;
