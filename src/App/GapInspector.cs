@@ -127,7 +127,7 @@ namespace Keyboard_GAP.App
                 }
                 if (character != null || label != null)
                 {
-                    material.RunLabels(character, label, GetSku(SerialNumber));
+                    material.RunLabels(character, label, GetSku(SerialNumber)).Wait();
                     if (label != null) resultSet.LabelItems.AddRange(label.Items);
                 }
 

@@ -47,7 +47,15 @@ namespace Keyboard_GAP.Tests
             config.CharacterEnabled = true;
             config.LabelEnabled = false;
             config.Save();
-            Domain.Init();
+            try
+            {
+                Domain.Init();
+            }
+            catch
+            {
+                Dispose();
+                throw;
+            }
             _plc.Connect();
             _plc.MxOpen();
 
@@ -78,7 +86,7 @@ namespace Keyboard_GAP.Tests
         public void Dispose()
         {
             Domain.Clean();
-            App.Material.ProjectManager.Instance.DeleteProject(Recipe);
+            if (App.Material.ProjectManager.Instance.Exist(Recipe)) App.Material.ProjectManager.Instance.DeleteProject(Recipe);
             File.WriteAllText(ConfigFile, _originalConfig);
             AppConfig.Load();
             _lights.Dispose();
