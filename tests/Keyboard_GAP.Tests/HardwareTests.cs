@@ -47,7 +47,15 @@ namespace Keyboard_GAP.Tests
             config.TcpConfig = new TcpConfig("127.0.0.1", config.TcpConfig.Port);
             config.Save();
             _lights.Client.ReceiveTimeout = 3000;
-            Domain.Init();
+            try
+            {
+                Domain.Init();
+            }
+            catch
+            {
+                Dispose();
+                throw;
+            }
             _plc.Connect();
             _plc.MxOpen();
         }
