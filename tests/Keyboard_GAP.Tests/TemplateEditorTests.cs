@@ -18,7 +18,8 @@ namespace Keyboard_GAP.Tests
     /// <summary>
     /// The template editor driven through its own controls: toolbar buttons, mouse drags on the canvas
     /// (world = large-image pixels, 0.1 mm each) and FormMain's way in. The generated large image is a
-    /// dark 400×200 px frame with two rows of five bright 40×40 px keycaps, 20 px apart, from (80, 20).
+    /// 400×200 px frame with two rows of five bright 40×40 px keycaps, 20 px apart, from (80, 20), each in
+    /// a dark 5 px gap ring.
     /// </summary>
     [Collection("Domain")]
     public class TemplateEditorTests : IDisposable
@@ -46,8 +47,13 @@ namespace Keyboard_GAP.Tests
             var data = large.LockBits(new Rectangle(0, 0, 400, 200), ImageLockMode.WriteOnly, large.PixelFormat);
             for (int y = 0; y < 200; y++)
             {
+                // d: distance from the centre of the pixel's 60 px cell (from 70, 10); keycap 220 within 20 px,
+                // dark gap ring 20 within 25 px, frame 150 beyond and outside the cells.
                 var row = Enumerable.Range(0, data.Stride).Select(x =>
-                    (byte)(x >= 80 && x < 380 && (x - 80) % 60 < 40 && y >= 20 && y < 140 && (y - 20) % 60 < 40 ? 220 : 30)).ToArray();
+                {
+                    var d = x < 70 || x >= 370 || y < 10 || y >= 130 ? 30 : Math.Max(Math.Abs((x - 70) % 60 - 29.5), Math.Abs((y - 10) % 60 - 29.5));
+                    return (byte)(d < 20 ? 220 : d < 25 ? 20 : 150);
+                }).ToArray();
                 Marshal.Copy(row, 0, data.Scan0 + y * data.Stride, data.Stride);
             }
             large.UnlockBits(data);
@@ -77,7 +83,7 @@ namespace Keyboard_GAP.Tests
         }
 
         [Fact]
-        public void Editor_DrawnKeyGetsFourGaps_RegionFindsTheKeycaps_TrialRunMatchesThem()
+        public void Editor_DrawnKeyGetsFourGaps_RegionFindsTheKeycaps_TrialRunMeasuresThem()
         {
             using var template = NewTemplate("TPL");
             using var form = new FormTemplateEdit(template, false);
@@ -86,8 +92,8 @@ namespace Keyboard_GAP.Tests
             var inspection = template.GapInspections.Single();
             Assert.Equal(inspection.TemplateImage.Size, Get<CanvasPanel>(form, "canvasPanel1").Canvas.Image.Size);
 
-            // A key over the first keycap.
-            Drag(form, "tsbtnDrawKey", new PointF(80, 20), new PointF(120, 60));
+            // A key over the first keycap and its gap ring.
+            Drag(form, "tsbtnDrawKey", new PointF(67, 7), new PointF(133, 73));
             // The region around the other keycaps of the top row.
             Drag(form, "tsbtnRectPicker", new PointF(130, 5), new PointF(395, 75));
             Click(form, "toolStripButton5");
@@ -97,10 +103,15 @@ namespace Keyboard_GAP.Tests
             Assert.Equal(new[] { 10f, 16f, 22f, 28f, 34f }, keys.Select(k => (float)Math.Round(k.Location.X, 1)));
             Assert.Equal(new[] { DirectionType.LeftRight, DirectionType.RightLeft, DirectionType.TopBottom, DirectionType.BottomTop },
                 keys[0].GapItems.Select(g => g.Direction).ToArray());
-            // Key edges at x = 8 and 12 mm, gaps 2 mm wide.
-            Assert.Equal(new[] { 9.0, 11.0 }, keys[0].GapItems.Take(2).Select(g => Math.Round(g.Location.X, 1)));
+            // Key edges at x = 6.7 and 13.3 mm, gaps 2 mm wide.
+            Assert.Equal(new[] { 7.7, 12.3 }, keys[0].GapItems.Take(2).Select(g => Math.Round(g.Location.X, 1)));
             Assert.All(keys, k => Assert.Equal(4, k.GapItems.Count));
             Assert.All(keys, k => Assert.True(k.MatchRatePassed));
+            // The drawn key's gaps span frame, ring and keycap: each measures the 0.5 mm ring.
+            Assert.All(keys[0].GapItems, g => Assert.Equal(0.5, g.Result.MaxValue, 1));
+
+            Click(form, "toolStripButton6");
+            Assert.All(inspection.GapItems, g => Assert.Null(g.Result));
             form.Close();
         }
 
