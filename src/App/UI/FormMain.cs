@@ -22,7 +22,7 @@ namespace Keyboard_GAP.App.UI
             Width = 1024;
             Height = 700;
             MonitorLog = new MonitorLog { Dock = DockStyle.Fill };
-            Titlebar = new Titlebar { Dock = DockStyle.Top };
+            Titlebar = new Titlebar { Dock = DockStyle.Top, Title = "Keyboard_GAP" };
             var statusStrip = new StatusStrip();
             statusStrip.Items.Add(PlcStatus);
             statusStrip.Items.Add(Verdict);
@@ -39,7 +39,10 @@ namespace Keyboard_GAP.App.UI
             ListMaterials();
             Controls.Add(MonitorLog);
             Controls.Add(MaterialBox);
-            Controls.Add(new ToolStrip(InspectButton, CalibrateButton, CalibrationProgressBar, TemplateButton) { Dock = DockStyle.Top });
+            // Mono's ToolStrip(items) constructor shows no items: they are added afterwards.
+            var toolStrip = new ToolStrip { Dock = DockStyle.Top };
+            toolStrip.Items.AddRange(new ToolStripItem[] { InspectButton, CalibrateButton, CalibrationProgressBar, TemplateButton });
+            Controls.Add(toolStrip);
             Controls.Add(Titlebar);
             Controls.Add(statusStrip);
 
