@@ -9,8 +9,12 @@ namespace Keyboard_GAP.App
     {
         public static Domain Instance { get; private set; }
 
+        /// <summary>
+        /// A previous instance is cleaned first, so its PLC polling never runs beside the new one's.
+        /// </summary>
         public static void Init()
         {
+            Clean();
             Instance = new Domain();
             AppConfig.Load();
             Instance.InitHardware();
