@@ -36,7 +36,7 @@ namespace Keyboard_GAP.Tests
         [Fact]
         public void GetKeyInfoFromView_GivesTheUnitOfAKnownCode()
         {
-            var result = SFCtester.GetKeyInfoFromView("K845-0001");
+            var result = SFCtester.GetKeyInfoFromView("KB10001");
             Assert.True(result.Success, result.Message);
             Assert.Equal("KB2401000001", result.Data);
 
@@ -50,9 +50,9 @@ namespace Keyboard_GAP.Tests
         {
             var result = SFCtester.GetSKU("KB2401000001");
             Assert.True(result.Success, result.Message);
-            Assert.Equal("K845", result.Data.Model);
-            Assert.Equal("KB-K845-US", result.Data.KeyboardItem.CPN);
-            Assert.Equal(new[] { "RATING:LB-RATING-K845", "SN:LB-SN-01" },
+            Assert.Equal("KB100", result.Data.Model);
+            Assert.Equal("KB-KB100-US", result.Data.KeyboardItem.CPN);
+            Assert.Equal(new[] { "RATING:LB-RATING-KB100", "SN:LB-SN-01" },
                 Array.ConvertAll(result.Data.Labels, x => x.CPNType + ":" + x.CPN));
 
             var unknown = SFCtester.GetSKU("KB0000000000");
@@ -64,7 +64,7 @@ namespace Keyboard_GAP.Tests
         public void MesUnreachable_IsAFailedResult()
         {
             _server.Dispose();
-            Assert.False(SFCtester.GetKeyInfoFromView("K845-0001").Success);
+            Assert.False(SFCtester.GetKeyInfoFromView("KB10001").Success);
             Assert.False(SFCtester.GetSKU("KB2401000001").Success);
         }
 
@@ -75,11 +75,11 @@ namespace Keyboard_GAP.Tests
             {
                 string model = null;
                 Assert.Equal("OK", service.GetUSNInformation("KBGAP", "KB2401000002", "MODEL", ref model));
-                Assert.Equal("K855", model);
+                Assert.Equal("KB200", model);
 
                 var completed = new TaskCompletionSource<GetKeyInfoFromViewCompletedEventArgs>();
                 service.GetKeyInfoFromViewCompleted += (sender, e) => completed.TrySetResult(e);
-                service.GetKeyInfoFromViewAsync("K855-0002", "KBGAP", "KEY", null);
+                service.GetKeyInfoFromViewAsync("KB20002", "KBGAP", "KEY", null);
                 Assert.Same(completed.Task, await Task.WhenAny(completed.Task, Task.Delay(10000)));
                 var args = await completed.Task;
                 Assert.Equal("OK", args.Result);
