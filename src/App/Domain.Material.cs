@@ -72,6 +72,17 @@ namespace Keyboard_GAP.App
         }
 
         /// <summary>
+        /// 位图按通道转成的 8 位灰度图，由调用方释放
+        /// </summary>
+        public LeBaiTu.Imaging.BitmapData ToGray(Bitmap bitmap, ImageChannel channel)
+        {
+            using var src = bitmap.CloneData(true);
+            var gray = new LeBaiTu.Imaging.BitmapData(src.Width, src.Height, PixelFormatInfo.Gray_8U, true);
+            Bgr2Gray(channel, src, gray);
+            return gray;
+        }
+
+        /// <summary>
         /// 直线 start→end 与 X 轴的夹角（度），Y 向下为正
         /// </summary>
         public float GetAngle4Line(PointF start, PointF end)
@@ -99,9 +110,7 @@ namespace Keyboard_GAP.App
             return folder.GetFiles("*" + suffix).Select(file =>
             {
                 using var bitmap = BitmapHelper.LoadBitmap(file.FullName);
-                using var src = bitmap.CloneData(true);
-                using var gray = new LeBaiTu.Imaging.BitmapData(src.Width, src.Height, PixelFormatInfo.Gray_8U, true);
-                Bgr2Gray(channel, src, gray);
+                using var gray = ToGray(bitmap, channel);
                 var result = gray.ToBitmap();
                 var stem = file.Name.Substring(0, file.Name.Length - suffix.Length);
                 result.Tag = stem.StartsWith(prefix) ? stem.Substring(prefix.Length) : stem;

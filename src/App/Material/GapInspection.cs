@@ -100,11 +100,11 @@ namespace Keyboard_GAP.App.Material
         public void MaterialRun()
         {
             if (LargeImage == null) return;
-            using var image = ToGray(LargeImage);
+            using var image = Domain.Instance.ToGray(LargeImage, ImageChannel.Gray);
             // The template image is the large image scaled by TemplateImageScale: scaled back, it is the
             // template the keys of this image are matched against.
             using var templateImage = TemplateImage == null ? null : PictureProcessCaller.PictureProcessArithm.scale(TemplateImage, 1 / TemplateImageScale, 1 / TemplateImageScale);
-            using var template = templateImage == null ? null : ToGray(templateImage);
+            using var template = templateImage == null ? null : Domain.Instance.ToGray(templateImage, ImageChannel.Gray);
             foreach (var keyItem in KeyItems ?? new List<KeyItem>())
             {
                 keyItem.Clear();
@@ -121,14 +121,6 @@ namespace Keyboard_GAP.App.Material
             {
                 run.gapItem.Result = GetResult(run.gapItem, run.lines[0], run.lines[1]);
             }
-        }
-
-        private static IBitmapData ToGray(Bitmap bitmap)
-        {
-            using var bgr = bitmap.CloneData(true);
-            var gray = new LeBaiTu.Imaging.BitmapData(bgr.Width, bgr.Height, PixelFormatInfo.Gray_8U, true);
-            Domain.Instance.Bgr2Gray(ImageChannel.Gray, bgr, gray);
-            return gray;
         }
 
         /// <summary>
