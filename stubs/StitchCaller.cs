@@ -144,15 +144,15 @@ namespace StitchCaller
                 return true;
 
             var gray = ReadGray(slice);
-            // Whole rows are locked: libgdiplus misplaces a locked 8-bit area that starts inside a row.
-            var data = large.LockBits(new Rectangle(0, target.Y, large.Width, target.Height), ImageLockMode.ReadWrite,
+            // The whole image is locked: libgdiplus misplaces a locked part of an 8-bit image.
+            var data = large.LockBits(new Rectangle(0, 0, large.Width, large.Height), ImageLockMode.ReadWrite,
                 PixelFormat.Format8bppIndexed);
             try
             {
                 var row = new byte[target.Width];
                 for (int y = 0; y < target.Height; y++)
                 {
-                    var dst = data.Scan0 + y * data.Stride + target.X;
+                    var dst = data.Scan0 + (target.Y + y) * data.Stride + target.X;
                     Marshal.Copy(dst, row, 0, row.Length);
                     int src = (target.Y + y - dy) * slice.Width + target.X - dx;
                     for (int x = 0; x < row.Length; x++)

@@ -55,17 +55,20 @@ namespace Keyboard_GAP.Tests
 
         public void Dispose() => Directory.Delete(_folder, true);
 
-        private void SaveSlices(int count)
+        /// <summary>
+        /// Slice i, <paramref name="shift"/> px shorter, is cropped <paramref name="shift"/> px lower for odd i.
+        /// </summary>
+        private void SaveSlices(int count, int shift = 0)
         {
             for (int i = 0; i < count; i++)
             {
-                using var slice = new Bitmap(SliceSize, SliceSize, PixelFormat.Format8bppIndexed);
+                using var slice = new Bitmap(SliceSize, SliceSize - shift, PixelFormat.Format8bppIndexed);
                 var palette = slice.Palette;
                 for (int g = 0; g < 256; g++) palette.Entries[g] = Color.FromArgb(g, g, g);
                 slice.Palette = palette;
-                var data = slice.LockBits(new Rectangle(0, 0, SliceSize, SliceSize), ImageLockMode.WriteOnly, slice.PixelFormat);
-                for (int y = 0; y < SliceSize; y++)
-                    Marshal.Copy(_board, y * BoardWidth + i * 200, data.Scan0 + y * data.Stride, SliceSize);
+                var data = slice.LockBits(new Rectangle(0, 0, SliceSize, slice.Height), ImageLockMode.WriteOnly, slice.PixelFormat);
+                for (int y = 0; y < slice.Height; y++)
+                    Marshal.Copy(_board, (y + shift * (i % 2)) * BoardWidth + i * 200, data.Scan0 + y * data.Stride, SliceSize);
                 slice.UnlockBits(data);
                 slice.Save(Path.Combine(_folder, $"G{i}_0.bmp"), ImageFormat.Bmp);
             }
@@ -164,7 +167,7 @@ namespace Keyboard_GAP.Tests
         [Fact]
         public void StitchFetcher_PutsEverySliceWhereItsCalibrationPlacesIt()
         {
-            SaveSlices(4);
+            SaveSlices(4, 40);
             var provider = new LocalSliceImageProvider { FolderPath = _folder };
             var data = new CalibrationData { StartPosition = 0, MaxPosition = 60, StepDistance = 20 };
             using (var calibration = new CalibrationModel(data) { Fetcher = provider })
@@ -183,9 +186,11 @@ namespace Keyboard_GAP.Tests
             using var large = result.Data;
             Assert.Null(fetcher.StitchModel.LargeImage);
             Assert.Equal(new Size(BoardWidth, BoardHeight), large.Size);
-            // The stitched image is the board mirrored left to right.
+            // The stitched image is the board mirrored left to right, black where no slice reaches
+            // (the bottom 40 rows left of x = 200, the top 40 right of x = 800).
             var pixels = Pixels(large);
-            var mirrored = Enumerable.Range(0, _board.Length).Select(i => _board[i / BoardWidth * BoardWidth + BoardWidth - 1 - i % BoardWidth]);
+            var mirrored = Enumerable.Range(0, _board.Length).Select(i => (x: BoardWidth - 1 - i % BoardWidth, y: i / BoardWidth))
+                .Select(p => p.x < 200 && p.y >= 360 || p.x >= 800 && p.y < 40 ? (byte)0 : _board[p.y * BoardWidth + p.x]);
             Assert.True(mirrored.SequenceEqual(pixels));
         }
 

@@ -42,7 +42,8 @@ namespace Keyboard_GAP.Tests
 
         /// <summary>
         /// The keys (key opening + 6 px) and their gaps L, R, T, B as the editor makes them: 18 px wide from
-        /// the key's edge inwards, so each is centred on its gap; R is 24 px wide for its wider gap.
+        /// the key's edge inwards, so each is centred on its gap; R is 24 px wide for its wider gap. Key 1's L
+        /// gap is 18.5 px long and centred on a half pixel.
         /// </summary>
         private static GapInspection Inspection(Bitmap image)
         {
@@ -62,6 +63,9 @@ namespace Keyboard_GAP.Tests
                     new GapItem { Location = new PointF(x, 9.35f), Direction = DirectionType.BottomTop, Width = 0.9f, Height = 5.6f }
                 });
             }
+
+            inspection.GapItems[0].Location = new PointF(1.675f, 5.5f);
+            inspection.GapItems[0].Width = 0.925f;
 
             // Key 2's gaps narrow to 4 px: their own anti-noise windows of 2 px keep the two edges apart.
             inspection.GapItems.Skip(4).ToList().ForEach(d => d.FrameAntiNoise = d.GapAntiNoise = 2);
@@ -85,13 +89,13 @@ namespace Keyboard_GAP.Tests
                 foreach (var gap in new[] { gaps[0], gaps[2], gaps[3] })
                 {
                     Assert.True(gap.Result.GraspSuccess && gap.Result.IsPassed, $"{scanType} {gap.PositionName}");
-                    Assert.InRange(gap.Result.MinValue, 0.3f - Px, gap.Result.MaxValue);
-                    Assert.InRange(gap.Result.MaxValue, gap.Result.MinValue, 0.3f + Px);
+                    Assert.InRange(gap.Result.MinValue, 0.3f - Px / 4, gap.Result.MaxValue);
+                    Assert.InRange(gap.Result.MaxValue, gap.Result.MinValue, 0.3f + Px / 4);
                 }
 
                 // The wide gap is found but out of tolerance; the gap without edges fails.
                 Assert.True(gaps[1].Result.GraspSuccess, scanType.ToString());
-                Assert.InRange(gaps[1].Result.MaxValue, 0.7f - Px, 0.7f + Px);
+                Assert.InRange(gaps[1].Result.MaxValue, 0.7f - Px / 4, 0.7f + Px / 4);
                 Assert.False(gaps[1].Result.IsPassed);
                 Assert.False(gaps[8].Result.GraspSuccess || gaps[8].Result.IsPassed);
                 Assert.Equal("FAILED", gaps[8].ResultText);
@@ -108,7 +112,7 @@ namespace Keyboard_GAP.Tests
             inspection.MaxValueOffset = inspection.MinValueOffset = -0.4f;
             inspection.MaterialRun();
             Assert.True(gaps[1].Result.IsPassed);
-            Assert.InRange(gaps[0].Result.MinValue, 0.3f - Px, 0.3f + Px);
+            Assert.InRange(gaps[0].Result.MinValue, 0.3f - Px / 4, 0.3f + Px / 4);
             Assert.False(gaps[8].Result.IsPassed);
         }
 

@@ -82,6 +82,15 @@ namespace Keyboard_GAP.Tests
             }
         }
 
+        private static byte[] Pixels(Bitmap image)
+        {
+            var data = image.LockBits(new Rectangle(Point.Empty, image.Size), ImageLockMode.ReadOnly, image.PixelFormat);
+            var pixels = new byte[data.Stride * data.Height];
+            Marshal.Copy(data.Scan0, pixels, 0, pixels.Length);
+            image.UnlockBits(data);
+            return pixels;
+        }
+
         [Fact]
         public void Editor_DrawnKeyGetsFourGaps_RegionFindsTheKeycaps_TrialRunMeasuresThem()
         {
@@ -95,7 +104,9 @@ namespace Keyboard_GAP.Tests
             // A key over the first keycap and its gap ring.
             Drag(form, "tsbtnDrawKey", new PointF(67, 7), new PointF(133, 73));
             // The region around the other keycaps of the top row.
+            var templatePixels = Pixels(inspection.TemplateImage);
             Drag(form, "tsbtnRectPicker", new PointF(130, 5), new PointF(395, 75));
+            Assert.Equal(templatePixels, Pixels(inspection.TemplateImage));
             Click(form, "toolStripButton5");
 
             var keys = inspection.KeyItems;
@@ -109,6 +120,10 @@ namespace Keyboard_GAP.Tests
             Assert.All(keys, k => Assert.True(k.MatchRatePassed));
             // The drawn key's gaps span frame, ring and keycap: each measures the 0.5 mm ring.
             Assert.All(keys[0].GapItems, g => Assert.Equal(0.5, g.Result.MaxValue, 1));
+            // A second region, around the first two keycaps of the bottom row, finds those.
+            Drag(form, "tsbtnRectPicker", new PointF(62, 78), new PointF(195, 128));
+            Click(form, "toolStripButton5");
+            Assert.Equal(new[] { new PointF(10, 10), new PointF(16, 10) }, keys.Skip(5).Select(k => new PointF((float)Math.Round(k.Location.X, 1), (float)Math.Round(k.Location.Y, 1))));
 
             Click(form, "toolStripButton6");
             Assert.All(inspection.GapItems, g => Assert.Null(g.Result));

@@ -60,16 +60,17 @@ namespace Keyboard_GAP.App.Core.Common
 
         private static byte[] ReadGray(Bitmap image, Rectangle region)
         {
-            var data = image.LockBits(region, ImageLockMode.ReadOnly, image.PixelFormat);
+            // 锁整幅图：libgdiplus 锁 8 位图的一部分时读写错位
+            var data = image.LockBits(new Rectangle(Point.Empty, image.Size), ImageLockMode.ReadOnly, image.PixelFormat);
             try
             {
                 int bytesPerPixel = Image.GetPixelFormatSize(image.PixelFormat) / 8;
-                var row = new byte[data.Stride];
+                var row = new byte[region.Width * bytesPerPixel];
                 var gray = new byte[region.Width * region.Height];
                 var palette = bytesPerPixel == 1 ? image.Palette.Entries : null;
                 for (int y = 0; y < region.Height; y++)
                 {
-                    Marshal.Copy(data.Scan0 + y * data.Stride, row, 0, Math.Min(data.Stride, region.Width * bytesPerPixel));
+                    Marshal.Copy(data.Scan0 + (region.Y + y) * data.Stride + region.X * bytesPerPixel, row, 0, row.Length);
                     for (int x = 0; x < region.Width; x++)
                     {
                         int i = x * bytesPerPixel;

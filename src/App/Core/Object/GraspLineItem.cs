@@ -101,8 +101,9 @@ namespace Keyboard_GAP.App.Core.Object
             for (int line = 0; line < LineCount; line++)
             {
                 var offset = span * ((line + 0.5f) / LineCount - 0.5f);
-                var startX = center.X + nx * offset - dx * length / 2;
-                var startY = center.Y + ny * offset - dy * length / 2;
+                // 起点取在像素中心上，第 k 步即落在所读像素的中心
+                var startX = (float)Math.Round(center.X + nx * offset - dx * length / 2);
+                var startY = (float)Math.Round(center.Y + ny * offset - dy * length / 2);
                 var profile = new int?[(int)length + 1];
                 for (int step = 0; step < profile.Length; step++)
                 {
