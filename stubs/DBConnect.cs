@@ -18,6 +18,8 @@ namespace DBConnect.WebService
         private const string SoapNs = "http://schemas.xmlsoap.org/soap/envelope/";
 
         private readonly HttpListener listener = new HttpListener();
+        // Mono's HttpListener stays IsListening after Close().
+        private volatile bool closed;
         private readonly string connectionString;
 
         /// <summary>Serves at url (an http://127.0.0.1:port/ prefix) against the MariaDB server of connectionString.</summary>
@@ -56,7 +58,7 @@ namespace DBConnect.WebService
                 {
                     context = listener.GetContext();
                 }
-                catch (Exception) when (!listener.IsListening)
+                catch (Exception) when (closed)
                 {
                     return;
                 }
@@ -104,6 +106,7 @@ namespace DBConnect.WebService
 
         public void Dispose()
         {
+            closed = true;
             listener.Close();
         }
     }

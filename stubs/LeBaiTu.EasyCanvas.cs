@@ -332,6 +332,7 @@ namespace LeBaiTu.EasyCanvas
         {
             if (_disposed) return;
             _disposed = true;
+            Image = null;
             foreach (var item in GetAllObjects().ToArray())
                 item.Dispose();
         }
@@ -433,6 +434,7 @@ namespace LeBaiTu.EasyCanvas
 
         internal void PaintScreen(Graphics g)
         {
+            if (_disposed) return;
             var e = Paint(g, ViewPort, Layers);
             SelectedTool?.Paint(e);
         }

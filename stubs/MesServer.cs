@@ -20,6 +20,8 @@ namespace Tester.WebService
         private static readonly XNamespace Ns = "http://localhost/Tester.WebService/WebService";
         private readonly HttpListener _listener = new HttpListener();
         private readonly XElement _data;
+        // Mono's HttpListener stays IsListening after Close().
+        private volatile bool _closed;
 
         /// <param name="url">The service URL; the server answers every path on its host and port.</param>
         /// <param name="dataFile">The XML file of units and SKUs.</param>
@@ -39,14 +41,18 @@ namespace Tester.WebService
                 {
                     while (true) Answer(_listener.GetContext());
                 }
-                catch (Exception) when (!_listener.IsListening)
+                catch (Exception) when (_closed)
                 {
                 }
             }) { IsBackground = true }.Start();
             return this;
         }
 
-        public void Dispose() => _listener.Close();
+        public void Dispose()
+        {
+            _closed = true;
+            _listener.Close();
+        }
 
         private void Answer(HttpListenerContext context)
         {

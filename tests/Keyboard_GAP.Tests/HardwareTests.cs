@@ -16,6 +16,7 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Xunit;
 using LocalMxClient = LeBaiTu.MxComponent.LocalMxClient;
 
@@ -80,13 +81,29 @@ namespace Keyboard_GAP.Tests
 
         /// <summary>
         /// Up to 10 s: HardwareService's seven polling loops hold thread-pool threads, and under Mono a
-        /// further task (the Reset after a release) waits seconds for the pool to grow.
+        /// further task (the Reset after a release) waits seconds for the pool to grow. Window messages
+        /// are handled meanwhile.
         /// </summary>
         private static void WaitUntil(Func<bool> condition)
         {
-            for (int i = 0; i < 1000 && !condition(); i++) Thread.Sleep(10);
+            for (int i = 0; i < 1000 && !condition(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
             Assert.True(condition());
         }
+
+        /// <summary>FormMain, shown: it hands the PLC's alarms and e-stop on to its log and PLC label.</summary>
+        private static FormMain ShowMainForm()
+        {
+            var form = new FormMain();
+            form.Show();
+            return form;
+        }
+
+        private static bool Logged(FormMain form, string text) =>
+            form.MonitorLog.Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>().Any(item => item.Text == text);
 
         [Fact]
         public void Domain_StartsPlcLightsAndBarcodeServer_CleanStopsThem()
@@ -175,13 +192,12 @@ namespace Keyboard_GAP.Tests
             Domain.Clean();
             Io.AlarmItems = new List<AlarmItem> { new AlarmItem("X轴异常报警", "M7016") };
             Domain.Init();
-            Hardware.AlarmTrigger += (s, name) => { };
-            Hardware.AlarmTriggerReleased += (s, name) => { };
+            using var form = ShowMainForm();
             var history = Domain.Instance.HistoryDataErrorManager;
             var errors = StatisticsData.Instance.HardwareErrorCount;
 
             _plc.WriteBool("M7016", true);
-            WaitUntil(() => history.Count == 1 && Hardware.DeviceStatus == DeviceStatus.Error);
+            WaitUntil(() => history.Count == 1 && form.PlcStatus.Text == "PLC: 已连接 Error" && Logged(form, "设备报警：X轴异常报警"));
             Assert.True(Hardware.SRVALM);
             Assert.Equal(errors + 1, StatisticsData.Instance.HardwareErrorCount);
             var raised = history.Values.Single();
@@ -191,7 +207,7 @@ namespace Keyboard_GAP.Tests
 
             Thread.Sleep(50);
             _plc.WriteBool("M7016", false);
-            WaitUntil(() => history.Count == 2 && Hardware.DeviceStatus == DeviceStatus.Standby);
+            WaitUntil(() => history.Count == 2 && form.PlcStatus.Text == "PLC: 已连接 Standby" && Logged(form, "报警解除：X轴异常报警"));
             var cleared = history.Values.Single(r => r.CURRENT_VALUE == "0");
             Assert.True(double.Parse(cleared.RESOLUTION_TIME) >= 0.05);
             Assert.False(Hardware.SRVALM);
@@ -201,14 +217,13 @@ namespace Keyboard_GAP.Tests
         [Fact]
         public void EmergencyStopAndPause_FollowThePlcButtons()
         {
-            Hardware.EmcStopButtonPressed += (s, e) => { };
-            Hardware.EmcStopButtonReleased += (s, e) => { };
+            using var form = ShowMainForm();
             _plc.WriteUint16(Io.FetchPosition, 0);
 
             _plc.WriteBool(Io.EmcStop, true);
-            WaitUntil(() => Hardware.EmergencyStop && Hardware.DeviceStatus == DeviceStatus.Error);
+            WaitUntil(() => Hardware.EmergencyStop && form.PlcStatus.Text == "PLC: 已连接 Error" && Logged(form, "急停：设备停止"));
             _plc.WriteBool(Io.EmcStop, false);
-            WaitUntil(() => !Hardware.EmergencyStop && Hardware.DeviceStatus == DeviceStatus.Standby);
+            WaitUntil(() => !Hardware.EmergencyStop && form.PlcStatus.Text == "PLC: 已连接 Standby" && Logged(form, "急停解除：设备复位"));
             // Reset after the release sends the axis back to its start position.
             WaitUntil(() => _plc.ReadUint16(Io.FetchPosition, out var position) == 0 && position == 20);
 

@@ -123,6 +123,11 @@ namespace Keyboard_GAP.Tests
             Domain.Instance.SelectMaterial((string)form.MaterialBox.SelectedItem);
             Assert.Equal("KB-9", Domain.Instance.CurrentMaterial.Name);
             Assert.Equal(new Size(40, 30), Domain.Instance.CurrentMaterial.GapInspections[0].LargeImage.Size);
+
+            // A new start restores the recipe, and the window shows it.
+            Domain.Init();
+            using var restarted = new FormMain();
+            Assert.Equal("KB-9", restarted.MaterialBox.SelectedItem);
         }
 
         [Fact]

@@ -4,6 +4,7 @@ using Keyboard_GAP.App.UI;
 using LeBaiTu.EasyCanvas;
 using LeBaiTu.Imaging.GDI;
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -127,6 +128,36 @@ namespace Keyboard_GAP.Tests
 
             Click(form, "toolStripButton6");
             Assert.All(inspection.GapItems, g => Assert.Null(g.Result));
+
+            // The gray-to-mono picker runs over the range of the threshold box it feeds: its lowest pick is the box's.
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var picker = Application.OpenForms.OfType<FormGray2Mono>().FirstOrDefault(f => f.Visible);
+                    if (picker == null) return;
+                    timer.Stop();
+                    var bar = picker.Controls.OfType<TrackBar>().Single();
+                    bar.Value = bar.Minimum;
+                    ((Button)picker.AcceptButton).PerformClick();
+                };
+                timer.Start();
+                Get<Button>(form, "button10").PerformClick();
+            }
+            Assert.Equal(128, Get<NumericUpDown>(form, "numericUpDown4").Value);
+
+            // Closing disposes the canvas and its image; a repaint that follows draws nothing.
+            CancelEventHandler keepOpen = (s, e) => e.Cancel = true;
+            form.Closing += keepOpen;
+            form.Close();
+            using (var screen = new Bitmap(100, 100))
+            using (var g = Graphics.FromImage(screen))
+            {
+                typeof(Control).GetMethod("OnPaint", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(Get<CanvasPanel>(form, "canvasPanel1"), new object[] { new PaintEventArgs(g, new Rectangle(0, 0, 100, 100)) });
+                Assert.Equal(0, screen.GetPixel(50, 50).ToArgb());
+            }
+            form.Closing -= keepOpen;
             form.Close();
         }
 

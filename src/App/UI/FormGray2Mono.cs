@@ -6,13 +6,14 @@ using PictureProcessCaller;
 namespace Keyboard_GAP.App.UI
 {
     /// <summary>
-    /// Picks the gray-to-mono threshold for the key match, with the template binarised as a preview.
+    /// Picks the gray-to-mono threshold for the key match, with the template binarised as a preview; the
+    /// range is that of the editor's threshold box (128..254).
     /// </summary>
     public class FormGray2Mono : Form
     {
         private readonly Bitmap _image;
         private readonly PictureBox _preview = new PictureBox { Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.Zoom };
-        private readonly TrackBar _trackBar = new TrackBar { Dock = DockStyle.Bottom, Minimum = 0, Maximum = 255, TickFrequency = 16 };
+        private readonly TrackBar _trackBar = new TrackBar { Dock = DockStyle.Bottom, Minimum = 128, Maximum = 254, TickFrequency = 16 };
 
         public FormGray2Mono(Bitmap templateImage, int thresh)
         {
@@ -25,7 +26,7 @@ namespace Keyboard_GAP.App.UI
             Controls.Add(_preview);
             Controls.Add(_trackBar);
             Controls.Add(ok);
-            _trackBar.Value = Math.Max(0, Math.Min(255, thresh));
+            _trackBar.Value = Math.Max(_trackBar.Minimum, Math.Min(_trackBar.Maximum, thresh));
             _trackBar.ValueChanged += (s, e) => UpdatePreview();
             UpdatePreview();
         }

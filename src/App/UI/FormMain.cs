@@ -50,7 +50,18 @@ namespace Keyboard_GAP.App.UI
             if (hardware != null)
             {
                 hardware.DeviceStatusChanged += HardwareStatusChanged;
-                FormClosed += (s, e) => hardware.DeviceStatusChanged -= HardwareStatusChanged;
+                hardware.EmcStopButtonPressed += EmcStopButtonPressed;
+                hardware.EmcStopButtonReleased += EmcStopButtonReleased;
+                hardware.AlarmTrigger += AlarmTrigger;
+                hardware.AlarmTriggerReleased += AlarmTriggerReleased;
+                FormClosed += (s, e) =>
+                {
+                    hardware.DeviceStatusChanged -= HardwareStatusChanged;
+                    hardware.EmcStopButtonPressed -= EmcStopButtonPressed;
+                    hardware.EmcStopButtonReleased -= EmcStopButtonReleased;
+                    hardware.AlarmTrigger -= AlarmTrigger;
+                    hardware.AlarmTriggerReleased -= AlarmTriggerReleased;
+                };
             }
             ShowPlcStatus();
 
@@ -201,7 +212,7 @@ namespace Keyboard_GAP.App.UI
 
         private void ListMaterials()
         {
-            var selected = MaterialBox.SelectedItem;
+            var selected = MaterialBox.SelectedItem ?? Domain.Instance?.CurrentMaterial?.Name;
             MaterialBox.Items.Clear();
             MaterialBox.Items.AddRange(Material.ProjectManager.Instance.GetProjectList().Select(x => (object)x.Name).ToArray());
             if (selected != null && MaterialBox.Items.Contains(selected)) MaterialBox.SelectedItem = selected;
@@ -231,6 +242,14 @@ namespace Keyboard_GAP.App.UI
         {
             if (IsHandleCreated) BeginInvoke(new Action(ShowPlcStatus));
         }
+
+        private void EmcStopButtonPressed(object sender, EventArgs e) => MessageCenter.Instance.Send("急停：设备停止", MessageType.Error);
+
+        private void EmcStopButtonReleased(object sender, EventArgs e) => MessageCenter.Instance.Send("急停解除：设备复位", MessageType.Warn);
+
+        private void AlarmTrigger(object sender, string alarm) => MessageCenter.Instance.Send($"设备报警：{alarm}", MessageType.Error);
+
+        private void AlarmTriggerReleased(object sender, string alarm) => MessageCenter.Instance.Send($"报警解除：{alarm}", MessageType.Warn);
 
         private void ShowPlcStatus()
         {
