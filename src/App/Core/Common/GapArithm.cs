@@ -60,7 +60,7 @@ namespace Keyboard_GAP.App.Core.Common
 
         private static byte[] ReadGray(Bitmap image, Rectangle region)
         {
-            // 锁整幅图：libgdiplus 锁 8 位图的一部分时读写错位
+            // The whole image is locked: libgdiplus misplaces a locked part of an 8-bit image.
             var data = image.LockBits(new Rectangle(Point.Empty, image.Size), ImageLockMode.ReadOnly, image.PixelFormat);
             try
             {
