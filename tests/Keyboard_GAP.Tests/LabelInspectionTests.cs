@@ -196,6 +196,25 @@ namespace Keyboard_GAP.Tests
         }
 
         [Fact]
+        public async Task LabelOverlayDetection_MisprintedLabelFails()
+        {
+            // The label lacks its right print block: its size is right, its match rate below the minimum.
+            using var template = Board(0, 0, 0, "LLL", g => Label(g, 260, 200, 80, 0));
+            using var test = Board(0, 0, 0, "LLL", g => { Label(g, 260, 200, 80, 0); g.FillRectangle(Gray(50), 276, 188, 16, 24); });
+            var labels = Inspection("Labels", TemplateType.Label, template, test, false, LabelItem());
+            var label = labels.Items.Single();
+            label.Location = label.OriginLocation;
+            using var material = new GapMaterial();
+            using var templateGray = template.CloneData(true).ToGray();
+            using var testGray = test.CloneData(true).ToGray();
+
+            using var overlay = await material.LabelOverlayDetection(templateGray, testGray, label, labels, Sku);
+
+            Assert.True(label.IsOverlayPassed && label.MatchOffsetPassed);
+            Assert.False(label.MatchRatePassed || label.IsPassed);
+        }
+
+        [Fact]
         public async Task GapTemplate_RunLabels_MatchesLegendsAndLabelOnGrayPictures()
         {
             using var template = Board(0, 0, 0, "LLL", g => Label(g, 260, 200, 80, 0)).ToGrayBitmap();

@@ -1656,6 +1656,7 @@ namespace Keyboard_GAP.App.Material
                 && Math.Abs(matchOffset.Y) <= maxOffsetDistance;
 
             item.MatchRate = matchItem.MatchRate;
+            item.MatchRatePassed = matchItem.MatchRate >= labelInspection.MinMatchRate;
             
             // When any template has no results list, flaws are treated as passed.
             if (infos.Any(x => x.DetailResults == null))
@@ -1689,7 +1690,7 @@ namespace Keyboard_GAP.App.Material
             }
             
             // IsOverlayPassed must already be set by the caller. ClearItem resets it to true.
-            item.IsPassed = item.MatchAnglePassed && item.MatchOffsetPassed && item.IsFlawsPassed && item.IsOverlayPassed;
+            item.IsPassed = item.MatchRatePassed && item.MatchAnglePassed && item.MatchOffsetPassed && item.IsFlawsPassed && item.IsOverlayPassed;
             item.HasResult = true;
         }
 
