@@ -162,15 +162,18 @@ namespace Keyboard_GAP.Tests
             }
 
             var key = new KeyItem { Location = new PointF(7, 5), Width = 8, Height = 6 };
+            // A key smaller than its insets (1 mm and 5 px a side) is not matched.
+            var small = new KeyItem { Location = new PointF(15, 2), Width = 2, Height = 2 };
             var gap = new GapItem { Location = new PointF(4, 5) };
             var inspection = new GapInspection
             {
                 PixelSize = 0.1f, LargeImage = bitmap, DefaultKeyMatchLimit = 0.9f,
-                KeyItems = { key }, GapItems = { gap, new GapItem { Location = new PointF(15, 5) } }
+                KeyItems = { key, small }, GapItems = { gap, new GapItem { Location = new PointF(15, 5) } }
             };
             inspection.MaterialRun();
             Assert.Equal(1f, key.MatchRate.Value, 2);
             Assert.True(key.MatchRatePassed);
+            Assert.True(small.MatchRatePassed && small.MatchRate == null);
             Assert.Equal(new[] { gap }, key.GapItems);
             bitmap.Dispose();
         }

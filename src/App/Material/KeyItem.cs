@@ -190,7 +190,7 @@ namespace Keyboard_GAP.App.Material
 			roi2.Inflate(
 				-Core.AppConfig.Instance.KeyMatchInflect,
 				-Core.AppConfig.Instance.KeyMatchInflect);
-			if (roi2.IsEmpty) return;
+			if (roi2.Width <= 0 || roi2.Height <= 0) return;
 
 			using var searchImage = BitmapHelper.ToBitmap(camImage, roi);
 			using var matchSrc = BitmapHelper.ToBitmap(template, roi2);
