@@ -107,6 +107,18 @@ namespace Keyboard_GAP.Tests
         }
 
         [Fact]
+        public void KeyAndGapItem_CopyAndWriteBackKeepTheAngle()
+        {
+            // The angle read includes OffsetAngle; a copy, or a write of the read angle, keeps it.
+            var key = new KeyItem { Angle = 5, OffsetAngle = 2 };
+            var gap = new GapItem { Direction = DirectionType.Custom, Angle = 30, OffsetAngle = 5 };
+            Assert.Equal(7, key.Clone().Angle);
+            Assert.Equal(35, gap.Clone().Angle);
+            key.Angle = key.Angle;
+            Assert.Equal(7, key.Angle);
+        }
+
+        [Fact]
         public void FormMain_ListsRecipesAndDomainKeepsThePickedOne()
         {
             App.Material.ProjectManager.Instance.Folder = _folder;

@@ -93,10 +93,12 @@ namespace Keyboard_GAP.App.Material
         /// </summary>
         [Category("B - ROI")]
         [DisplayName("角度")]
+        [JsonProperty(Order = 1)]
         public float Angle {
             // Any of the four directions overrides the stored angle, so _angle counts only for
             // other Direction values. OffsetAngle is always added: TopBottom with OffsetAngle 5
-            // gives 95.
+            // gives 95. A write takes OffsetAngle off again; Angle is written after OffsetAngle,
+            // so a copy or a load takes off the right one.
             get {
                 switch (Direction)
                 {
@@ -114,12 +116,12 @@ namespace Keyboard_GAP.App.Material
             set {
                 // Compares with the stored _angle, not the value the getter returns, so it can
                 // raise a change while the shown angle stays the same.
-                if (value == _angle)
+                if (value - OffsetAngle == _angle)
                 {
                     return;
                 }
 
-                _angle = value;
+                _angle = value - OffsetAngle;
                 OnPropertyChanged();
             }
         }

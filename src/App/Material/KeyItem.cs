@@ -79,15 +79,16 @@ namespace Keyboard_GAP.App.Material
 
 		[Category("B - ROI")]
 		[DisplayName("角度")]
+		[JsonProperty(Order = 1)]
 		public virtual float Angle
 		{
-			// A read returns the stored angle plus OffsetAngle, while a write stores the value
-			// without it.
+			// A read returns the stored angle plus OffsetAngle, and a write takes OffsetAngle off
+			// again. Written after OffsetAngle, so a copy or a load takes off the right one.
 			get { return _angle + OffsetAngle; }
 			set
 			{
-				if (value.Equals(_angle)) return;
-				_angle = value;
+				if ((value - OffsetAngle).Equals(_angle)) return;
+				_angle = value - OffsetAngle;
 				OnPropertyChanged();
 			}
 		}
