@@ -159,6 +159,9 @@ namespace Keyboard_GAP.Tests
         {
             // Limits: 1 mm offset, 2° turn, 3 px size. The spot (6 x 6 px) is too small for the
             // label's detail compare, not for its inner region's; the extra label lies at (120, 200) px.
+            // A template folder not saved yet (no meta.json) gives no features.
+            Directory.CreateDirectory(Path.Combine(TemplateManager.Instance.Folder, "TPL-NEW"));
+            TemplateManager.Instance.LoadFeature();
             using var template = Board(0, 0, 0, "LLL", g => Label(g, 260, 200, 80, 0));
             using var test = Board(0, 0, 0, "LLL", g =>
             {

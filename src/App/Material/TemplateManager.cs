@@ -95,9 +95,9 @@ namespace Keyboard_GAP.App.Material
             var templates = TemplateManager.Instance.GetProjectList();
             foreach (var item in templates)
             {
-                // Keyboard templates are skipped, so only templates with a label part type yield
-                // features.
-                if (item.CpnType == "" || item.CpnType == "Keyboard")
+                // Keyboard templates and those without a part type (no meta.json or no label
+                // items) are skipped, so only templates with a label part type yield features.
+                if (string.IsNullOrEmpty(item.CpnType) || item.CpnType == "Keyboard")
                 {
                     continue;
                 }
