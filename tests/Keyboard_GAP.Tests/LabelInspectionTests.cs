@@ -232,6 +232,10 @@ namespace Keyboard_GAP.Tests
             Assert.True(labels.Items.Single().IsPassed);
             Assert.Equal(26.6, labels.Items.Single().Location.X, 2);
             Assert.Equal(20.4, labels.Items.Single().Location.Y, 2);
+            // The label's areas grown by 1 mm a side, where it was found and where it was taught.
+            Assert.Equal(new SizeF(10, 6), labels.Items.Single().GetExpandRect(1, 1).Size);
+            Assert.Equal(21.6, labels.Items.Single().GetExpandRect(1, 1).X, 2);
+            Assert.Equal(new RectangleF(21, 17, 10, 6), labels.Items.Single().GetTemplateExpandRect(1, 1));
         }
     }
 

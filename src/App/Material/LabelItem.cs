@@ -420,12 +420,12 @@ namespace Keyboard_GAP.App.Material
 
         public RectangleF GetExpandRect(float expandHalfWidth, float expandHalfHeight)
         {
-            return new RectangleF(GdiDrawingHelper.OffsetPoint(this.Location, -Width / 2, -Height / 2), new SizeF(Width, Height));
+            return new RectangleF(GdiDrawingHelper.OffsetPoint(this.Location, -Width / 2 - expandHalfWidth, -Height / 2 - expandHalfHeight), new SizeF(Width + expandHalfWidth * 2, Height + expandHalfHeight * 2));
         }
 
         public RectangleF GetTemplateExpandRect(float expandHalfWidth, float expandHalfHeight)
         {
-            return new RectangleF(GdiDrawingHelper.OffsetPoint(this.OriginLocation, -Width / 2, -Height / 2), new SizeF(Width, Height));
+            return new RectangleF(GdiDrawingHelper.OffsetPoint(this.OriginLocation, -Width / 2 - expandHalfWidth, -Height / 2 - expandHalfHeight), new SizeF(Width + expandHalfWidth * 2, Height + expandHalfHeight * 2));
         }
 
         public RectangleF GetExpandRect(float expandHalfWidth, float expandHalfHeight, float pixelSize)
