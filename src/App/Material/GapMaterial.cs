@@ -135,13 +135,13 @@ namespace Keyboard_GAP.App.Material
                         var picture1 = new Picture();
                         picture1.setBitmap(keyTemplateFull.ToBitmap());
                         var ret1 = Domain.Instance.Gray8Process.inverse(picture1, null, false, false);
-                        if (ret1.Success) { keyTemplateFull = picture1.getBitmap().CloneData(true); }
+                        if (ret1.Success) { keyTemplateFull.Dispose(); keyTemplateFull = picture1.getBitmap().CloneData(true); }
                         picture1.destroyBmp();
 
                         var picture2 = new Picture();
                         picture2.setBitmap(keyTestFull.ToBitmap());
                         var ret2 = Domain.Instance.Gray8Process.inverse(picture2, null, false, false);
-                        if (ret2.Success) { keyTestFull = picture2.getBitmap().CloneData(true); }
+                        if (ret2.Success) { keyTestFull.Dispose(); keyTestFull = picture2.getBitmap().CloneData(true); }
                         picture2.destroyBmp();
                     }
 
@@ -313,7 +313,7 @@ namespace Keyboard_GAP.App.Material
                                 var filePath = Path.Combine(folderDate.FullName, Domain.Instance.ResultSet.SerialNumber + ".bmp");
 
                                 //使用BMP编码器保存图片
-                                morePostsTestWithMask?.ToBitmap().Save(filePath, ImageFormat.Bmp);
+                                using (var bitmap = morePostsTestWithMask?.ToBitmap()) bitmap?.Save(filePath, ImageFormat.Bmp);
                             }
                             catch (Exception ex)
                             {
@@ -789,6 +789,9 @@ namespace Keyboard_GAP.App.Material
                             // One entry per template, or one per inner region when regions exist.
                             // A label passes if any entry is free of flaws.
                             var allRectDetailResults = new List<List<DetailResult>>();
+                            // The best match's copy is already in item.MatchedImage; matchImage now
+                            // holds each comparison's own copy.
+                            matchImage.Dispose();
                             foreach (var templateMatchInfo in templateMatchInfos)
                             {
                                 var xsA = new int[256];
@@ -856,6 +859,7 @@ namespace Keyboard_GAP.App.Material
                                     {
                                         matchImage.Dispose();
                                         templateSubA.Dispose();
+                                        mask.Dispose();
                                         templateMatchInfo.DetailResults.Add(new DetailResult(flawCountA, xsA, ysA, scoresA));
                                         allRectDetailResults.Add(templateMatchInfo.DetailResults);
                                     }
@@ -1443,6 +1447,7 @@ namespace Keyboard_GAP.App.Material
                         {
                             matchImage.Dispose();
                             templateSub.Dispose();
+                            mask.Dispose();
                             templateMatchInfo.DetailResults.Add(new DetailResult(flawCount, xs, ys, scores));
                         }
                     }
@@ -1593,6 +1598,7 @@ namespace Keyboard_GAP.App.Material
             }
 
             return overlayInfo;
+            matchInfos.ForEach(x => x.Dispose());
         }
 
         /// <summary>

@@ -219,7 +219,8 @@ namespace Keyboard_GAP.App.Material
                 matchedImageWithExpandMargin = camSubImage.GetSubExtTo((int)resultArray[0], (int)resultArray[1],
                     resultArray[2], templateSubImage.Width, templateSubImage.Height, nameof(SingleRunLabel));
             }
-
+            // The matched image is only copied below, so it is released when the method ends.
+            using var matchedImage = matchedImageWithExpandMargin;
 
             // When the size is unchanged, pixels go into the existing bitmap. Otherwise the old
             // bitmap is disposed before a new one replaces it.

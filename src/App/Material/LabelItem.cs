@@ -474,9 +474,9 @@ namespace Keyboard_GAP.App.Material
             MatchAnglePassed = false;
             IsPassed = false;
             HasResult = false;
-            MatchedImage = null;
+            MatchedImage?.Dispose();
             IsFlawsPassed = false;
-            MatchedImage?.Clear();
+            MatchedImage = null;
         }
 
         #endregion methods

@@ -189,7 +189,7 @@ namespace Keyboard_GAP.App.Material
                                     {
                                         // An unmasked copy is kept only when masks were applied;
                                         // otherwise the gray Bitmap is the only image stored.
-                                        bitmapFeature.OriginalBitmap = labelItem.LabelImage.CloneData(true).ToBitmap();
+                                        using (var original = labelItem.LabelImage.CloneData(true)) bitmapFeature.OriginalBitmap = original.ToBitmap();
                                     }
                                     _features.Add(bitmapFeature);
                                 }
