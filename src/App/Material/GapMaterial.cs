@@ -938,7 +938,7 @@ namespace Keyboard_GAP.App.Material
                     // Moved inward by MaxOffsetDistance + 1, the same margin added to the search
                     // area, so the tool starts near the label edge rather than the outer edge of
                     // the search area.
-                    lineTop.Location = GdiDrawingHelper.OffsetPoint(lineTop.Location, 0, labelInspection.MaxOffsetDistance + 1);
+                    lineTop.Location = GdiDrawingHelper.OffsetPoint(lineTop.Location, 0, maxOffsetDistance + 1);
                     await lineTop.Run(new DefaultViewTransformer(pxSize: pixelSize, adjustImage));
 
                     var lineBottom = new GraspLineItem()
@@ -950,7 +950,7 @@ namespace Keyboard_GAP.App.Material
                         ConstrastThreshold = contrast,
                         ScanType = item.ScanType
                     };
-                    lineBottom.Location = GdiDrawingHelper.OffsetPoint(lineBottom.Location, 0, -(labelInspection.MaxOffsetDistance + 1));
+                    lineBottom.Location = GdiDrawingHelper.OffsetPoint(lineBottom.Location, 0, -(maxOffsetDistance + 1));
                     await lineBottom.Run(new DefaultViewTransformer(pxSize: pixelSize,adjustImage));
 
                     //注意！！！这个布局是面向界面对应的，如果界面布局变了，这里需要同步变化
@@ -973,7 +973,7 @@ namespace Keyboard_GAP.App.Material
                         ConstrastThreshold = contrast,
                         ScanType = item.ScanType
                     };
-                    lineLeft.Location = GdiDrawingHelper.OffsetPoint(lineLeft.Location, labelInspection.MaxOffsetDistance + 1, 0);
+                    lineLeft.Location = GdiDrawingHelper.OffsetPoint(lineLeft.Location, maxOffsetDistance + 1, 0);
                     await lineLeft.Run(new DefaultViewTransformer(pxSize: pixelSize, adjustImageClone));
 
                     var lineRight = new GraspLineItem()
@@ -985,7 +985,7 @@ namespace Keyboard_GAP.App.Material
                         ConstrastThreshold = contrast,
                         ScanType = item.ScanType
                     };
-                    lineRight.Location = GdiDrawingHelper.OffsetPoint(lineRight.Location, -(labelInspection.MaxOffsetDistance + 1), 0);
+                    lineRight.Location = GdiDrawingHelper.OffsetPoint(lineRight.Location, -(maxOffsetDistance + 1), 0);
                     await lineRight.Run(new DefaultViewTransformer(pxSize: pixelSize, adjustImageClone));
 
                     item.LineItems[0] = lineLeft;
@@ -1471,6 +1471,7 @@ namespace Keyboard_GAP.App.Material
         {
             var overlayInfo = new OverlayInfo();
             var pixelSize = labelInspection.PixelSize;
+            var maxOffsetDistance = AppConfig.Instance.UseUnificationParameter ? AppConfig.Instance.MaxOffsetDistance : labelInspection.MaxOffsetDistance;
 
             var topOffset = item.LocationTopOffset;
             var bottomOffset = item.LocationBottomOffset;
@@ -1510,7 +1511,7 @@ namespace Keyboard_GAP.App.Material
                     ScanType = item.ScanType
                 };
                 // Moved inward by the same margin that was added to the search area.
-                lineTop.Location = GdiDrawingHelper.OffsetPoint(lineTop.Location, 0, labelInspection.MaxOffsetDistance + 1);
+                lineTop.Location = GdiDrawingHelper.OffsetPoint(lineTop.Location, 0, maxOffsetDistance + 1);
                 await lineTop.Run(new DefaultViewTransformer(pxSize: pixelSize, adjustImage));
 
                 var lineBottom = new GraspLineItem()
@@ -1522,7 +1523,7 @@ namespace Keyboard_GAP.App.Material
                     ConstrastThreshold = contrast,
                     ScanType = item.ScanType
                 };
-                lineBottom.Location = GdiDrawingHelper.OffsetPoint(lineBottom.Location, 0, -(labelInspection.MaxOffsetDistance + 1));
+                lineBottom.Location = GdiDrawingHelper.OffsetPoint(lineBottom.Location, 0, -(maxOffsetDistance + 1));
                 await lineBottom.Run(new DefaultViewTransformer(pxSize: pixelSize, adjustImage));
                 //注意！！！这个布局是面向界面对应的，如果界面布局变了，这里需要同步变化
                 item.LineItems[1] = lineTop;
@@ -1546,7 +1547,7 @@ namespace Keyboard_GAP.App.Material
                     ConstrastThreshold = contrast,
                     ScanType = item.ScanType
                 };
-                lineLeft.Location = GdiDrawingHelper.OffsetPoint(lineLeft.Location, labelInspection.MaxOffsetDistance + 1, 0);
+                lineLeft.Location = GdiDrawingHelper.OffsetPoint(lineLeft.Location, maxOffsetDistance + 1, 0);
                 await lineLeft.Run(new DefaultViewTransformer(pxSize: pixelSize, adjustImageClone));
 
                 var lineRight = new GraspLineItem()
@@ -1558,7 +1559,7 @@ namespace Keyboard_GAP.App.Material
                     ConstrastThreshold = contrast,
                     ScanType = item.ScanType
                 };
-                lineRight.Location = GdiDrawingHelper.OffsetPoint(lineRight.Location, -(labelInspection.MaxOffsetDistance + 1), 0);
+                lineRight.Location = GdiDrawingHelper.OffsetPoint(lineRight.Location, -(maxOffsetDistance + 1), 0);
                 await lineRight.Run(new DefaultViewTransformer(pxSize: pixelSize, adjustImageClone));
 
                 item.LineItems[0] = lineLeft;
@@ -1597,8 +1598,8 @@ namespace Keyboard_GAP.App.Material
                 DecidePassed(matchInfos, item, labelInspection);
             }
 
-            return overlayInfo;
             matchInfos.ForEach(x => x.Dispose());
+            return overlayInfo;
         }
 
         /// <summary>
@@ -1786,7 +1787,9 @@ namespace Keyboard_GAP.App.Material
             {
                 var fileName = Path.GetFileName(file);
                 // The prefix before the last '-' is taken as the owner. For example, "A-key.bmp"
-                // gives "A". A file whose owner matches no inspection is deleted.
+                // gives "A". A file whose owner matches no inspection is deleted; one with no '-'
+                // is none of these and is left alone.
+                if (fileName.LastIndexOf("-", StringComparison.Ordinal) < 0) continue;
                 var needRemoveBuffer = fileName.Substring(0, fileName.LastIndexOf("-", StringComparison.Ordinal));
 
                 if (GapInspections.All(x => x.Name != needRemoveBuffer) &&

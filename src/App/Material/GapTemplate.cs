@@ -166,8 +166,8 @@ namespace Keyboard_GAP.App.Material
                 // centre gives a zero offset.
                 var expandedCenterPt = expandedRect.GetCenterF()
                     .OffsetPoint(-expandedRect.X, -expandedRect.Y);
-                // This path stores 0 in the match-rate field and the angle in the last field. The
-                // meaning of the result comes from the MatchItem constructor order.
+                // findMarkDll's last out value (held in angle) is the match score, so it goes in
+                // the match-rate field; this path measures no angle and stores 0 for it.
                 bestItem = new MatchItem(centerX - expandedCenterPt.X, centerY - expandedCenterPt.Y, 0, angle);
                 matchedImageWithExpandMargin = camSubImage.GetSubExtTo(centerX, centerY, 0, templateSubImage.Width,
                     templateSubImage.Height, nameof(SingleRunLabel));
@@ -324,8 +324,9 @@ namespace Keyboard_GAP.App.Material
             {
                 var fileName = Path.GetFileName(path);
                 // Image files are named "<prefix>-<kind>.bmp", and everything before the last dash
-                // identifies the owner. A .bmp file with no dash makes Substring throw.
+                // identifies the owner. A .bmp file with no dash is none of these and is left alone.
                 var dashIndex = fileName.LastIndexOf("-", StringComparison.Ordinal);
+                if (dashIndex < 0) continue;
                 var name = fileName.Substring(0, dashIndex);
                 // A .bmp whose owner no longer matches any inspection is deleted, so renamed or
                 // removed inspections leave no stale images.
