@@ -162,6 +162,29 @@ namespace Keyboard_GAP.Tests
         }
 
         [Fact]
+        public void Editor_WithoutScannedImage_CropAndEdgeGraspAskForAScan()
+        {
+            using var template = TemplateManager.Instance.NewProject("EMPTY");
+            using var form = new FormTemplateEdit(template, false);
+            form.Show();
+            Application.DoEvents();
+            var prompts = 0;
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "提示");
+                    if (box != null) { prompts++; box.Close(); }
+                };
+                timer.Start();
+                Click(form, "btnCutTemplate");
+                Click(form, "toolStripButton7");
+            }
+            Assert.Equal(2, prompts);
+            form.Close();
+        }
+
+        [Fact]
         public void FormMain_EditTemplate_WrongPasswordOpensNothing_OkSavesTheEdits_CancelDropsThem()
         {
             using (var template = NewTemplate("TPL")) template.Save();

@@ -1140,6 +1140,13 @@ namespace Keyboard_GAP.App.UI
 
         private void btnCutTemplate_Click(object sender, EventArgs e)
         {
+            // Cropping needs a scanned image.
+            if (_gapInspection.LargeImage == null)
+            {
+                DialogHelper.Info("请先扫描图像");
+                return;
+            }
+
             // The cut item is in mm. Dividing by pixel size gives pixels. Location is the
             // rectangle's center.
             int w = (int) (_templateCutItem.Width / _context.PixelSize);
@@ -1202,6 +1209,13 @@ namespace Keyboard_GAP.App.UI
 
         private async void toolStripButton7_Click(object sender, EventArgs e)
         {
+            // The edge grasp needs a scanned image.
+            if (_gapInspection.LargeImage == null)
+            {
+                DialogHelper.Info("请先扫描图像");
+                return;
+            }
+
                     var bitmapData = _gapInspection.LargeImage.CloneData(true);
                     try
                     {
