@@ -4,12 +4,16 @@ using Keyboard_GAP.Framework.DataStructure;
 using Keyboard_GAP.Framework.Hardware.Cameras;
 using Keyboard_GAP.Framework.Hardware.Cameras.Impl;
 using Keyboard_GAP.Framework.Tasking;
+using Keyboard_GAP.Framework.WindowsForms;
+using LeBaiTu.EasyCanvas;
+using LeBaiTu.EasyCanvas.Tools;
 using System.Collections.Concurrent;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Keyboard_GAP.Tests
@@ -90,6 +94,25 @@ namespace Keyboard_GAP.Tests
             var names = new SorterObjectConverter().GetProperties(null, new Sample(), null)
                 .Cast<PropertyDescriptor>().Select(p => p.Name).ToArray();
             Assert.Equal(new[] { "Side", "A", "B" }, names);
+        }
+
+        [Fact]
+        public void ToolButtonBinder_ClickPicksTheToolAndAgainRestoresTheOneBefore()
+        {
+            using var canvas = new Canvas(null);
+            foreach (var name in new[] { "P", "B", "C" }) canvas.CanvasTools.Add(new MockTool(name));
+            using var binder = new ToolButtonBinder(canvas);
+            ToolStripButton b = new ToolStripButton(), c = new ToolStripButton();
+            binder.Bind(b, "B");
+            binder.Bind(c, "C");
+            canvas.SelectTool("P");
+            b.PerformClick();
+            Assert.True(b.Checked);
+            b.PerformClick();
+            Assert.Equal("P", canvas.SelectedTool.Name);
+            c.PerformClick();
+            Assert.Equal("C", canvas.SelectedTool.Name);
+            Assert.True(c.Checked);
         }
 
         [Fact]

@@ -57,8 +57,8 @@ namespace Keyboard_GAP.Framework.WindowsForms
             else
             {
                 var item = _mappings.FirstOrDefault(d => d.Button.Equals(button));
-                // Leaves early if the remembered tool is already the canvas's current tool.
-                if (_toolName != null && _toolName.Equals(_canvas.SelectedTool?.Name)) return;
+                // Leaves early if this button's tool is already the canvas's current tool.
+                if (item?.ToolName != null && item.ToolName.Equals(_canvas.SelectedTool?.Name)) return;
                 _toolName = _canvas.SelectedTool?.Name;
                 // Remembers the current tool, then switches to the tool bound to this button.
                 _canvas.SelectTool(item?.ToolName);
