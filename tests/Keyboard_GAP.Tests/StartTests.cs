@@ -2,6 +2,7 @@ using Keyboard_GAP.App;
 using Keyboard_GAP.App.Core;
 using Keyboard_GAP.App.Core.Message;
 using Keyboard_GAP.App.UI;
+using Keyboard_GAP.App.UI.Controls;
 using System;
 using System.IO;
 using System.Linq;
@@ -43,6 +44,21 @@ namespace Keyboard_GAP.Tests
                 Domain.Clean();
             }
             Assert.Null(Domain.Instance);
+        }
+
+        [Fact]
+        public void Titlebar_DoubleClickMaximisesTheForm()
+        {
+            using var form = new Form();
+            var titlebar = new Titlebar();
+            form.Controls.Add(titlebar);
+            // A double click on the title bar: its second press, then the DoubleClick event. The form has
+            // no window yet, as a window manager would be needed to maximise one.
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(titlebar, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0) });
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(titlebar, new object[] { EventArgs.Empty });
+            Assert.Equal(FormWindowState.Maximized, form.WindowState);
         }
 
         [Fact]

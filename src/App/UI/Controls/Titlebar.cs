@@ -118,11 +118,6 @@ namespace Keyboard_GAP.App.UI.Controls
 
                 SendMessage(this.ParentForm.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
             }
-            else
-            {
-                // The second click of a double click toggles between maximised and normal.
-                this.ParentForm.WindowState = this.ParentForm.WindowState == FormWindowState.Maximized ? FormWindowState.Normal : FormWindowState.Maximized;
-            }
         }
 
         protected override CreateParams CreateParams
