@@ -90,12 +90,12 @@ namespace Keyboard_GAP.Framework.WindowsForms
                     bGraphics.Clear(Color.White);
                     // The band is two pixels taller than the tabs, so with the default 35 pixel
                     // tabs it is 37 pixels high.
-                    bGraphics.FillRectangle(ToBrush(HeaderColor), new Rectangle(0, 0, Width, ItemSize.Height + 2));
+                    using (var brush = ToBrush(HeaderColor)) bGraphics.FillRectangle(brush, new Rectangle(0, 0, Width, ItemSize.Height + 2));
                     for (int i = 0; i <= this.TabCount - 1; i++)
                     {
                         TabPage item = TabPages[i];
                         Rectangle rect = base.GetTabRect(i);
-                        bGraphics.FillRectangle(ToBrush(i == SelectedIndex ? HeaderItemActiveColor : HeaderItemColor), rect);
+                        using (var brush = ToBrush(i == SelectedIndex ? HeaderItemActiveColor : HeaderItemColor)) bGraphics.FillRectangle(brush, rect);
 
                         bool showedIcon = false;
                         float stringWidth = bGraphics.MeasureString(item.Text, HeaderItemFont).Width;
@@ -121,7 +121,9 @@ namespace Keyboard_GAP.Framework.WindowsForms
                             sf.LineAlignment = StringAlignment.Center;
                             sf.Alignment = StringAlignment.Near;
                         }
-                        bGraphics.DrawString(item.Text, i == SelectedIndex ? HeaderItemActiveFont : HeaderItemFont, ToBrush(i == SelectedIndex ? HeaderItemActiveForeColor : HeaderItemForeColor), showedIcon ? new RectangleF(rect.X + stringSpace + 32 + 3, rect.Y, rect.Width, rect.Height) : rect, sf);
+                        using (sf)
+                        using (var brush = ToBrush(i == SelectedIndex ? HeaderItemActiveForeColor : HeaderItemForeColor))
+                            bGraphics.DrawString(item.Text, i == SelectedIndex ? HeaderItemActiveFont : HeaderItemFont, brush, showedIcon ? new RectangleF(rect.X + stringSpace + 32 + 3, rect.Y, rect.Width, rect.Height) : rect, sf);
                     }
                     e.Graphics.DrawImage(bitmap, 0, 0);
                 }

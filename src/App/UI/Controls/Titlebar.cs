@@ -96,7 +96,7 @@ namespace Keyboard_GAP.App.UI.Controls
             base.OnPaint(e);
 
             // Draws on the bottom pixel row, Height - 1, so the line stays inside the control.
-            e.Graphics.DrawLine(new Pen(this.LineColor), new Point(0, this.Height - 1), new Point(this.Width, this.Height - 1));
+            using (var pen = new Pen(this.LineColor)) e.Graphics.DrawLine(pen, new Point(0, this.Height - 1), new Point(this.Width, this.Height - 1));
 
             var flags = TextFormatFlags.VerticalCenter;
 
