@@ -370,7 +370,7 @@ namespace Keyboard_GAP.App.UI
                         keyItemObject.Item.Name =
                             keyItemObject.Item.Name.Substring(0, keyItemObject.Item.Name.Length - 1);
                     }
-                    else
+                    else if (e.KeyCode != Keys.Back)
                     {
                         keyItemObject.Item.Name += Core.Common.KeyboardExt.ToUnicode((Keys) e.KeyCode);
                     }
@@ -388,10 +388,12 @@ namespace Keyboard_GAP.App.UI
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             base.OnFormClosing(e);
-            // The progress binder is released only when closing actually proceeds.
+            // The progress binder and the grid's item binding are released only when closing
+            // actually proceeds.
             if (!e.Cancel)
             {
                 _progressBinder?.Dispose();
+                if (propertyGrid.SelectedObject is INotifyPropertyChanged item) UnbindData(item);
             }
         }
 
@@ -509,6 +511,7 @@ namespace Keyboard_GAP.App.UI
                     _gapInspection.TemplateImageScale = Math.Min(
                         16380f / largeImage.Width,
                         16380f / largeImage.Height);
+                    _gapInspection.TemplateImage?.Dispose();
                     _gapInspection.TemplateImage = PictureProcessCaller.PictureProcessArithm.scale(largeImage,
                         _gapInspection.TemplateImageScale, _gapInspection.TemplateImageScale);
                     _gapInspection.PixelSize = task.CalibrationData.PixelSize;
@@ -1246,6 +1249,7 @@ namespace Keyboard_GAP.App.UI
                                     0,
                                     0);
 
+                                _gapInspection.TemplateImage?.Dispose();
                                 _gapInspection.TemplateImage = Domain.Instance.GetScaleImage(_gapInspection.LargeImage,
                                     out var scale);
                                 _gapInspection.TemplateImageScale = scale;
