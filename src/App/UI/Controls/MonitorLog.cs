@@ -1,5 +1,6 @@
 using Keyboard_GAP.App.Core;
 using Keyboard_GAP.App.Core.Message;
+using LeBaiTu.Log;
 
 using System;
 using System.Windows.Forms;
@@ -81,14 +82,14 @@ namespace Keyboard_GAP.App.UI.Controls
                         var sb = new System.Text.StringBuilder();
                         sb.AppendLine("日志内容,时间");
 
-                        // Each row becomes its sub-item texts, each followed by a comma, in column
-                        // order: title, then time.
+                        // Each row becomes its sub-item texts, each quoted (inner quotes doubled) and
+                        // followed by a comma, in column order: title, then time.
                         foreach (ListViewItem item in listRecord.Items)
                         {
                             string strMessage = string.Empty;
                             foreach (ListViewItem.ListViewSubItem subItem in item.SubItems)
                             {
-                                strMessage += $"{subItem.Text},";
+                                strMessage += $"\"{subItem.Text.Replace("\"", "\"\"")}\",";
                             }
                             sb.AppendLine(strMessage);
                         }
@@ -190,8 +191,10 @@ namespace Keyboard_GAP.App.UI.Controls
                     ResizeColumnHeaders();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                // The row is lost from the list, so the message goes to the log file with the cause.
+                LoggerHelper.Error("日志显示失败：" + message.Title, ex);
             }
         }
 
