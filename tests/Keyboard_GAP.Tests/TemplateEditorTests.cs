@@ -162,7 +162,7 @@ namespace Keyboard_GAP.Tests
         }
 
         [Fact]
-        public void Editor_WithoutScannedImage_CropAndEdgeGraspAskForAScan()
+        public void Editor_WithoutScannedImage_CropEdgeGraspAndRegionPickAskForAScan()
         {
             using var template = TemplateManager.Instance.NewProject("EMPTY");
             using var form = new FormTemplateEdit(template, false);
@@ -179,8 +179,9 @@ namespace Keyboard_GAP.Tests
                 timer.Start();
                 Click(form, "btnCutTemplate");
                 Click(form, "toolStripButton7");
+                Drag(form, "tsbtnRectPicker", new PointF(10, 10), new PointF(50, 50));
             }
-            Assert.Equal(2, prompts);
+            Assert.Equal(3, prompts);
             form.Close();
         }
 

@@ -617,6 +617,13 @@ namespace Keyboard_GAP.App.UI
 
         private void RectPickerOnObjectCreated(object sender, ObjectEventArgs e)
         {
+            // Finding keys needs a scanned image.
+            if (_gapInspection.TemplateImage == null)
+            {
+                DialogHelper.Info("请先扫描图像");
+                return;
+            }
+
             var rectObject = e.Data as RectObject;
 
             var startPoint = rectObject.Location;
