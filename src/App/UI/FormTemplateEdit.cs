@@ -370,7 +370,7 @@ namespace Keyboard_GAP.App.UI
                         keyItemObject.Item.Name =
                             keyItemObject.Item.Name.Substring(0, keyItemObject.Item.Name.Length - 1);
                     }
-                    else
+                    else if (e.KeyCode != Keys.Back)
                     {
                         keyItemObject.Item.Name += Core.Common.KeyboardExt.ToUnicode((Keys) e.KeyCode);
                     }
@@ -388,10 +388,12 @@ namespace Keyboard_GAP.App.UI
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             base.OnFormClosing(e);
-            // The progress binder is released only when closing actually proceeds.
+            // The progress binder and the grid's item binding are released only when closing
+            // actually proceeds.
             if (!e.Cancel)
             {
                 _progressBinder?.Dispose();
+                if (propertyGrid.SelectedObject is INotifyPropertyChanged item) UnbindData(item);
             }
         }
 
@@ -509,6 +511,7 @@ namespace Keyboard_GAP.App.UI
                     _gapInspection.TemplateImageScale = Math.Min(
                         16380f / largeImage.Width,
                         16380f / largeImage.Height);
+                    _gapInspection.TemplateImage?.Dispose();
                     _gapInspection.TemplateImage = PictureProcessCaller.PictureProcessArithm.scale(largeImage,
                         _gapInspection.TemplateImageScale, _gapInspection.TemplateImageScale);
                     _gapInspection.PixelSize = task.CalibrationData.PixelSize;
@@ -614,6 +617,13 @@ namespace Keyboard_GAP.App.UI
 
         private void RectPickerOnObjectCreated(object sender, ObjectEventArgs e)
         {
+            // Finding keys needs a scanned image.
+            if (_gapInspection.TemplateImage == null)
+            {
+                DialogHelper.Info("请先扫描图像");
+                return;
+            }
+
             var rectObject = e.Data as RectObject;
 
             var startPoint = rectObject.Location;
@@ -1140,6 +1150,13 @@ namespace Keyboard_GAP.App.UI
 
         private void btnCutTemplate_Click(object sender, EventArgs e)
         {
+            // Cropping needs a scanned image.
+            if (_gapInspection.LargeImage == null)
+            {
+                DialogHelper.Info("请先扫描图像");
+                return;
+            }
+
             // The cut item is in mm. Dividing by pixel size gives pixels. Location is the
             // rectangle's center.
             int w = (int) (_templateCutItem.Width / _context.PixelSize);
@@ -1202,6 +1219,13 @@ namespace Keyboard_GAP.App.UI
 
         private async void toolStripButton7_Click(object sender, EventArgs e)
         {
+            // The edge grasp needs a scanned image.
+            if (_gapInspection.LargeImage == null)
+            {
+                DialogHelper.Info("请先扫描图像");
+                return;
+            }
+
                     var bitmapData = _gapInspection.LargeImage.CloneData(true);
                     try
                     {
@@ -1232,6 +1256,7 @@ namespace Keyboard_GAP.App.UI
                                     0,
                                     0);
 
+                                _gapInspection.TemplateImage?.Dispose();
                                 _gapInspection.TemplateImage = Domain.Instance.GetScaleImage(_gapInspection.LargeImage,
                                     out var scale);
                                 _gapInspection.TemplateImageScale = scale;
