@@ -68,6 +68,32 @@ namespace Keyboard_GAP.Tests
         }
 
         [Fact]
+        public void BlockingTask_LoopOfACanceledRunTakesNothingFromTheNextRun()
+        {
+            var gates = new[] { null, new ManualResetEventSlim(), new ManualResetEventSlim() };
+            var entered = new SemaphoreSlim(0);
+            var taken = new ManualResetEventSlim();
+            var task = new BlockingTask<int>(10);
+            task.ConsumeItem += (s, e) => { entered.Release(); if (e.Item == 3) taken.Set(); else gates[e.Item].Wait(5000); };
+            task.Start();
+            task.Add(1);
+            Assert.True(entered.Wait(5000));
+            SpinWait.SpinUntil(() => task.Status == TaskStatus.Running, 5000);
+            task.Cancel();
+            task.WaitForStop(5000);
+
+            task.Start();
+            task.Add(2);
+            Assert.True(entered.Wait(5000));
+            // Item 1's handler ends while the new loop is busy with item 2: item 3 waits for that loop.
+            gates[1].Set();
+            task.Add(3);
+            Assert.False(taken.Wait(300));
+            gates[2].Set();
+            Assert.True(taken.Wait(5000));
+        }
+
+        [Fact]
         public void PasswordManager_ChecksAndChangesKeys()
         {
             Assert.True(PasswordManager.CheckAdmin("123123123"));

@@ -75,6 +75,10 @@ namespace Keyboard_GAP.Framework.Tasking
             // Overridable so a subclass can supply its own token source, for example one linked to
             // another token.
             _cts = SetCancellationTokenSource();
+            // The loops keep this run's queue and token, so a loop still in a handler after Cancel
+            // ends there instead of taking from the queue of a later Start.
+            var items = _items;
+            var cts = _cts;
 
             // Starts ThreadCount consumer loops on long-running threads that all take from the
             // same queue.
@@ -87,11 +91,11 @@ namespace Keyboard_GAP.Framework.Tasking
                     {
                         // The 100 ms take timeout lets each loop check for cancel and completion
                         // even when no items arrive.
-                        if (_items.TryTake(out T item, 100))
+                        if (items.TryTake(out T item, 100))
                         {
                             try
                             {
-                                Consume(item, _cts.Token);
+                                Consume(item, cts.Token);
                             }
                             catch (Exception e)
                             {
@@ -101,10 +105,10 @@ namespace Keyboard_GAP.Framework.Tasking
                             }
                         }
 
-                        if (_cts.IsCancellationRequested) return;
+                        if (cts.IsCancellationRequested) return;
                         // A loop ends normally only after CompleteAdding has been called and the
                         // queue is empty.
-                        if (_items.IsAddingCompleted && _items.Count == 0) return; //取消正在等待检索操作
+                        if (items.IsAddingCompleted && items.Count == 0) return; //取消正在等待检索操作
                     }
                 }, CancellationToken);
             }
