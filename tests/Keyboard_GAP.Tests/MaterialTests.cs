@@ -232,6 +232,12 @@ namespace Keyboard_GAP.Tests
             var disabled = Results();
             disabled.GapEnabled = false;
             Assert.True(disabled.IsPassed);
+
+            // A saved set, loaded again, has its names and verdicts back.
+            var loaded = Newtonsoft.Json.JsonConvert.DeserializeObject<ResultSet>(Newtonsoft.Json.JsonConvert.SerializeObject(results));
+            Assert.Equal("K1", loaded.Items[0].Name);
+            Assert.Equal("PASSED", loaded.Items[0].ResultText);
+            Assert.True(loaded.GapPassed);
         }
 
         [Fact]

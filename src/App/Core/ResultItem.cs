@@ -55,11 +55,13 @@ namespace Keyboard_GAP.App.Core
         /// </summary>
         public float? Slant => Result?.Slant;
 
-        [JsonIgnore]
         public KeyItem KeyItem { get; }
-        [JsonIgnore]
         public GapItem GapItem { get; }
-        [JsonIgnore]
-        public GapItemResult Result => GapItem.Result;
+        /// <summary>
+        /// Saved here, since the gap item does not save its result; loading puts it back on the
+        /// gap item.
+        /// </summary>
+        [JsonProperty]
+        public GapItemResult Result { get => GapItem.Result; private set => GapItem.Result = value; }
     }
 }
