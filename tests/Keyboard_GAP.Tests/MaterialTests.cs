@@ -264,6 +264,8 @@ namespace Keyboard_GAP.Tests
         public void CsvWriter_Write2_OverwritesWithKeyNamedHeaders()
         {
             var results = Results();
+            // The gap without result item still takes its six cells.
+            results.Items.RemoveAt(1);
             CsvWriter.Instance.Write2(results, new DirectoryInfo(_folder));
             Assert.True(CsvWriter.Instance.Write2(results, new DirectoryInfo(_folder)).Success);
 
