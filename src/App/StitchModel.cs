@@ -47,7 +47,11 @@ namespace Keyboard_GAP.App
         public void Dispose()
         {
             this.Cancel();
-            LargeImage?.Dispose();
+            // The run's end and a stitch in progress still use the large image; a cancel before the
+            // run got going ends its task as cancelled.
+            try { WaitForStop(); } catch (AggregateException) { }
+            lock (this)
+                LargeImage?.Dispose();
         }
 
 

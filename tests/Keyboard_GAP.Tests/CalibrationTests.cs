@@ -11,6 +11,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
+using System.Threading;
 using System.Threading.Tasks;
 using Xunit;
 using ZXing;
@@ -192,6 +193,30 @@ namespace Keyboard_GAP.Tests
             var mirrored = Enumerable.Range(0, _board.Length).Select(i => (x: BoardWidth - 1 - i % BoardWidth, y: i / BoardWidth))
                 .Select(p => p.x < 200 && p.y >= 360 || p.x >= 800 && p.y < 40 ? (byte)0 : _board[p.y * BoardWidth + p.x]);
             Assert.True(mirrored.SequenceEqual(pixels));
+        }
+
+        [Fact]
+        public void StitchModel_DisposeWaitsForTheEndOfTheRun()
+        {
+            var model = new StitchModel
+            {
+                CalibrationData = new CalibrationData { Items = { new CalibrationDataItem { CalibrationData = "400;400" } } },
+                Fetcher = new LocalSliceImageProvider { FolderPath = _folder }
+            };
+            var finishing = new ManualResetEventSlim();
+            int calls = 0, width = 0;
+            // The run's last notification, after its one item, still reads the large image.
+            model.ProgressChanged += (s, e) =>
+            {
+                if (model.Progress < 1 || Interlocked.Increment(ref calls) < 2) return;
+                finishing.Set();
+                Thread.Sleep(300);
+                width = model.LargeImage.Width;
+            };
+            model.Start();
+            Assert.True(finishing.Wait(5000));
+            model.Dispose();
+            Assert.Equal(1, width);
         }
 
         [Fact]
