@@ -203,17 +203,25 @@ namespace Keyboard_GAP.Tests
                 CalibrationData = new CalibrationData { Items = { new CalibrationDataItem { CalibrationData = "400;400" } } },
                 Fetcher = new LocalSliceImageProvider { FolderPath = _folder }
             };
+            var started = new ManualResetEventSlim();
             var finishing = new ManualResetEventSlim();
             int calls = 0, width = 0;
-            // The run's last notification, after its one item, still reads the large image.
+            // Notified at the start, after the one item and at the end; the end reads the large image.
             model.ProgressChanged += (s, e) =>
             {
-                if (model.Progress < 1 || Interlocked.Increment(ref calls) < 2) return;
+                var call = Interlocked.Increment(ref calls);
+                if (call == 1) started.Set();
+                if (call < 3) return;
                 finishing.Set();
                 Thread.Sleep(300);
                 width = model.LargeImage.Width;
             };
-            model.Start();
+            // The item waits for the model's lock until the start was notified.
+            lock (model)
+            {
+                model.Start();
+                Assert.True(started.Wait(5000));
+            }
             Assert.True(finishing.Wait(5000));
             model.Dispose();
             Assert.Equal(1, width);
