@@ -129,6 +129,7 @@ namespace Keyboard_GAP.App
 
             _total = steps;
             _processed = 0;
+            Progress = 0;
             // Runs on another thread so listeners see the reset progress without blocking the
             // caller.
             Task.Run(OnProgressChanged);

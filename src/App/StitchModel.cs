@@ -9,6 +9,7 @@ using StitchCaller;
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Linq;
 using System.Threading.Tasks;
 
 namespace Keyboard_GAP.App
@@ -74,11 +75,12 @@ namespace Keyboard_GAP.App
             if (Fetcher == null) return;
             if (_tasks.IsRunning) return;
 
-            // An empty calibration list returns before anything starts, which also keeps _total
-            // from being zero in the Progress division.
+            // An empty calibration list returns before anything starts. Positions without
+            // calibration data are skipped below, so only the others count towards progress.
             if (this.CalibrationData.Items.Count == 0) return;
-            _total = this.CalibrationData.Items.Count;
+            _total = this.CalibrationData.Items.Count(d => !String.IsNullOrEmpty(d.CalibrationData));
             _processed = 0;
+            Progress = 0;
 
             IsCanceled = false;
 
@@ -122,6 +124,7 @@ namespace Keyboard_GAP.App
                             {
                                 if (_tasks.CancellationToken.IsCancellationRequested)
                                 {
+                                    cache.Dispose();
                                     break;
                                 }
                             }
