@@ -214,6 +214,7 @@ namespace Keyboard_GAP.App.Core
         {
             try
             {
+                if (dataList == null) return new ActionResult(-1, "无结果");
                 string DateTimeString = DateTime.Now.ToString("yyyyMMdd") + ".csv";
                 // Start is the recorded inspection time, end is the moment of writing; both carry
                 // the local UTC offset.
@@ -223,9 +224,6 @@ namespace Keyboard_GAP.App.Core
                 string folder = Path.Combine(AppConfig.Instance.HistoryPath, "CSV", DateTimeString);
                 CsvUpwardDataManager csvUpward = new CsvUpwardDataManager(folder);
                 List<UpwardData> list_upwardData = new List<UpwardData>();
-                // This check comes after dataList was already read above, so a null set throws
-                // first and ends in the catch.
-                if (dataList == null) return new ActionResult(-1, "无结果");
                 foreach (var Keycap in dataList.KeyItems)
                 {
                     foreach (var item in Keycap.GapItems)
