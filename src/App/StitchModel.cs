@@ -9,6 +9,7 @@ using StitchCaller;
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Linq;
 using System.Threading.Tasks;
 
 namespace Keyboard_GAP.App
@@ -47,7 +48,11 @@ namespace Keyboard_GAP.App
         public void Dispose()
         {
             this.Cancel();
-            LargeImage?.Dispose();
+            // The run's end and a stitch in progress still use the large image; a cancel before the
+            // run got going ends its task as cancelled.
+            try { WaitForStop(); } catch (AggregateException) { }
+            lock (this)
+                LargeImage?.Dispose();
         }
 
 
@@ -70,11 +75,12 @@ namespace Keyboard_GAP.App
             if (Fetcher == null) return;
             if (_tasks.IsRunning) return;
 
-            // An empty calibration list returns before anything starts, which also keeps _total
-            // from being zero in the Progress division.
+            // An empty calibration list returns before anything starts. Positions without
+            // calibration data are skipped below, so only the others count towards progress.
             if (this.CalibrationData.Items.Count == 0) return;
-            _total = this.CalibrationData.Items.Count;
+            _total = this.CalibrationData.Items.Count(d => !String.IsNullOrEmpty(d.CalibrationData));
             _processed = 0;
+            Progress = 0;
 
             IsCanceled = false;
 
@@ -118,6 +124,7 @@ namespace Keyboard_GAP.App
                             {
                                 if (_tasks.CancellationToken.IsCancellationRequested)
                                 {
+                                    cache.Dispose();
                                     break;
                                 }
                             }

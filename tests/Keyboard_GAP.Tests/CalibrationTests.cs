@@ -11,6 +11,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
+using System.Threading;
 using System.Threading.Tasks;
 using Xunit;
 using ZXing;
@@ -192,6 +193,38 @@ namespace Keyboard_GAP.Tests
             var mirrored = Enumerable.Range(0, _board.Length).Select(i => (x: BoardWidth - 1 - i % BoardWidth, y: i / BoardWidth))
                 .Select(p => p.x < 200 && p.y >= 360 || p.x >= 800 && p.y < 40 ? (byte)0 : _board[p.y * BoardWidth + p.x]);
             Assert.True(mirrored.SequenceEqual(pixels));
+        }
+
+        [Fact]
+        public void StitchModel_DisposeWaitsForTheEndOfTheRun()
+        {
+            var model = new StitchModel
+            {
+                CalibrationData = new CalibrationData { Items = { new CalibrationDataItem { CalibrationData = "400;400" } } },
+                Fetcher = new LocalSliceImageProvider { FolderPath = _folder }
+            };
+            var started = new ManualResetEventSlim();
+            var finishing = new ManualResetEventSlim();
+            int calls = 0, width = 0;
+            // Notified at the start, after the one item and at the end; the end reads the large image.
+            model.ProgressChanged += (s, e) =>
+            {
+                var call = Interlocked.Increment(ref calls);
+                if (call == 1) started.Set();
+                if (call < 3) return;
+                finishing.Set();
+                Thread.Sleep(300);
+                width = model.LargeImage.Width;
+            };
+            // The item waits for the model's lock until the start was notified.
+            lock (model)
+            {
+                model.Start();
+                Assert.True(started.Wait(5000));
+            }
+            Assert.True(finishing.Wait(5000));
+            model.Dispose();
+            Assert.Equal(1, width);
         }
 
         [Fact]

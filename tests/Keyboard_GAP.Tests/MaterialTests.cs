@@ -247,6 +247,12 @@ namespace Keyboard_GAP.Tests
             var disabled = Results();
             disabled.GapEnabled = false;
             Assert.True(disabled.IsPassed);
+
+            // A saved set, loaded again, has its names and verdicts back.
+            var loaded = Newtonsoft.Json.JsonConvert.DeserializeObject<ResultSet>(Newtonsoft.Json.JsonConvert.SerializeObject(results));
+            Assert.Equal("K1", loaded.Items[0].Name);
+            Assert.Equal("PASSED", loaded.Items[0].ResultText);
+            Assert.True(loaded.GapPassed);
         }
 
         [Fact]
@@ -273,6 +279,8 @@ namespace Keyboard_GAP.Tests
         public void CsvWriter_Write2_OverwritesWithKeyNamedHeaders()
         {
             var results = Results();
+            // The gap without result item still takes its six cells.
+            results.Items.RemoveAt(1);
             CsvWriter.Instance.Write2(results, new DirectoryInfo(_folder));
             Assert.True(CsvWriter.Instance.Write2(results, new DirectoryInfo(_folder)).Success);
 
