@@ -153,7 +153,7 @@ namespace Keyboard_GAP.Tests
         }
 
         [Fact]
-        public void PositionMove_TimeoutIsReportedAndStillReturnsTrue()
+        public void PositionMoveAndMaterialWait_TimeoutIsReported()
         {
             // The 10 s timeout is a private field; shortened so the test is quick.
             typeof(HardwareService).GetField("_timeout", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Hardware, 200);
@@ -165,6 +165,13 @@ namespace Keyboard_GAP.Tests
                 _plc.WriteUint16(Io.InPosition, 0);
                 Assert.True(Hardware.PositionMove(55));
                 lock (messages) Assert.Contains("等待到位信号超时55", messages);
+
+                // Neither pause set: the material wait times out as well.
+                _plc.WriteUint16(Io.MaterialInPosition, 0);
+                var wait = Task.Run(() => Hardware.WaitMaterialInPosition());
+                Assert.True(wait.Wait(5000));
+                Assert.False(wait.Result);
+                lock (messages) Assert.Contains("等待物料到位信号超时" + Io.MaterialInPosition, messages);
             }
             finally
             {

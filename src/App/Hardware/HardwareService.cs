@@ -187,7 +187,7 @@ namespace Keyboard_GAP.App.Hardware
                     WriteUint16(_config.MaterialInPosition, 0);
                     return true;
                 }
-                else if (!pause && assemblyLinePause)
+                else if (!pause && !assemblyLinePause)
                     times++;
                 Thread.Sleep(50);
             }
