@@ -241,6 +241,31 @@ namespace Keyboard_GAP.Tests
         }
 
         [Fact]
+        public void Init_AgainLeavesOneLoopOnTheEmergencyStop()
+        {
+            var messages = new List<string>();
+            EventHandler<MessageEventArgs> handler = (s, e) => { lock (messages) messages.Add(e.Title); };
+            int Count(string title) { lock (messages) return messages.Count(m => m == title); }
+            ListViewProvider.MessageHandler += handler;
+            try
+            {
+                _plc.WriteBool(Io.EmcStop, true);
+                WaitUntil(() => Count("急停按钮已按下") == 1);
+                Assert.True(Hardware.Init().Success);
+                // The new loop sees the button held as well.
+                WaitUntil(() => Count("急停按钮已按下") == 2);
+                _plc.WriteBool(Io.EmcStop, false);
+                WaitUntil(() => Count("急停按钮已取消") > 0);
+                Thread.Sleep(500);
+                Assert.Equal(1, Count("急停按钮已取消"));
+            }
+            finally
+            {
+                ListViewProvider.MessageHandler -= handler;
+            }
+        }
+
+        [Fact]
         public void HardwareServiceConfig_SavedAndLoadedWithItsAlarmFile()
         {
             var storage = new JsonFileStorage { FolderPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Configuration") };

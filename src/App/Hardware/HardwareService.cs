@@ -79,7 +79,8 @@ namespace Keyboard_GAP.App.Hardware
         public IActionResult Start()
         {
             // A fresh token source per Start, because Stop cancels the previous one and a
-            // cancelled source cannot be reused; the Init polling loops read this field.
+            // cancelled source cannot be reused; each Init's polling loops keep the token they
+            // started with.
             _cancellationToken = new CancellationTokenSource();
             var actionResult = _mxService.Start(_config.StationNumber, _cancellationToken.Token);
             if (actionResult is { Success: true }) SetConnected(true);
@@ -650,6 +651,8 @@ namespace Keyboard_GAP.App.Hardware
                     rt = new ActionResult(-1, "MX控件代理未运行");
                     return rt;
                 }
+                // The loops of an earlier Init end before this one starts its own.
+                _cancellationToken.Cancel();
                 rt = this.Start();
                 if (!rt.Success)
                 {
@@ -657,11 +660,12 @@ namespace Keyboard_GAP.App.Hardware
                     return rt;
                 }
                 DeviceStatus = DeviceStatus.Standby;
+                var token = _cancellationToken.Token;
                 var taskA = Task.Run(() =>
                 {
-                    // Each loop watches the token of the source created in Start; Stop cancels it
-                    // and all loops end. A later Init starts a new set of loops.
-                    while (!_cancellationToken.IsCancellationRequested)
+                    // Each loop watches the token of the source created in Start; Stop or a later
+                    // Init cancels it and all loops end. A later Init starts a new set of loops.
+                    while (!token.IsCancellationRequested)
                     {
                         int rt;
                         rt = proxy.ReadUint16(_config.MaterialReady, out var readSignal);
@@ -689,7 +693,7 @@ namespace Keyboard_GAP.App.Hardware
                 var taskB = Task.Run(() =>
                 {
                     bool pressed = false;
-                    while (!_cancellationToken.IsCancellationRequested)
+                    while (!token.IsCancellationRequested)
                     {
                         int rt;
                         rt = proxy.ReadBool(_config.EmcStop, out bool val);
@@ -725,7 +729,7 @@ namespace Keyboard_GAP.App.Hardware
                 var taskC = Task.Run(() =>
                 {
                     bool pressed = false;
-                    while (!_cancellationToken.IsCancellationRequested)
+                    while (!token.IsCancellationRequested)
                     {
                         int rt;
                         rt = proxy.ReadBool(_config.Pause, out bool val);
@@ -761,7 +765,7 @@ namespace Keyboard_GAP.App.Hardware
                     bool[] alarm = new bool[_config.AlarmItems.Count];
                     DateTime?[] alarmTimeRecord = new DateTime?[_config.AlarmItems.Count];
 
-                    while (!_cancellationToken.IsCancellationRequested)
+                    while (!token.IsCancellationRequested)
                     {
                         for (int index = 0; index < _config.AlarmItems.Count; index++)
                         {
@@ -821,7 +825,7 @@ namespace Keyboard_GAP.App.Hardware
                 });
                 var taskE = Task.Run(() =>
                 {
-                    while (!_cancellationToken.IsCancellationRequested)
+                    while (!token.IsCancellationRequested)
                     {
                         int rt;
                         rt = proxy.ReadInt32(_config.FeedCount, out int feedCount);
@@ -839,7 +843,7 @@ namespace Keyboard_GAP.App.Hardware
                 });
                 var taskF = Task.Run(() =>
                 {
-                    while (!_cancellationToken.IsCancellationRequested)
+                    while (!token.IsCancellationRequested)
                     {
                         int rt;
                         rt = proxy.ReadUint16(_config.InProduct, out var readSignal);
@@ -865,7 +869,7 @@ namespace Keyboard_GAP.App.Hardware
                 });
                 var taskG = Task.Run(() =>
                 {
-                    while (!_cancellationToken.IsCancellationRequested)
+                    while (!token.IsCancellationRequested)
                     {
                         int rt;
                         rt = proxy.ReadUint16(_config.OutProduct, out var readSignal);
