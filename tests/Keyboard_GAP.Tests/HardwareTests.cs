@@ -168,7 +168,7 @@ namespace Keyboard_GAP.Tests
 
                 // Neither pause set: the material wait times out as well.
                 _plc.WriteUint16(Io.MaterialInPosition, 0);
-                var wait = Task.Run(() => Hardware.WaitMaterialInPosition());
+                var wait = Task.Factory.StartNew(() => Hardware.WaitMaterialInPosition(), TaskCreationOptions.LongRunning);
                 Assert.True(wait.Wait(5000));
                 Assert.False(wait.Result);
                 lock (messages) Assert.Contains("等待物料到位信号超时" + Io.MaterialInPosition, messages);
