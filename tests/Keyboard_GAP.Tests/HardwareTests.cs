@@ -222,6 +222,27 @@ namespace Keyboard_GAP.Tests
         }
 
         [Fact]
+        public void Alarm_OneOfTwoClearedKeepsTheError()
+        {
+            Domain.Clean();
+            Io.AlarmItems = new List<AlarmItem> { new AlarmItem("X轴异常报警", "M7016"), new AlarmItem("Y轴异常报警", "M7017") };
+            Domain.Init();
+            using var form = ShowMainForm();
+
+            _plc.WriteBool("M7016", true);
+            _plc.WriteBool("M7017", true);
+            WaitUntil(() => Logged(form, "设备报警：Y轴异常报警"));
+            _plc.WriteBool("M7016", false);
+            WaitUntil(() => Logged(form, "报警解除：X轴异常报警"));
+            Hardware.Reset();
+            Assert.True(Hardware.SRVALM);
+            Assert.Equal(DeviceStatus.Error, Hardware.DeviceStatus);
+
+            _plc.WriteBool("M7017", false);
+            WaitUntil(() => form.PlcStatus.Text == "PLC: 已连接 Standby");
+        }
+
+        [Fact]
         public void EmergencyStopAndPause_FollowThePlcButtons()
         {
             using var form = ShowMainForm();
@@ -229,6 +250,9 @@ namespace Keyboard_GAP.Tests
 
             _plc.WriteBool(Io.EmcStop, true);
             WaitUntil(() => Hardware.EmergencyStop && form.PlcStatus.Text == "PLC: 已连接 Error" && Logged(form, "急停：设备停止"));
+            // No reset while the button is held.
+            Hardware.Reset();
+            Assert.Equal(DeviceStatus.Error, Hardware.DeviceStatus);
             _plc.WriteBool(Io.EmcStop, false);
             WaitUntil(() => !Hardware.EmergencyStop && form.PlcStatus.Text == "PLC: 已连接 Standby" && Logged(form, "急停解除：设备复位"));
             // Reset after the release sends the axis back to its start position.

@@ -582,6 +582,9 @@ namespace Keyboard_GAP.App.Hardware
 
         public void Reset()
         {
+            // While the emergency stop or an alarm is still active the device stays in Error and
+            // the axis stays where it is.
+            if (_emergencyStop || _SRVALM) return;
             // Passing through Init is the only way out of a sticky Error status; setting Standby
             // directly would be ignored.
             DeviceStatus = DeviceStatus.Init;
@@ -625,9 +628,9 @@ namespace Keyboard_GAP.App.Hardware
             DeviceStatus = DeviceStatus.Error;
             Task.Run(() => AlarmTrigger(this, message));
         }
-        private void OnAlarmTriggerReleased(string message)
+        private void OnAlarmTriggerReleased(string message, bool otherAlarms)
         {
-            _SRVALM = false;
+            _SRVALM = otherAlarms;
             if (AlarmTriggerReleased is null) return;
             Task.Run(() => AlarmTriggerReleased(this, message));
             Task.Run(() => Reset());
@@ -791,8 +794,8 @@ namespace Keyboard_GAP.App.Hardware
                                     }
 
                                     MessageCenter.Instance.Send(item.Name ?? "", MessageType.Warn, MessageMode.ListView);
-                                    OnAlarmTriggerReleased(item.Name);
                                     alarm[index] = val;
+                                    OnAlarmTriggerReleased(item.Name, alarm.Contains(true));
                                 }
                                 // The 500 ms sleep happens per quiet alarm item, so one full scan
                                 // takes about 500 ms multiplied by the number of inactive items.
