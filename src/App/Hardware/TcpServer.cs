@@ -77,7 +77,7 @@ namespace Keyboard_GAP.App.Hardware
                         Console.WriteLine("Waiting for client...");
                         TcpClient client = _listener.AcceptTcpClient();
                         Console.WriteLine("Client connected!");
-                        _clients.Add(client);
+                        lock (_clients) _clients.Add(client);
                         Task.Run(() => HandleClient(client));
                     }
                 });
@@ -92,12 +92,15 @@ namespace Keyboard_GAP.App.Hardware
                 _listener.Stop();
                 _isRunning = false;
 
-                // Close all client connections.
-                foreach (TcpClient client in _clients)
+                // Close all client connections. A copy is walked, because each closed client's
+                // handler removes it from the list.
+                TcpClient[] clients;
+                lock (_clients) clients = _clients.ToArray();
+                foreach (TcpClient client in clients)
                 {
                     client.Close();
                 }
-                _clients.Clear();
+                lock (_clients) _clients.Clear();
             }
         }
 
@@ -135,9 +138,9 @@ namespace Keyboard_GAP.App.Hardware
             }
             finally
             {
-                // Runs on the client's own task, so it can modify _clients at the same time as
-                // other tasks do.
-                _clients.Remove(client);
+                // Runs on the client's own task; the lock keeps it from changing _clients while
+                // another task does.
+                lock (_clients) _clients.Remove(client);
                 client.Close();
             }
         }
@@ -157,7 +160,9 @@ namespace Keyboard_GAP.App.Hardware
 
         public void SendMessage(string message)
         {
-            foreach (var client in _clients)
+            TcpClient[] clients;
+            lock (_clients) clients = _clients.ToArray();
+            foreach (var client in clients)
             {
                 SendMessage(client, message);
             }
