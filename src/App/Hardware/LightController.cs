@@ -1,4 +1,5 @@
 using Keyboard_GAP.App.Core;
+using Keyboard_GAP.App.Core.Message;
 using LeBaiTu.Common;
 using LeBaiTu.Helios.Light.CSTController;
 using Newtonsoft.Json;
@@ -69,17 +70,21 @@ namespace Keyboard_GAP.App.Hardware
         private void Reconnect()
         {
             // The old client is disposed before a new one is created. A failed connect is
-            // swallowed, and the timer keeps calling Update on the new client.
+            // reported and drops the client, so Update sends nothing until the next Start.
             _client?.Dispose();
             _client = new NetworkController();
             try
             {
                 bool connResult = _client.Connect(this.IPAddress);
+                if (connResult) return;
             }
             catch (Exception ex)
             {
 
             }
+            MessageCenter.Instance.Send("光源控制器连接失败:" + this.IPAddress, MessageType.Error, MessageMode.ListView);
+            _client.Dispose();
+            _client = null;
         }
 
         public void Stop()
@@ -241,7 +246,7 @@ namespace Keyboard_GAP.App.Hardware
             }
             catch (Exception ex)
             {
-
+                MessageCenter.Instance.Send("光源控制器连接失败:" + ex.Message, MessageType.Error, MessageMode.ListView);
             }
         }
 
