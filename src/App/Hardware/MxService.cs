@@ -1,4 +1,5 @@
 using LeBaiTu.Common;
+using LeBaiTu.Log;
 using LeBaiTu.MxComponent;
 using MxChannelState = LeBaiTu.MxComponent.ChannelState;
 using Newtonsoft.Json;
@@ -74,7 +75,7 @@ namespace Keyboard_GAP.App.Hardware
                             }
                             catch (Exception ex)
                             {
-
+                                LoggerHelper.Error("PLC重新连接失败", ex);
                             }
                         }
 
