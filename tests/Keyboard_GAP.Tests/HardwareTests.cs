@@ -163,7 +163,7 @@ namespace Keyboard_GAP.Tests
             try
             {
                 _plc.WriteUint16(Io.InPosition, 0);
-                Assert.True(Hardware.PositionMove(55));
+                Assert.False(Hardware.PositionMove(55));
                 lock (messages) Assert.Contains("等待到位信号超时55", messages);
 
                 // Neither pause set: the material wait times out as well.

@@ -132,8 +132,8 @@ namespace Keyboard_GAP.App.Hardware
         }
 
         /// <summary>
-        /// Writes the fetch position, then polls InPosition every 50 ms. Returns false only when
-        /// the first write fails; a timeout is reported as a message but still returns true.
+        /// Writes the fetch position, then polls InPosition every 50 ms. Returns false when the
+        /// first write fails, or on a timeout, which is also reported as a message.
         /// </summary>
         public bool PositionMove(float position)
         {
@@ -164,7 +164,7 @@ namespace Keyboard_GAP.App.Hardware
                     Thread.Sleep(50);
                 }
                 MessageCenter.Instance.Send($"等待到位信号超时{position}", MessageType.Error, MessageMode.ListView);
-                return true;
+                return false;
             }
             else return false;
         }
