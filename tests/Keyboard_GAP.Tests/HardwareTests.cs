@@ -153,7 +153,7 @@ namespace Keyboard_GAP.Tests
         }
 
         [Fact]
-        public void PositionMove_TimeoutIsReportedAndStillReturnsTrue()
+        public void PositionMoveAndMaterialWait_TimeoutIsReported()
         {
             // The 10 s timeout is a private field; shortened so the test is quick.
             typeof(HardwareService).GetField("_timeout", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Hardware, 200);
@@ -163,8 +163,15 @@ namespace Keyboard_GAP.Tests
             try
             {
                 _plc.WriteUint16(Io.InPosition, 0);
-                Assert.True(Hardware.PositionMove(55));
+                Assert.False(Hardware.PositionMove(55));
                 lock (messages) Assert.Contains("等待到位信号超时55", messages);
+
+                // Neither pause set: the material wait times out as well.
+                _plc.WriteUint16(Io.MaterialInPosition, 0);
+                var wait = Task.Factory.StartNew(() => Hardware.WaitMaterialInPosition(), TaskCreationOptions.LongRunning);
+                Assert.True(wait.Wait(5000));
+                Assert.False(wait.Result);
+                lock (messages) Assert.Contains("等待物料到位信号超时" + Io.MaterialInPosition, messages);
             }
             finally
             {
@@ -215,6 +222,27 @@ namespace Keyboard_GAP.Tests
         }
 
         [Fact]
+        public void Alarm_OneOfTwoClearedKeepsTheError()
+        {
+            Domain.Clean();
+            Io.AlarmItems = new List<AlarmItem> { new AlarmItem("X轴异常报警", "M7016"), new AlarmItem("Y轴异常报警", "M7017") };
+            Domain.Init();
+            using var form = ShowMainForm();
+
+            _plc.WriteBool("M7016", true);
+            _plc.WriteBool("M7017", true);
+            WaitUntil(() => Logged(form, "设备报警：Y轴异常报警"));
+            _plc.WriteBool("M7016", false);
+            WaitUntil(() => Logged(form, "报警解除：X轴异常报警"));
+            Hardware.Reset();
+            Assert.True(Hardware.SRVALM);
+            Assert.Equal(DeviceStatus.Error, Hardware.DeviceStatus);
+
+            _plc.WriteBool("M7017", false);
+            WaitUntil(() => form.PlcStatus.Text == "PLC: 已连接 Standby");
+        }
+
+        [Fact]
         public void EmergencyStopAndPause_FollowThePlcButtons()
         {
             using var form = ShowMainForm();
@@ -222,6 +250,9 @@ namespace Keyboard_GAP.Tests
 
             _plc.WriteBool(Io.EmcStop, true);
             WaitUntil(() => Hardware.EmergencyStop && form.PlcStatus.Text == "PLC: 已连接 Error" && Logged(form, "急停：设备停止"));
+            // No reset while the button is held.
+            Hardware.Reset();
+            Assert.Equal(DeviceStatus.Error, Hardware.DeviceStatus);
             _plc.WriteBool(Io.EmcStop, false);
             WaitUntil(() => !Hardware.EmergencyStop && form.PlcStatus.Text == "PLC: 已连接 Standby" && Logged(form, "急停解除：设备复位"));
             // Reset after the release sends the axis back to its start position.
@@ -231,6 +262,31 @@ namespace Keyboard_GAP.Tests
             WaitUntil(() => Hardware.Pause);
             _plc.WriteBool(Io.Pause, false);
             WaitUntil(() => !Hardware.Pause);
+        }
+
+        [Fact]
+        public void Init_AgainLeavesOneLoopOnTheEmergencyStop()
+        {
+            var messages = new List<string>();
+            EventHandler<MessageEventArgs> handler = (s, e) => { lock (messages) messages.Add(e.Title); };
+            int Count(string title) { lock (messages) return messages.Count(m => m == title); }
+            ListViewProvider.MessageHandler += handler;
+            try
+            {
+                _plc.WriteBool(Io.EmcStop, true);
+                WaitUntil(() => Count("急停按钮已按下") == 1);
+                Assert.True(Hardware.Init().Success);
+                // The new loop sees the button held as well.
+                WaitUntil(() => Count("急停按钮已按下") == 2);
+                _plc.WriteBool(Io.EmcStop, false);
+                WaitUntil(() => Count("急停按钮已取消") > 0);
+                Thread.Sleep(500);
+                Assert.Equal(1, Count("急停按钮已取消"));
+            }
+            finally
+            {
+                ListViewProvider.MessageHandler -= handler;
+            }
         }
 
         [Fact]

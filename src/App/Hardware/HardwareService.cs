@@ -79,7 +79,8 @@ namespace Keyboard_GAP.App.Hardware
         public IActionResult Start()
         {
             // A fresh token source per Start, because Stop cancels the previous one and a
-            // cancelled source cannot be reused; the Init polling loops read this field.
+            // cancelled source cannot be reused; each Init's polling loops keep the token they
+            // started with.
             _cancellationToken = new CancellationTokenSource();
             var actionResult = _mxService.Start(_config.StationNumber, _cancellationToken.Token);
             if (actionResult is { Success: true }) SetConnected(true);
@@ -131,8 +132,8 @@ namespace Keyboard_GAP.App.Hardware
         }
 
         /// <summary>
-        /// Writes the fetch position, then polls InPosition every 50 ms. Returns false only when
-        /// the first write fails; a timeout is reported as a message but still returns true.
+        /// Writes the fetch position, then polls InPosition every 50 ms. Returns false when the
+        /// first write fails, or on a timeout, which is also reported as a message.
         /// </summary>
         public bool PositionMove(float position)
         {
@@ -163,7 +164,7 @@ namespace Keyboard_GAP.App.Hardware
                     Thread.Sleep(50);
                 }
                 MessageCenter.Instance.Send($"等待到位信号超时{position}", MessageType.Error, MessageMode.ListView);
-                return true;
+                return false;
             }
             else return false;
         }
@@ -187,7 +188,7 @@ namespace Keyboard_GAP.App.Hardware
                     WriteUint16(_config.MaterialInPosition, 0);
                     return true;
                 }
-                else if (!pause && assemblyLinePause)
+                else if (!pause && !assemblyLinePause)
                     times++;
                 Thread.Sleep(50);
             }
@@ -581,6 +582,9 @@ namespace Keyboard_GAP.App.Hardware
 
         public void Reset()
         {
+            // While the emergency stop or an alarm is still active the device stays in Error and
+            // the axis stays where it is.
+            if (_emergencyStop || _SRVALM) return;
             // Passing through Init is the only way out of a sticky Error status; setting Standby
             // directly would be ignored.
             DeviceStatus = DeviceStatus.Init;
@@ -624,9 +628,9 @@ namespace Keyboard_GAP.App.Hardware
             DeviceStatus = DeviceStatus.Error;
             Task.Run(() => AlarmTrigger(this, message));
         }
-        private void OnAlarmTriggerReleased(string message)
+        private void OnAlarmTriggerReleased(string message, bool otherAlarms)
         {
-            _SRVALM = false;
+            _SRVALM = otherAlarms;
             if (AlarmTriggerReleased is null) return;
             Task.Run(() => AlarmTriggerReleased(this, message));
             Task.Run(() => Reset());
@@ -650,6 +654,8 @@ namespace Keyboard_GAP.App.Hardware
                     rt = new ActionResult(-1, "MX控件代理未运行");
                     return rt;
                 }
+                // The loops of an earlier Init end before this one starts its own.
+                _cancellationToken.Cancel();
                 rt = this.Start();
                 if (!rt.Success)
                 {
@@ -657,11 +663,12 @@ namespace Keyboard_GAP.App.Hardware
                     return rt;
                 }
                 DeviceStatus = DeviceStatus.Standby;
+                var token = _cancellationToken.Token;
                 var taskA = Task.Run(() =>
                 {
-                    // Each loop watches the token of the source created in Start; Stop cancels it
-                    // and all loops end. A later Init starts a new set of loops.
-                    while (!_cancellationToken.IsCancellationRequested)
+                    // Each loop watches the token of the source created in Start; Stop or a later
+                    // Init cancels it and all loops end. A later Init starts a new set of loops.
+                    while (!token.IsCancellationRequested)
                     {
                         int rt;
                         rt = proxy.ReadUint16(_config.MaterialReady, out var readSignal);
@@ -689,7 +696,7 @@ namespace Keyboard_GAP.App.Hardware
                 var taskB = Task.Run(() =>
                 {
                     bool pressed = false;
-                    while (!_cancellationToken.IsCancellationRequested)
+                    while (!token.IsCancellationRequested)
                     {
                         int rt;
                         rt = proxy.ReadBool(_config.EmcStop, out bool val);
@@ -725,7 +732,7 @@ namespace Keyboard_GAP.App.Hardware
                 var taskC = Task.Run(() =>
                 {
                     bool pressed = false;
-                    while (!_cancellationToken.IsCancellationRequested)
+                    while (!token.IsCancellationRequested)
                     {
                         int rt;
                         rt = proxy.ReadBool(_config.Pause, out bool val);
@@ -761,7 +768,7 @@ namespace Keyboard_GAP.App.Hardware
                     bool[] alarm = new bool[_config.AlarmItems.Count];
                     DateTime?[] alarmTimeRecord = new DateTime?[_config.AlarmItems.Count];
 
-                    while (!_cancellationToken.IsCancellationRequested)
+                    while (!token.IsCancellationRequested)
                     {
                         for (int index = 0; index < _config.AlarmItems.Count; index++)
                         {
@@ -787,8 +794,8 @@ namespace Keyboard_GAP.App.Hardware
                                     }
 
                                     MessageCenter.Instance.Send(item.Name ?? "", MessageType.Warn, MessageMode.ListView);
-                                    OnAlarmTriggerReleased(item.Name);
                                     alarm[index] = val;
+                                    OnAlarmTriggerReleased(item.Name, alarm.Contains(true));
                                 }
                                 // The 500 ms sleep happens per quiet alarm item, so one full scan
                                 // takes about 500 ms multiplied by the number of inactive items.
@@ -821,7 +828,7 @@ namespace Keyboard_GAP.App.Hardware
                 });
                 var taskE = Task.Run(() =>
                 {
-                    while (!_cancellationToken.IsCancellationRequested)
+                    while (!token.IsCancellationRequested)
                     {
                         int rt;
                         rt = proxy.ReadInt32(_config.FeedCount, out int feedCount);
@@ -839,7 +846,7 @@ namespace Keyboard_GAP.App.Hardware
                 });
                 var taskF = Task.Run(() =>
                 {
-                    while (!_cancellationToken.IsCancellationRequested)
+                    while (!token.IsCancellationRequested)
                     {
                         int rt;
                         rt = proxy.ReadUint16(_config.InProduct, out var readSignal);
@@ -865,7 +872,7 @@ namespace Keyboard_GAP.App.Hardware
                 });
                 var taskG = Task.Run(() =>
                 {
-                    while (!_cancellationToken.IsCancellationRequested)
+                    while (!token.IsCancellationRequested)
                     {
                         int rt;
                         rt = proxy.ReadUint16(_config.OutProduct, out var readSignal);
