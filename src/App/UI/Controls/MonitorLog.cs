@@ -50,7 +50,13 @@ namespace Keyboard_GAP.App.UI.Controls
             if (!CheckMessageValid(e)) return;
 
             //update ui with message
-
+            // Messages also come from worker threads (PLC loops, inspection); the row is inserted on
+            // the list's own thread.
+            if (InvokeRequired)
+            {
+                if (IsHandleCreated) BeginInvoke(new Action(() => RenderListViewItem(e)));
+                return;
+            }
             RenderListViewItem(e);
         }
 
