@@ -261,7 +261,8 @@ namespace Keyboard_GAP.Tests
             _plc.WriteBool(Io.Pause, true);
             WaitUntil(() => Hardware.Pause);
             _plc.WriteBool(Io.Pause, false);
-            WaitUntil(() => !Hardware.Pause);
+            // The loop logs the release after it clears the flag; the form is disposed after that.
+            WaitUntil(() => !Hardware.Pause && Logged(form, "暂停按钮已取消"));
         }
 
         [Fact]
@@ -278,6 +279,8 @@ namespace Keyboard_GAP.Tests
                 Assert.True(Hardware.Init().Success);
                 // The new loop sees the button held as well.
                 WaitUntil(() => Count("急停按钮已按下") == 2);
+                // Time for an old loop that had passed its check just before the cancel to end.
+                Thread.Sleep(300);
                 _plc.WriteBool(Io.EmcStop, false);
                 WaitUntil(() => Count("急停按钮已取消") > 0);
                 Thread.Sleep(500);
