@@ -389,3 +389,24 @@ namespace Keyboard_GAP.Tests
         }
     }
 }
+
+namespace Keyboard_GAP.Tests
+{
+    internal static class TestStart
+    {
+        /// <summary>
+        /// Runs once, before any test. The PLC loops of each started Domain hold pool threads while they
+        /// run, and Mono adds pool threads slowly, so a Task.Run (alarm and e-stop handlers, reset, a
+        /// BlockingTask run) could wait seconds for one.
+        /// </summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void RaiseThreadPoolMinimum() => ThreadPool.SetMinThreads(64, 64);
+    }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    /// <summary>The compiler's marker for a module initializer; .NET Framework 4.8 does not have it.</summary>
+    [AttributeUsage(AttributeTargets.Method)]
+    internal sealed class ModuleInitializerAttribute : Attribute { }
+}
