@@ -35,14 +35,14 @@ namespace Keyboard_GAP
             float left = Center.X - Width / 2;
             float top = Center.Y - Height / 2;
             float right = Center.X + Width / 2;
-            float buttom = Center.Y + Height / 2;
+            float bottom = Center.Y + Height / 2;
             // One LineShape is reused: the first Paint draws top-left to bottom-right, then its
             // points are moved and the second Paint draws top-right to bottom-left.
             _lineShape.StartPoint = new PointF(left, top);
-            _lineShape.EndPoint = new PointF(right, buttom);
+            _lineShape.EndPoint = new PointF(right, bottom);
             _lineShape.Paint(e);
             _lineShape.StartPoint = new PointF(right, top);
-            _lineShape.EndPoint = new PointF(left, buttom);
+            _lineShape.EndPoint = new PointF(left, bottom);
             _lineShape.Paint(e);
         }
 
