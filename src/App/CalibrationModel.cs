@@ -227,23 +227,22 @@ namespace Keyboard_GAP.App
 
             public void Calibrate()
             {
-                var self = this;
                 // Clears any earlier result first, so a failed retry never keeps a stale success.
-                self.Error = "";
-                self.IsCalibrated = false;
+                Error = "";
+                IsCalibrated = false;
 
                 if (Image is null)
                 {
                     Error = "No Image";
                 }
-                else if (StitchArithm.Instance.getCalibrationString(self.Image, out string calibration, 0))
+                else if (StitchArithm.Instance.getCalibrationString(Image, out string calibration, 0))
                 {
-                    self.CalibrationData = calibration;
-                    self.IsCalibrated = true;
+                    CalibrationData = calibration;
+                    IsCalibrated = true;
                 }
                 else
                 {
-                    self.IsCalibrated = false;
+                    IsCalibrated = false;
                     Error = StitchArithm.Instance.LastError;
                 }
             }
@@ -259,8 +258,7 @@ namespace Keyboard_GAP.App
                     return 0;
 
                 // Counts commas only; e.g. "a,b,c" gives 2, and blank text gives 0.
-                var count = CalibrationData.Count(c => c == ',');
-                return count;
+                return CalibrationData.Count(c => c == ',');
             }
         }
 

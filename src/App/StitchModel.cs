@@ -85,7 +85,7 @@ namespace Keyboard_GAP.App
             IsCanceled = false;
 
             // Raises ProgressChanged once on a thread-pool thread when a run starts.
-            var notifier=Task.Run(OnProgressChanged);
+            Task.Run(OnProgressChanged);
 
 
             _tasks.Start();
@@ -169,10 +169,9 @@ namespace Keyboard_GAP.App
             // Serialises stitching and progress updates on the shared large image.
             lock (this)
             {
-                var cache = e.Item;
                 var calFile =e.Item.CalibrationData.CalibrationData;
                 StitchArithm.Instance.stitchGray2GlobalGray(LargeImage, 0, 0,
-                    CalibrationData.PixelSize, true, cache.Image, calFile, 100);
+                    CalibrationData.PixelSize, true, e.Item.Image, calFile, 100);
                 // The slice is no longer needed once stitched into the large image.
                 e.Item.Dispose();
                 _processed++;

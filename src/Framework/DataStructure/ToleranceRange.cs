@@ -49,18 +49,14 @@ namespace Keyboard_GAP.Framework.DataStructure
 
         public float? GetUpper()
         {
-            var standard = Standard;
-            var toleranceUpperLimit = ToleranceUpperLimit;
             // Null when either Standard or the offset is null, which Check treats as no upper
             // bound.
-            return standard + toleranceUpperLimit;
+            return Standard + ToleranceUpperLimit;
         }
 
         public float? GetLower()
         {
-            var standard = Standard;
-            var toleranceLowerLimit = ToleranceLowerLimit;
-            return standard - toleranceLowerLimit;
+            return Standard - ToleranceLowerLimit;
         }
 
         public bool Check(float? value)
