@@ -169,9 +169,9 @@ namespace Keyboard_GAP.App
             // Serialises stitching and progress updates on the shared large image.
             lock (this)
             {
-                var calFile =e.Item.CalibrationData.CalibrationData;
+                var calibration =e.Item.CalibrationData.CalibrationData;
                 StitchArithm.Instance.stitchGray2GlobalGray(LargeImage, 0, 0,
-                    CalibrationData.PixelSize, true, e.Item.Image, calFile, 100);
+                    CalibrationData.PixelSize, true, e.Item.Image, calibration, 100);
                 // The slice is no longer needed once stitched into the large image.
                 e.Item.Dispose();
                 _processed++;

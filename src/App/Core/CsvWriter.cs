@@ -25,9 +25,9 @@ namespace Keyboard_GAP.App.Core
         /// Appends one row to the sheet named after the inspection, writing the three header rows
         /// only when the file does not exist yet.
         /// </summary>
-        public ActionResult Write(ResultSet dataList, DirectoryInfo folder)
+        public ActionResult Write(ResultSet resultSet, DirectoryInfo folder)
         {
-            var gap = dataList.GapInspection;
+            var gap = resultSet.GapInspection;
             var keyItems = gap.KeyItems;
 
             string file = Path.Combine(folder.FullName, gap.Name + ".csv");
@@ -65,7 +65,7 @@ namespace Keyboard_GAP.App.Core
                 sb.Append(System.Environment.NewLine);
             }
 
-            sb.Append($"{dataList.DateTime:yyyy-MM-dd HH:mm:ss},{dataList.SerialNumber},{(dataList.IsPassed ? "PASSED" : "FAILED")}");
+            sb.Append($"{resultSet.DateTime:yyyy-MM-dd HH:mm:ss},{resultSet.SerialNumber},{(resultSet.IsPassed ? "PASSED" : "FAILED")}");
             foreach (var keycap in keyItems)
             {
                 var resultGap = gap.GetGapItems(keycap);
@@ -74,7 +74,7 @@ namespace Keyboard_GAP.App.Core
                     var gapItem = resultGap[i];
                     // Matches by reference on the gap item; a gap with no result leaves blank
                     // cells.
-                    var result = dataList.Items.FirstOrDefault(d => d.GapItem == gapItem);
+                    var result = resultSet.Items.FirstOrDefault(d => d.GapItem == gapItem);
                     if (result != null)
                     {
                         var range = gap.GetGapToleranceRange(gapItem);
@@ -114,9 +114,9 @@ namespace Keyboard_GAP.App.Core
         /// Same layout as Write, but always overwrites the file with headers and a single row, and
         /// position headers are prefixed with the key name.
         /// </summary>
-        public ActionResult Write2(ResultSet dataList, DirectoryInfo folder)
+        public ActionResult Write2(ResultSet resultSet, DirectoryInfo folder)
         {
-            var gap = dataList.GapInspection;
+            var gap = resultSet.GapInspection;
             // Taken once into an array so both passes walk the keys in the same order.
             var keyItems = gap.KeyItems.ToArray();   // 保持枚举顺序
 
@@ -147,14 +147,14 @@ namespace Keyboard_GAP.App.Core
             sb.Append(System.Environment.NewLine);
             sb.Append(sb2);
             sb.Append(System.Environment.NewLine);
-            sb.Append($"{dataList.DateTime:yyyy-MM-dd HH:mm:ss},{dataList.SerialNumber},{(dataList.IsPassed ? "PASSED" : "FAILED")}");
+            sb.Append($"{resultSet.DateTime:yyyy-MM-dd HH:mm:ss},{resultSet.SerialNumber},{(resultSet.IsPassed ? "PASSED" : "FAILED")}");
             foreach (var keycap in keyItems)
             {
                 var resultGap = gap.GetGapItems(keycap);
                 for (int i = 0; i < resultGap.Length; i++)
                 {
                     var gapItem = resultGap[i];
-                    var result = dataList.Items.FirstOrDefault(d => d.GapItem == gapItem);
+                    var result = resultSet.Items.FirstOrDefault(d => d.GapItem == gapItem);
                     if (result != null)
                     {
                         var range = gap.GetGapToleranceRange(gapItem);
@@ -184,18 +184,18 @@ namespace Keyboard_GAP.App.Core
         /// Writes a fixed result.json into the folder, replacing any earlier one; a missing
         /// character or label inspection counts as not passed.
         /// </summary>
-        public ActionResult WriteJsonResult(ResultSet dataList, DirectoryInfo folder)
+        public ActionResult WriteJsonResult(ResultSet resultSet, DirectoryInfo folder)
         {
             try
             {
-                if (dataList == null) return new ActionResult(-1, "无结果");
+                if (resultSet == null) return new ActionResult(-1, "无结果");
                 ResultSlim resultSlim = new ResultSlim()
                 {
-                    LabelCpn = dataList.LabelInspection?.LabelName,
-                    SerialNumber = dataList.SerialNumber,
-                    GapPassed = dataList.GapPassed,
-                    KeyboardPassed = dataList.CharacterInspection?.IsPassed == true,
-                    LabelPassed = dataList.LabelInspection?.IsPassed == true
+                    LabelCpn = resultSet.LabelInspection?.LabelName,
+                    SerialNumber = resultSet.SerialNumber,
+                    GapPassed = resultSet.GapPassed,
+                    KeyboardPassed = resultSet.CharacterInspection?.IsPassed == true,
+                    LabelPassed = resultSet.LabelInspection?.IsPassed == true
                 };
                 File.WriteAllText(Path.Combine(folder.FullName, $"result.json"), JsonConvert.SerializeObject(resultSlim));
             }
@@ -210,21 +210,21 @@ namespace Keyboard_GAP.App.Core
         /// Adds one upstream record per gap of every key to a daily folder under the history path,
         /// named by today's date.
         /// </summary>
-        public ActionResult Write3(ResultSet dataList)
+        public ActionResult Write3(ResultSet resultSet)
         {
             try
             {
-                if (dataList == null) return new ActionResult(-1, "无结果");
-                string DateTimeString = DateTime.Now.ToString("yyyyMMdd") + ".csv";
+                if (resultSet == null) return new ActionResult(-1, "无结果");
+                string fileName = DateTime.Now.ToString("yyyyMMdd") + ".csv";
                 // Start is the recorded inspection time, end is the moment of writing; both carry
                 // the local UTC offset.
-                string StartTimeOffset = dataList.DateTime.ToString("yyyy-MM-ddTHH:mm:sszzz");
+                string StartTimeOffset = resultSet.DateTime.ToString("yyyy-MM-ddTHH:mm:sszzz");
                 string EndTimeOffset = DateTimeOffset.Now.ToString("yyyy-MM-ddTHH:mm:sszzz");
-                string SerialNumber = dataList.SerialNumber;
-                string folder = Path.Combine(AppConfig.Instance.HistoryPath, "CSV", DateTimeString);
-                CsvUpwardDataManager csvUpward = new CsvUpwardDataManager(folder);
+                string SerialNumber = resultSet.SerialNumber;
+                string file = Path.Combine(AppConfig.Instance.HistoryPath, "CSV", fileName);
+                CsvUpwardDataManager csvUpward = new CsvUpwardDataManager(file);
                 List<UpwardData> list_upwardData = new List<UpwardData>();
-                foreach (var Keycap in dataList.KeyItems)
+                foreach (var Keycap in resultSet.KeyItems)
                 {
                     foreach (var item in Keycap.GapItems)
                     {
