@@ -191,7 +191,7 @@ namespace Keyboard_GAP.App
                 resultSet.GapInspection != null ? CsvWriter.Instance.Write(resultSet, day) : null,
                 CsvWriter.Instance.WriteJsonResult(resultSet, history),
                 ATEWriter.Write(resultSet),
-                resultSet.GapInspection != null ? CsvWriter.Instance.Write3(resultSet) : null,
+                resultSet.GapInspection != null ? CsvWriter.Instance.WriteUpwardData(resultSet) : null,
             };
             ATEWriter.WriteTempFile(resultSet.SerialNumber);
             foreach (var result in results.Where(d => d != null && !d.Success))

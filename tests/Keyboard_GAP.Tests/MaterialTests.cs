@@ -308,13 +308,13 @@ namespace Keyboard_GAP.Tests
         }
 
         [Fact]
-        public void CsvWriter_Write3_AppendsMesRecordsToTheDailyFile()
+        public void CsvWriter_WriteUpwardData_AppendsMesRecordsToTheDailyFile()
         {
             AppConfig.Instance.HistoryPath = _folder;
             var results = Results();
             results.KeyItems[0].GapItems.RemoveAt(1);
-            Assert.True(CsvWriter.Instance.Write3(results).Success);
-            Assert.True(CsvWriter.Instance.Write3(results).Success);
+            Assert.True(CsvWriter.Instance.WriteUpwardData(results).Success);
+            Assert.True(CsvWriter.Instance.WriteUpwardData(results).Success);
 
             var lines = File.ReadAllLines(Path.Combine(_folder, "CSV", DateTime.Now.ToString("yyyyMMdd") + ".csv"));
             Assert.Equal(5, lines.Length);

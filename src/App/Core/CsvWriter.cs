@@ -210,7 +210,7 @@ namespace Keyboard_GAP.App.Core
         /// Adds one upstream record per gap of every key to a daily folder under the history path,
         /// named by today's date.
         /// </summary>
-        public ActionResult Write3(ResultSet resultSet)
+        public ActionResult WriteUpwardData(ResultSet resultSet)
         {
             try
             {
