@@ -234,7 +234,7 @@ namespace Keyboard_GAP.App.Core
                             PROCESS_NAME = AppConfig.Instance.MachineId,
                             PROCESS_START_TIME = StartTimeOffset,
                             CTQ_NAME = $"{Keycap.Name}_{item.PositionName}",
-                            CTQ_VALUE = (float)item.MinValue.Value,
+                            CTQ_VALUE = item.MinValue.Value,
                             PROCESS_END_TIME = EndTimeOffset,
                             COMMODITY_TYPE = $"{Keycap.Name}_{item.PositionName}",
                             MFG_ASSY_LINE = AppConfig.Instance.Line,
