@@ -220,7 +220,6 @@ namespace Keyboard_GAP.App.Core
                 // the local UTC offset.
                 string StartTimeOffset = resultSet.DateTime.ToString("yyyy-MM-ddTHH:mm:sszzz");
                 string EndTimeOffset = DateTimeOffset.Now.ToString("yyyy-MM-ddTHH:mm:sszzz");
-                string SerialNumber = resultSet.SerialNumber;
                 string file = Path.Combine(AppConfig.Instance.HistoryPath, "CSV", fileName);
                 CsvUpwardDataManager csvUpward = new CsvUpwardDataManager(file);
                 List<UpwardData> list_upwardData = new List<UpwardData>();
@@ -230,7 +229,7 @@ namespace Keyboard_GAP.App.Core
                     {
                         UpwardData upwardData = new UpwardData()
                         {
-                            PPID = SerialNumber,
+                            PPID = resultSet.SerialNumber,
                             PROCESS_NAME = AppConfig.Instance.MachineId,
                             PROCESS_START_TIME = StartTimeOffset,
                             CTQ_NAME = $"{Keycap.Name}_{item.PositionName}",
