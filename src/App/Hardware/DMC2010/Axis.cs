@@ -94,7 +94,7 @@ namespace Keyboard_GAP.App.Hardware.DMC2010
         /// </summary>
         public bool StartHomeMove()
         {
-            if (!GetServerStatus()) return false;
+            if (!GetServoStatus()) return false;
             SetProfile(HomeMoveProfile ?? Profile);
             LTDMC.d2210_home_move(AxisNo, (ushort)HomeMoveDirection.N, (ushort)0); // 负方向回零
             return true;
@@ -154,17 +154,17 @@ namespace Keyboard_GAP.App.Hardware.DMC2010
         /// </summary>
         public bool SetProfile() => SetProfile(Profile);
 
-        public bool ServerOn()
+        public bool ServoOn()
         {
             return true;
         }
 
-        public bool GetServerStatus()
+        public bool GetServoStatus()
         {
             return true;
         }
 
-        public bool ServerOff()
+        public bool ServoOff()
         {
             return true;
         }

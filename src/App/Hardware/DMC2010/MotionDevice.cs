@@ -92,21 +92,21 @@ namespace Keyboard_GAP.App.Hardware.DMC2010
             }
         }
 
-        public void ServerOnAll()
+        public void ServoOnAll()
         {
             for (int i = 0; i < AxisList.Length; i++)
             {
                 var axis = AxisList[i];
-                axis?.ServerOn();
+                axis?.ServoOn();
             }
         }
 
-        public void ServerOffAll()
+        public void ServoOffAll()
         {
             for (int i = 0; i < AxisList.Length; i++)
             {
                 var axis = AxisList[i];
-                axis?.ServerOff();
+                axis?.ServoOff();
             }
         }
 
