@@ -82,7 +82,7 @@ namespace Keyboard_GAP.App.Hardware.DMC2010
                 // applies.
                 SetProfile(HomeMoveProfile ?? Profile);
                 LTDMC.d2210_config_home_mode(0, 1, 1); // 0：卡号，1：原点平台传感器，1：使用原点回归
-                LTDMC.d2210_home_move(AxisNo, (ushort)HomeMoveDirection.N, (ushort)1); // 负方向回零
+                LTDMC.d2210_home_move(AxisNo, (ushort)HomeMoveDirection.N, 1); // 负方向回零
                 WaitForStop();
                 return ActionResult.OK;
             }
@@ -96,7 +96,7 @@ namespace Keyboard_GAP.App.Hardware.DMC2010
         {
             if (!GetServoStatus()) return false;
             SetProfile(HomeMoveProfile ?? Profile);
-            LTDMC.d2210_home_move(AxisNo, (ushort)HomeMoveDirection.N, (ushort)0); // 负方向回零
+            LTDMC.d2210_home_move(AxisNo, (ushort)HomeMoveDirection.N, 0); // 负方向回零
             return true;
         }
 
