@@ -30,9 +30,9 @@ namespace Keyboard_GAP.App.Hardware
         private int _timeout = 10000;
         private int _pulse = 1000;
 
-        CancellationTokenSource _cancellationToken = new CancellationTokenSource();
+        CancellationTokenSource _cancellationTokenSource = new CancellationTokenSource();
 
-        public MxService _mxService { get; private set; } = new MxService();
+        public MxService MxService { get; private set; } = new MxService();
         private HardwareServiceConfig _config => HardwareServiceConfig.Instance;
 
         public bool EmergencyStop => _emergencyStop;
@@ -73,7 +73,7 @@ namespace Keyboard_GAP.App.Hardware
         }
         public HardwareService()
         {
-            _mxService = new MxService();
+            MxService = new MxService();
         }
         #region 基础设施
         public IActionResult Start()
@@ -81,8 +81,8 @@ namespace Keyboard_GAP.App.Hardware
             // A fresh token source per Start, because Stop cancels the previous one and a
             // cancelled source cannot be reused; each Init's polling loops keep the token they
             // started with.
-            _cancellationToken = new CancellationTokenSource();
-            var actionResult = _mxService.Start(_config.StationNumber, _cancellationToken.Token);
+            _cancellationTokenSource = new CancellationTokenSource();
+            var actionResult = MxService.Start(_config.StationNumber, _cancellationTokenSource.Token);
             if (actionResult is { Success: true }) SetConnected(true);
             return actionResult;
         }
@@ -92,43 +92,43 @@ namespace Keyboard_GAP.App.Hardware
             // Connected is cleared before the loops are cancelled, so CheckReady fails as soon as
             // Stop begins.
             SetConnected(false);
-            _cancellationToken?.Cancel();
-            return _mxService.Stop();
+            _cancellationTokenSource?.Cancel();
+            return MxService.Stop();
         }
 
         public int ReadUint16(string address, out ushort value)
         {
-            return _mxService.Proxy.ReadUint16(address, out value);
+            return MxService.Proxy.ReadUint16(address, out value);
         }
 
         public int WriteUint16(string address, ushort value)
         {
-            return _mxService.Proxy.WriteUint16(address, value);
+            return MxService.Proxy.WriteUint16(address, value);
         }
 
         public int ReadUInt32(string address, out uint value)
         {
-            return _mxService.Proxy.ReadUInt32(address, out value);
+            return MxService.Proxy.ReadUInt32(address, out value);
         }
 
         public int WriteUInt32(string address, uint value)
         {
-            return _mxService.Proxy.WriteUInt32(address, value);
+            return MxService.Proxy.WriteUInt32(address, value);
         }
 
         public int ReadSingle(string address, out float value)
         {
-            return _mxService.Proxy.ReadSingle(address, out value);
+            return MxService.Proxy.ReadSingle(address, out value);
         }
 
         public int WriteBool(string address, bool value)
         {
-            return _mxService.Proxy.WriteBool(address, value);
+            return MxService.Proxy.WriteBool(address, value);
         }
 
         public int ReadBool(string address, out bool value)
         {
-            return _mxService.Proxy.ReadBool(address, out value);
+            return MxService.Proxy.ReadBool(address, out value);
         }
 
         /// <summary>
@@ -513,7 +513,7 @@ namespace Keyboard_GAP.App.Hardware
         {
             // This write bypasses the wrapper and goes straight to the proxy; the result code is
             // discarded.
-            _mxService.Proxy.WriteUint16(_config.BarCodeScanResult, 1);
+            MxService.Proxy.WriteUint16(_config.BarCodeScanResult, 1);
         }
 
         /// <summary>
@@ -646,7 +646,7 @@ namespace Keyboard_GAP.App.Hardware
             try
             {
                 DeviceStatus = DeviceStatus.Init;
-                var proxy = _mxService.Proxy;
+                var proxy = MxService.Proxy;
                 // The proxy is captured once; every polling loop below keeps using this same
                 // instance.
                 if (proxy == null)
@@ -655,7 +655,7 @@ namespace Keyboard_GAP.App.Hardware
                     return rt;
                 }
                 // The loops of an earlier Init end before this one starts its own.
-                _cancellationToken.Cancel();
+                _cancellationTokenSource.Cancel();
                 rt = this.Start();
                 if (!rt.Success)
                 {
@@ -663,7 +663,7 @@ namespace Keyboard_GAP.App.Hardware
                     return rt;
                 }
                 DeviceStatus = DeviceStatus.Standby;
-                var token = _cancellationToken.Token;
+                var token = _cancellationTokenSource.Token;
                 var taskA = Task.Run(() =>
                 {
                     // Each loop watches the token of the source created in Start; Stop or a later
@@ -860,7 +860,7 @@ namespace Keyboard_GAP.App.Hardware
                                 var currentTime = DateTime.Now;
                                 // The time is taken when the signal is seen, not when the PLC
                                 // raised it, so it can lag by up to the 200 ms poll.
-                                InProductEvent(currentTime);
+                                OnInProduct(currentTime);
                             }
                             finally
                             {
@@ -884,7 +884,7 @@ namespace Keyboard_GAP.App.Hardware
                             try
                             {
                                 var currentTime = DateTime.Now;
-                                OutProductEvent(currentTime);
+                                OnOutProduct(currentTime);
                             }
                             finally
                             {
@@ -913,7 +913,7 @@ namespace Keyboard_GAP.App.Hardware
         {
             try
             {
-                int ErrorCount = StatisticsData.Instance.HardwareErrorCount;
+                int errorCount = StatisticsData.Instance.HardwareErrorCount;
                 string errorDescription = GetErrorDescription(errorName);
 
                 HistoryDataError hdError = new HistoryDataError()
@@ -925,7 +925,7 @@ namespace Keyboard_GAP.App.Hardware
                     DESCRIPTION = errorName,
                     RESOLUTION_TIME = totalSeconds.ToString("F3"),
                     UTIME = DateTime.Now,
-                    ERROR_TIMES = ErrorCount.ToString(),
+                    ERROR_TIMES = errorCount.ToString(),
                 };
                 // Keyed by UTIME_STRING, so two entries with the same key may not both be stored,
                 // depending on TryAdd.
@@ -978,12 +978,12 @@ namespace Keyboard_GAP.App.Hardware
         {
             FPCConnectEvent?.Invoke(this, trayIndex);
         }
-        private void InProductEvent(DateTime currentTime)
+        private void OnInProduct(DateTime currentTime)
         {
             InProduct?.Invoke(this, currentTime);
         }
 
-        private void OutProductEvent(DateTime currentTime)
+        private void OnOutProduct(DateTime currentTime)
         {
             OutProduct?.Invoke(this, currentTime);
         }
