@@ -31,7 +31,7 @@ namespace Keyboard_GAP.App.Hardware
 
         private static ConcurrentQueue<BarcodeResult> _barCodeQueue;
 
-        private string _serialPortLastValue;
+        private string _lastBarcode;
 
         private TcpServer()
         {
@@ -180,25 +180,25 @@ namespace Keyboard_GAP.App.Hardware
                 var result = SFCtester.GetKeyInfoFromView(message);
                 if (!result.Success)
                 {
-                    _serialPortLastValue = message;
+                    _lastBarcode = message;
                     MessageCenter.Instance.Send(result.Message+"-"+message, MessageType.Info, MessageMode.ListView);
                     LoggerHelper.Error(result.Message + "-" + message);
                 }
                 else
                 {
-                    if (_serialPortLastValue == result.Data)
+                    if (_lastBarcode == result.Data)
                         return;
-                    _serialPortLastValue = result.Data;
+                    _lastBarcode = result.Data;
                 }
             }
             else
             {
-                if (_serialPortLastValue == message)
+                if (_lastBarcode == message)
                     return;
 
-                _serialPortLastValue = message;
+                _lastBarcode = message;
             }
-            var bcr = new BarcodeResult() { Success = true, Code = "0", Message = _serialPortLastValue };
+            var bcr = new BarcodeResult() { Success = true, Code = "0", Message = _lastBarcode };
             // The controller is signalled before the enqueue, even when the queue is null because
             // Start has not run.
             if(!Domain.Instance.DEBUG_OFFLINE) Domain.Instance.HardwareService.BarCodeScanResult();
@@ -232,7 +232,7 @@ namespace Keyboard_GAP.App.Hardware
         /// <summary>
         /// Looks at the oldest code without removing it.
         /// </summary>
-        public bool TryGetFirst(out BarcodeResult sn,int tiemoutMs =1000)
+        public bool TryGetFirst(out BarcodeResult sn,int timeoutMs =1000)
         {
             sn = null;
             if (!IsRunning) 
@@ -259,7 +259,7 @@ namespace Keyboard_GAP.App.Hardware
                 while (!_barCodeQueue.IsEmpty)
                     _barCodeQueue.TryDequeue(out var tmp);
             }
-            _serialPortLastValue = string.Empty;
+            _lastBarcode = string.Empty;
         }
     }
 }
