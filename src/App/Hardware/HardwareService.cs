@@ -340,32 +340,24 @@ namespace Keyboard_GAP.App.Hardware
 
         public int SwitchBypass(bool val)
         {
-            int rt;
-            rt = WriteBool(_config.Bypass, val);
-            return rt;
+            return WriteBool(_config.Bypass, val);
         }
 
         public int GetBypassMode(out bool val)
         {
-            int rt;
-            rt = ReadBool(_config.Bypass, out val);
-            return rt;
+            return ReadBool(_config.Bypass, out val);
         }
 
         public int SwitchMaterialMode(int val)
         {
-            int rt;
             // Writes the MaterialMode address that GetMaterialMode reads (it wrote CalibrationMode
             // before, overwriting the calibration-mode register).
-            rt = WriteUint16(_config.MaterialMode, (ushort)val);
-            return rt;
+            return WriteUint16(_config.MaterialMode, (ushort)val);
         }
 
         public int GetMaterialMode(out ushort val)
         {
-            int rt;
-            rt = ReadUint16(_config.MaterialMode, out val);
-            return rt;
+            return ReadUint16(_config.MaterialMode, out val);
         }
 
         /// <summary>
@@ -410,16 +402,12 @@ namespace Keyboard_GAP.App.Hardware
 
         public int SetCalibrationMode(int toggle)
         {
-            int rt;
-            rt = WriteUint16(this._config.CalibrationMode, (ushort)toggle);
-            return rt;
+            return WriteUint16(this._config.CalibrationMode, (ushort)toggle);
         }
 
         public int SwitchTopLight(bool val)
         {
-            int rt;
-            rt = WriteBool(_config.TopLight, val);
-            return rt;
+            return WriteBool(_config.TopLight, val);
         }
         #endregion
         public int GetXPosition(out uint position)
@@ -442,23 +430,17 @@ namespace Keyboard_GAP.App.Hardware
 
         public int GetZPosition(out uint position)
         {
-            int rt;
-            rt = ReadUInt32(_config.ZPosition, out position);
-            return rt;
+            return ReadUInt32(_config.ZPosition, out position);
         }
 
         public int GetXPositiveLimitPosition(out uint position)
         {
-            int rt;
-            rt = ReadUInt32(_config.XPositivePos, out position);
-            return rt;
+            return ReadUInt32(_config.XPositivePos, out position);
         }
 
         public int GetXNegativeLimitPosition(out uint position)
         {
-            int rt;
-            rt = ReadUInt32(_config.XNegativePos, out position);
-            return rt;
+            return ReadUInt32(_config.XNegativePos, out position);
         }
 
         public void WriteFetchPosition(TaskItem[] items, float y)
@@ -483,9 +465,7 @@ namespace Keyboard_GAP.App.Hardware
         /// </summary>
         public void WriteYTargetPos(float targetPos)
         {
-            float temp;
-            temp = targetPos * _pulse;
-            this.WriteUInt32(_config.YTargetPos, (uint)temp);
+            this.WriteUInt32(_config.YTargetPos, (uint)(targetPos * _pulse));
         }
 
         public void TriggerYTargetPos()
@@ -498,10 +478,8 @@ namespace Keyboard_GAP.App.Hardware
         /// </summary>
         public void WriteZTargetPos(float targetPos)
         {
-            float temp;
             // The Z target uses a factor of 10, not _pulse, e.g. 3.25 becomes 32.
-            temp = targetPos * 10;
-            this.WriteUInt32(_config.ZTargetPos, (uint)temp);
+            this.WriteUInt32(_config.ZTargetPos, (uint)(targetPos * 10));
         }
 
         public void TriggerZTargetPos()
@@ -664,7 +642,7 @@ namespace Keyboard_GAP.App.Hardware
                 }
                 DeviceStatus = DeviceStatus.Standby;
                 var token = _cancellationTokenSource.Token;
-                var taskA = Task.Run(() =>
+                Task.Run(() =>
                 {
                     // Each loop watches the token of the source created in Start; Stop or a later
                     // Init cancels it and all loops end. A later Init starts a new set of loops.
@@ -693,7 +671,7 @@ namespace Keyboard_GAP.App.Hardware
                         }
                     }
                 });
-                var taskB = Task.Run(() =>
+                Task.Run(() =>
                 {
                     bool pressed = false;
                     while (!token.IsCancellationRequested)
@@ -729,7 +707,7 @@ namespace Keyboard_GAP.App.Hardware
                         }
                     }
                 });
-                var taskC = Task.Run(() =>
+                Task.Run(() =>
                 {
                     bool pressed = false;
                     while (!token.IsCancellationRequested)
@@ -761,7 +739,7 @@ namespace Keyboard_GAP.App.Hardware
                         }
                     }
                 });
-                var taskD = Task.Run(() =>
+                Task.Run(() =>
                 {
                     // One edge-tracking flag and one start time per alarm entry; the list is
                     // assumed not to change size while the loop runs.
@@ -826,7 +804,7 @@ namespace Keyboard_GAP.App.Hardware
                         }
                     }
                 });
-                var taskE = Task.Run(() =>
+                Task.Run(() =>
                 {
                     while (!token.IsCancellationRequested)
                     {
@@ -844,7 +822,7 @@ namespace Keyboard_GAP.App.Hardware
                         Thread.Sleep(500);
                     }
                 });
-                var taskF = Task.Run(() =>
+                Task.Run(() =>
                 {
                     while (!token.IsCancellationRequested)
                     {
@@ -870,7 +848,7 @@ namespace Keyboard_GAP.App.Hardware
                         }
                     }
                 });
-                var taskG = Task.Run(() =>
+                Task.Run(() =>
                 {
                     while (!token.IsCancellationRequested)
                     {

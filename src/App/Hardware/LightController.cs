@@ -75,8 +75,7 @@ namespace Keyboard_GAP.App.Hardware
             _client = new NetworkController();
             try
             {
-                bool connResult = _client.Connect(this.IPAddress);
-                if (connResult) return;
+                if (_client.Connect(this.IPAddress)) return;
             }
             catch (Exception ex)
             {

@@ -221,7 +221,7 @@ namespace Keyboard_GAP.App.Hardware
             if (!IsRunning)
                 return false;
             long bgTime = Environment.TickCount;
-            var ret = _barCodeQueue.TryDequeue(out sn);
+            _barCodeQueue.TryDequeue(out sn);
             LastError = "";
 
             LoggerHelper.Info($"从队列中读取扫码信息：{sn?.Code} {sn?.Message},耗时:{Environment.TickCount - bgTime}ms");
@@ -238,7 +238,7 @@ namespace Keyboard_GAP.App.Hardware
             if (!IsRunning) 
                 return false;
             long bgTime = Environment.TickCount;
-            var ret = _barCodeQueue.TryPeek(out sn);
+            _barCodeQueue.TryPeek(out sn);
             LastError = $"进板读码信息：{sn?.Code} {sn?.Message},耗时:{Environment.TickCount - bgTime}ms";
             LoggerHelper.Info(LastError);
             return sn?.Success ?? false;
