@@ -361,17 +361,17 @@ namespace Keyboard_GAP.App.Hardware
         }
 
         /// <summary>
-        /// Flips mode between 0 and 2. Any other value is written back unchanged. On success toggle
+        /// Flips mode between 0 and 2. Any other value is written back unchanged. On success calibrationMode
         /// holds the new mode; if only the write fails, it holds the old mode.
         /// </summary>
-        public int ToggleCalibrationMode(out int toggle)
+        public int ToggleCalibrationMode(out int calibrationMode)
         {
-            toggle = 0;
+            calibrationMode = 0;
             int rt;
             rt = ReadUint16(this._config.CalibrationMode, out ushort mode);
             if (rt == 0)
             {
-                toggle = mode;
+                calibrationMode = mode;
                 if (mode == 0)
                 {
                     mode = 2;
@@ -384,25 +384,25 @@ namespace Keyboard_GAP.App.Hardware
                 rt = WriteUint16(this._config.CalibrationMode, mode);
                 if (rt == 0)
                 {
-                    toggle = mode;
+                    calibrationMode = mode;
                 }
             }
             return rt;
         }
 
-        public int GetCalibrationMode(out int toggle)
+        public int GetCalibrationMode(out int calibrationMode)
         {
-            toggle = 0;
+            calibrationMode = 0;
             int rt;
             rt = ReadUint16(this._config.CalibrationMode, out ushort mode);
             if (rt == 0)
-                toggle = mode;
+                calibrationMode = mode;
             return rt;
         }
 
-        public int SetCalibrationMode(int toggle)
+        public int SetCalibrationMode(int calibrationMode)
         {
-            return WriteUint16(this._config.CalibrationMode, (ushort)toggle);
+            return WriteUint16(this._config.CalibrationMode, (ushort)calibrationMode);
         }
 
         public int SwitchTopLight(bool val)
