@@ -30,9 +30,9 @@ namespace Keyboard_GAP.App.Hardware
         private int _timeout = 10000;
         private int _pulse = 1000;
 
-        CancellationTokenSource _cancellationToken = new CancellationTokenSource();
+        CancellationTokenSource _cancellationTokenSource = new CancellationTokenSource();
 
-        public MxService _mxService { get; private set; } = new MxService();
+        public MxService MxService { get; private set; } = new MxService();
         private HardwareServiceConfig _config => HardwareServiceConfig.Instance;
 
         public bool EmergencyStop => _emergencyStop;
@@ -73,7 +73,7 @@ namespace Keyboard_GAP.App.Hardware
         }
         public HardwareService()
         {
-            _mxService = new MxService();
+            MxService = new MxService();
         }
         #region 基础设施
         public IActionResult Start()
@@ -81,8 +81,8 @@ namespace Keyboard_GAP.App.Hardware
             // A fresh token source per Start, because Stop cancels the previous one and a
             // cancelled source cannot be reused; each Init's polling loops keep the token they
             // started with.
-            _cancellationToken = new CancellationTokenSource();
-            var actionResult = _mxService.Start(_config.StationNumber, _cancellationToken.Token);
+            _cancellationTokenSource = new CancellationTokenSource();
+            var actionResult = MxService.Start(_config.StationNumber, _cancellationTokenSource.Token);
             if (actionResult is { Success: true }) SetConnected(true);
             return actionResult;
         }
@@ -92,43 +92,43 @@ namespace Keyboard_GAP.App.Hardware
             // Connected is cleared before the loops are cancelled, so CheckReady fails as soon as
             // Stop begins.
             SetConnected(false);
-            _cancellationToken?.Cancel();
-            return _mxService.Stop();
+            _cancellationTokenSource?.Cancel();
+            return MxService.Stop();
         }
 
         public int ReadUint16(string address, out ushort value)
         {
-            return _mxService.Proxy.ReadUint16(address, out value);
+            return MxService.Proxy.ReadUint16(address, out value);
         }
 
         public int WriteUint16(string address, ushort value)
         {
-            return _mxService.Proxy.WriteUint16(address, value);
+            return MxService.Proxy.WriteUint16(address, value);
         }
 
         public int ReadUInt32(string address, out uint value)
         {
-            return _mxService.Proxy.ReadUInt32(address, out value);
+            return MxService.Proxy.ReadUInt32(address, out value);
         }
 
         public int WriteUInt32(string address, uint value)
         {
-            return _mxService.Proxy.WriteUInt32(address, value);
+            return MxService.Proxy.WriteUInt32(address, value);
         }
 
         public int ReadSingle(string address, out float value)
         {
-            return _mxService.Proxy.ReadSingle(address, out value);
+            return MxService.Proxy.ReadSingle(address, out value);
         }
 
         public int WriteBool(string address, bool value)
         {
-            return _mxService.Proxy.WriteBool(address, value);
+            return MxService.Proxy.WriteBool(address, value);
         }
 
         public int ReadBool(string address, out bool value)
         {
-            return _mxService.Proxy.ReadBool(address, out value);
+            return MxService.Proxy.ReadBool(address, out value);
         }
 
         /// <summary>
@@ -340,46 +340,38 @@ namespace Keyboard_GAP.App.Hardware
 
         public int SwitchBypass(bool val)
         {
-            int rt;
-            rt = WriteBool(_config.Bypass, val);
-            return rt;
+            return WriteBool(_config.Bypass, val);
         }
 
         public int GetBypassMode(out bool val)
         {
-            int rt;
-            rt = ReadBool(_config.Bypass, out val);
-            return rt;
+            return ReadBool(_config.Bypass, out val);
         }
 
         public int SwitchMaterialMode(int val)
         {
-            int rt;
             // Writes the MaterialMode address that GetMaterialMode reads (it wrote CalibrationMode
             // before, overwriting the calibration-mode register).
-            rt = WriteUint16(_config.MaterialMode, (ushort)val);
-            return rt;
+            return WriteUint16(_config.MaterialMode, (ushort)val);
         }
 
         public int GetMaterialMode(out ushort val)
         {
-            int rt;
-            rt = ReadUint16(_config.MaterialMode, out val);
-            return rt;
+            return ReadUint16(_config.MaterialMode, out val);
         }
 
         /// <summary>
-        /// Flips mode between 0 and 2. Any other value is written back unchanged. On success toggle
+        /// Flips mode between 0 and 2. Any other value is written back unchanged. On success calibrationMode
         /// holds the new mode; if only the write fails, it holds the old mode.
         /// </summary>
-        public int ToggleCalibrationMode(out int toggle)
+        public int ToggleCalibrationMode(out int calibrationMode)
         {
-            toggle = 0;
+            calibrationMode = 0;
             int rt;
             rt = ReadUint16(this._config.CalibrationMode, out ushort mode);
             if (rt == 0)
             {
-                toggle = mode;
+                calibrationMode = mode;
                 if (mode == 0)
                 {
                     mode = 2;
@@ -392,34 +384,30 @@ namespace Keyboard_GAP.App.Hardware
                 rt = WriteUint16(this._config.CalibrationMode, mode);
                 if (rt == 0)
                 {
-                    toggle = mode;
+                    calibrationMode = mode;
                 }
             }
             return rt;
         }
 
-        public int GetCalibrationMode(out int toggle)
+        public int GetCalibrationMode(out int calibrationMode)
         {
-            toggle = 0;
+            calibrationMode = 0;
             int rt;
             rt = ReadUint16(this._config.CalibrationMode, out ushort mode);
             if (rt == 0)
-                toggle = mode;
+                calibrationMode = mode;
             return rt;
         }
 
-        public int SetCalibrationMode(int toggle)
+        public int SetCalibrationMode(int calibrationMode)
         {
-            int rt;
-            rt = WriteUint16(this._config.CalibrationMode, (ushort)toggle);
-            return rt;
+            return WriteUint16(this._config.CalibrationMode, (ushort)calibrationMode);
         }
 
         public int SwitchTopLight(bool val)
         {
-            int rt;
-            rt = WriteBool(_config.TopLight, val);
-            return rt;
+            return WriteBool(_config.TopLight, val);
         }
         #endregion
         public int GetXPosition(out uint position)
@@ -442,23 +430,17 @@ namespace Keyboard_GAP.App.Hardware
 
         public int GetZPosition(out uint position)
         {
-            int rt;
-            rt = ReadUInt32(_config.ZPosition, out position);
-            return rt;
+            return ReadUInt32(_config.ZPosition, out position);
         }
 
         public int GetXPositiveLimitPosition(out uint position)
         {
-            int rt;
-            rt = ReadUInt32(_config.XPositivePos, out position);
-            return rt;
+            return ReadUInt32(_config.XPositivePos, out position);
         }
 
         public int GetXNegativeLimitPosition(out uint position)
         {
-            int rt;
-            rt = ReadUInt32(_config.XNegativePos, out position);
-            return rt;
+            return ReadUInt32(_config.XNegativePos, out position);
         }
 
         public void WriteFetchPosition(TaskItem[] items, float y)
@@ -483,9 +465,7 @@ namespace Keyboard_GAP.App.Hardware
         /// </summary>
         public void WriteYTargetPos(float targetPos)
         {
-            float temp;
-            temp = targetPos * _pulse;
-            this.WriteUInt32(_config.YTargetPos, (uint)temp);
+            this.WriteUInt32(_config.YTargetPos, (uint)(targetPos * _pulse));
         }
 
         public void TriggerYTargetPos()
@@ -498,10 +478,8 @@ namespace Keyboard_GAP.App.Hardware
         /// </summary>
         public void WriteZTargetPos(float targetPos)
         {
-            float temp;
             // The Z target uses a factor of 10, not _pulse, e.g. 3.25 becomes 32.
-            temp = targetPos * 10;
-            this.WriteUInt32(_config.ZTargetPos, (uint)temp);
+            this.WriteUInt32(_config.ZTargetPos, (uint)(targetPos * 10));
         }
 
         public void TriggerZTargetPos()
@@ -513,7 +491,7 @@ namespace Keyboard_GAP.App.Hardware
         {
             // This write bypasses the wrapper and goes straight to the proxy; the result code is
             // discarded.
-            _mxService.Proxy.WriteUint16(_config.BarCodeScanResult, 1);
+            MxService.Proxy.WriteUint16(_config.BarCodeScanResult, 1);
         }
 
         /// <summary>
@@ -646,7 +624,7 @@ namespace Keyboard_GAP.App.Hardware
             try
             {
                 DeviceStatus = DeviceStatus.Init;
-                var proxy = _mxService.Proxy;
+                var proxy = MxService.Proxy;
                 // The proxy is captured once; every polling loop below keeps using this same
                 // instance.
                 if (proxy == null)
@@ -655,7 +633,7 @@ namespace Keyboard_GAP.App.Hardware
                     return rt;
                 }
                 // The loops of an earlier Init end before this one starts its own.
-                _cancellationToken.Cancel();
+                _cancellationTokenSource.Cancel();
                 rt = this.Start();
                 if (!rt.Success)
                 {
@@ -663,8 +641,8 @@ namespace Keyboard_GAP.App.Hardware
                     return rt;
                 }
                 DeviceStatus = DeviceStatus.Standby;
-                var token = _cancellationToken.Token;
-                var taskA = Task.Run(() =>
+                var token = _cancellationTokenSource.Token;
+                Task.Run(() =>
                 {
                     // Each loop watches the token of the source created in Start; Stop or a later
                     // Init cancels it and all loops end. A later Init starts a new set of loops.
@@ -693,7 +671,7 @@ namespace Keyboard_GAP.App.Hardware
                         }
                     }
                 });
-                var taskB = Task.Run(() =>
+                Task.Run(() =>
                 {
                     bool pressed = false;
                     while (!token.IsCancellationRequested)
@@ -729,7 +707,7 @@ namespace Keyboard_GAP.App.Hardware
                         }
                     }
                 });
-                var taskC = Task.Run(() =>
+                Task.Run(() =>
                 {
                     bool pressed = false;
                     while (!token.IsCancellationRequested)
@@ -761,7 +739,7 @@ namespace Keyboard_GAP.App.Hardware
                         }
                     }
                 });
-                var taskD = Task.Run(() =>
+                Task.Run(() =>
                 {
                     // One edge-tracking flag and one start time per alarm entry; the list is
                     // assumed not to change size while the loop runs.
@@ -826,7 +804,7 @@ namespace Keyboard_GAP.App.Hardware
                         }
                     }
                 });
-                var taskE = Task.Run(() =>
+                Task.Run(() =>
                 {
                     while (!token.IsCancellationRequested)
                     {
@@ -844,7 +822,7 @@ namespace Keyboard_GAP.App.Hardware
                         Thread.Sleep(500);
                     }
                 });
-                var taskF = Task.Run(() =>
+                Task.Run(() =>
                 {
                     while (!token.IsCancellationRequested)
                     {
@@ -860,7 +838,7 @@ namespace Keyboard_GAP.App.Hardware
                                 var currentTime = DateTime.Now;
                                 // The time is taken when the signal is seen, not when the PLC
                                 // raised it, so it can lag by up to the 200 ms poll.
-                                InProductEvent(currentTime);
+                                OnInProduct(currentTime);
                             }
                             finally
                             {
@@ -870,7 +848,7 @@ namespace Keyboard_GAP.App.Hardware
                         }
                     }
                 });
-                var taskG = Task.Run(() =>
+                Task.Run(() =>
                 {
                     while (!token.IsCancellationRequested)
                     {
@@ -884,7 +862,7 @@ namespace Keyboard_GAP.App.Hardware
                             try
                             {
                                 var currentTime = DateTime.Now;
-                                OutProductEvent(currentTime);
+                                OnOutProduct(currentTime);
                             }
                             finally
                             {
@@ -913,7 +891,7 @@ namespace Keyboard_GAP.App.Hardware
         {
             try
             {
-                int ErrorCount = StatisticsData.Instance.HardwareErrorCount;
+                int errorCount = StatisticsData.Instance.HardwareErrorCount;
                 string errorDescription = GetErrorDescription(errorName);
 
                 HistoryDataError hdError = new HistoryDataError()
@@ -925,7 +903,7 @@ namespace Keyboard_GAP.App.Hardware
                     DESCRIPTION = errorName,
                     RESOLUTION_TIME = totalSeconds.ToString("F3"),
                     UTIME = DateTime.Now,
-                    ERROR_TIMES = ErrorCount.ToString(),
+                    ERROR_TIMES = errorCount.ToString(),
                 };
                 // Keyed by UTIME_STRING, so two entries with the same key may not both be stored,
                 // depending on TryAdd.
@@ -978,12 +956,12 @@ namespace Keyboard_GAP.App.Hardware
         {
             FPCConnectEvent?.Invoke(this, trayIndex);
         }
-        private void InProductEvent(DateTime currentTime)
+        private void OnInProduct(DateTime currentTime)
         {
             InProduct?.Invoke(this, currentTime);
         }
 
-        private void OutProductEvent(DateTime currentTime)
+        private void OnOutProduct(DateTime currentTime)
         {
             OutProduct?.Invoke(this, currentTime);
         }
