@@ -256,7 +256,7 @@ namespace Keyboard_GAP.App.Material
                                 // The mask's Location is shared configuration. It is moved only
                                 // for this calculation and is always restored in the finally
                                 // block.
-                                var originLoction = maskItem.Location;
+                                var originLocation = maskItem.Location;
                                 try
                                 {
                                     if (labelInspection.UseCoordinateSystem)
@@ -294,7 +294,7 @@ namespace Keyboard_GAP.App.Material
                                 }
                                 finally
                                 {
-                                    maskItem.Location = originLoction;
+                                    maskItem.Location = originLocation;
                                 }
                             }
                         }
@@ -307,10 +307,10 @@ namespace Keyboard_GAP.App.Material
                             {
                                 // Failing images go to a fixed InspectImage folder under the
                                 // history path. The folder is created if it is missing.
-                                var folderDate = Directory.CreateDirectory(Path.Combine(AppConfig.Instance.HistoryPath, "InspectImage"));
+                                var imageFolder = Directory.CreateDirectory(Path.Combine(AppConfig.Instance.HistoryPath, "InspectImage"));
                                 // Named by serial number, so a second failure with the same serial
                                 // overwrites the earlier image.
-                                var filePath = Path.Combine(folderDate.FullName, Domain.Instance.ResultSet.SerialNumber + ".bmp");
+                                var filePath = Path.Combine(imageFolder.FullName, Domain.Instance.ResultSet.SerialNumber + ".bmp");
 
                                 //使用BMP编码器保存图片
                                 using (var bitmap = morePostsTestWithMask?.ToBitmap()) bitmap?.Save(filePath, ImageFormat.Bmp);
@@ -684,14 +684,14 @@ namespace Keyboard_GAP.App.Material
                         MessageCenter.Instance.Send($"{ex}", MessageType.Error);
                     }
                     // 在templateMatchInfos中找出MatchItem.MatchRate最高的TemplateMatchInfo
-                    var infos = templateMatchInfos.OrderByDescending(x => x.MatchItem.MatchRate).FirstOrDefault();
-                    if (infos != null)
+                    var bestInfo = templateMatchInfos.OrderByDescending(x => x.MatchItem.MatchRate).FirstOrDefault();
+                    if (bestInfo != null)
                     {
-                        searchRangeGlobal = infos.Range;
-                        searchImage = infos.SearchImage.CloneData(true);
-                        matchItem = infos.MatchItem;
-                        matchImage = infos.MatchImage.CloneData(true);
-                        templateSub = infos.TemplateSub.CloneData(true);
+                        searchRangeGlobal = bestInfo.Range;
+                        searchImage = bestInfo.SearchImage.CloneData(true);
+                        matchItem = bestInfo.MatchItem;
+                        matchImage = bestInfo.MatchImage.CloneData(true);
+                        templateSub = bestInfo.TemplateSub.CloneData(true);
                     }
                 }
                 #region 算法结果信息显示
@@ -1063,7 +1063,7 @@ namespace Keyboard_GAP.App.Material
             var featuresHaveGammaData = TemplateManager.Instance.Features
                                 .Where(x => x.IsUseGamma && x.Channel == labelInspection.ImageChannel)
                                 .Select(x => x.TemplateId).ToArray();
-            var inputImage = new INTs(featuresHaveGammaData);
+            var gammaFeatureIds = new INTs(featuresHaveGammaData);
             using var grayMatchSrcData = srcData.CloneData(true);
             // Gamma 2.0 is applied to a copy for the gamma features only.
             Gray8Process.DllInterface.gammaDll(grayMatchSrcData.Scan0,
@@ -1114,12 +1114,12 @@ namespace Keyboard_GAP.App.Material
             var picture = new Picture();
             picture.setBitmap(grayMatchSrcData.ToBitmap());
             // All gamma features are matched in a single call after the parallel part finishes.
-            ReturnMessage retInner2 = Domain.Instance.CharactorMatch.matchMultiTemplate(
-            inputImage, picture, null, 20, 0.95f, minMatchRate,
+            ReturnMessage gammaRet = Domain.Instance.CharactorMatch.matchMultiTemplate(
+            gammaFeatureIds, picture, null, 20, 0.95f, minMatchRate,
             ref multiPoints, ref angles, ref score, ref number,
             false, false);
             picture.destroyBmp();
-            results.Add(new MatchResult(retInner2, multiPoints, angles.v, score.v, number.v));
+            results.Add(new MatchResult(gammaRet, multiPoints, angles.v, score.v, number.v));
             
             stopWatch.Stop();
             LoggerHelper.Info($"多贴算法执行结束，耗时：{stopWatch.ElapsedMilliseconds}ms");
@@ -1140,14 +1140,13 @@ namespace Keyboard_GAP.App.Material
                     {
                         var id = allWhichTemplate[i];
                         var pointLF = allPositions[i];
-                        // matchRate holds the value read from allAngles, and it is used as the
-                        // angle when cutting the patch.
-                        var matchRate = allAngles[i];
-                        var maxScore = allReliabilities[i];
+                        // The match angle is also used when cutting the patch.
+                        var angle = allAngles[i];
+                        var reliability = allReliabilities[i];
                         var feature = TemplateManager.Instance.Features.FirstOrDefault(x => x.TemplateId == id);
                         // Uses the original bitmap when one exists, otherwise the feature bitmap.
                         using var tplSrcBitmap = feature.OriginalBitmap == null ? feature.Bitmap.CloneBitmap() : feature.OriginalBitmap.CloneBitmap();
-                        var matchItem = new MatchItem2(new PointF(pointLF.x, pointLF.y), matchRate, maxScore)
+                        var matchItem = new MatchItem2(new PointF(pointLF.x, pointLF.y), angle, reliability)
                         {
                             TemplateRectangle = tplSrcBitmap.GetFullRect(),
                             TemplateName = feature.TemplateName
@@ -1163,7 +1162,7 @@ namespace Keyboard_GAP.App.Material
                             // cannot be cut out at full size.
                             if (!searchBd.GetRectangle().Contains(objectRectImage)) continue;
 
-                            using var subSearchBd = searchBd.GetSubExtTo((int)pointLF.x, (int)pointLF.y, matchRate, tplSrcBitmap.Width, tplSrcBitmap.Height,
+                            using var subSearchBd = searchBd.GetSubExtTo((int)pointLF.x, (int)pointLF.y, angle, tplSrcBitmap.Width, tplSrcBitmap.Height,
                                 nameof(InspectMorePosts));
                             // Crops the template to the patch's rectangle so both buffers have the
                             // same size for the comparison.
@@ -1479,19 +1478,19 @@ namespace Keyboard_GAP.App.Material
             var rightOffset = item.LocationRightOffset;
 
             var matchInfos = LabelFindMarkDetection(template, camImage, item, labelInspection, skuItem);
-            var infos = matchInfos?.OrderByDescending(x => x.MatchItem.MatchRate).FirstOrDefault();
+            var bestInfo = matchInfos?.OrderByDescending(x => x.MatchItem.MatchRate).FirstOrDefault();
             // With no match there is nothing to measure, and the item is not updated.
-            if (infos == null) return null;
+            if (bestInfo == null) return null;
 
             item.IsOverlayPassed = true;
             if (item.IsOverlayInspect && item.ExceedingThreshold != null)
             {
-                overlayInfo.LabelName = infos.TemplateName;
-                overlayInfo.MatchItem = infos.MatchItem;
-                using var adjustImage = infos.SearchImage.CloneData(true);
-                using var adjustImageClone = infos.SearchImage.CloneData(true);
-                var offsetX = infos.MatchItem.OffsetX;
-                var offsetY = infos.MatchItem.OffsetY;
+                overlayInfo.LabelName = bestInfo.TemplateName;
+                overlayInfo.MatchItem = bestInfo.MatchItem;
+                using var adjustImage = bestInfo.SearchImage.CloneData(true);
+                using var adjustImageClone = bestInfo.SearchImage.CloneData(true);
+                var offsetX = bestInfo.MatchItem.OffsetX;
+                var offsetY = bestInfo.MatchItem.OffsetY;
                 int contrast = item.ContrastThreshold;
                 if (item.UseAlgorithmProcess)
                 {
@@ -1568,7 +1567,7 @@ namespace Keyboard_GAP.App.Material
                 overlayInfo.LeftAndRightItems.Add(lineRight);
 
                 // 覆盖物检测项的ROI在面板上检测范围的位置并赋值给SearchRange属性，属于程序自动生成内容而非手动调整参数内容
-                item.SearchRange = infos.Range;//搜索范围。这个属性中坐标值都是相对于全局坐标的
+                item.SearchRange = bestInfo.Range;//搜索范围。这个属性中坐标值都是相对于全局坐标的
                 double height = 0;
                 double width = 0;
 
@@ -1733,24 +1732,24 @@ namespace Keyboard_GAP.App.Material
         {
             // Images are copied across by inspection name, so names must be unique within each
             // list. A copy whose name finds no match gets no image.
-            GapMaterial newM = (GapMaterial)base.Clone();
-            foreach (GapInspection gapInspectiontm in newM.GapInspections)
+            GapMaterial copy = (GapMaterial)base.Clone();
+            foreach (GapInspection gapInspectionCopy in copy.GapInspections)
             {
-                var gapInspection = GapInspections.FirstOrDefault(x => x.Name == gapInspectiontm.Name);
-                gapInspectiontm.TemplateImage = gapInspection?.TemplateImage?.Clone() as Bitmap;
-                gapInspectiontm.LargeImage = gapInspection?.LargeImage?.Clone() as Bitmap;
+                var gapInspection = GapInspections.FirstOrDefault(x => x.Name == gapInspectionCopy.Name);
+                gapInspectionCopy.TemplateImage = gapInspection?.TemplateImage?.Clone() as Bitmap;
+                gapInspectionCopy.LargeImage = gapInspection?.LargeImage?.Clone() as Bitmap;
             }
-            foreach (LabelInspection characterInspection in newM.CharacterInspections)
+            foreach (LabelInspection characterInspection in copy.CharacterInspections)
             {
                 var labelInspection = CharacterInspections.FirstOrDefault(x => x.Name == characterInspection.Name);
                 characterInspection.LabelImage = labelInspection?.LabelImage?.Clone() as Bitmap;
             }
-            foreach (LabelInspection labelInspection in newM.LabelInspections)
+            foreach (LabelInspection labelInspection in copy.LabelInspections)
             {
-                var labelInspection1 = LabelInspections.FirstOrDefault(x => x.Name == labelInspection.Name);
-                labelInspection.LabelImage = labelInspection1?.LabelImage?.Clone() as Bitmap;
+                var original = LabelInspections.FirstOrDefault(x => x.Name == labelInspection.Name);
+                labelInspection.LabelImage = original?.LabelImage?.Clone() as Bitmap;
             }
-            return newM;
+            return copy;
         }
         #endregion
 
@@ -1759,9 +1758,9 @@ namespace Keyboard_GAP.App.Material
         /// </summary>
         public void SaveAsCopy(String folder)
         {
-            using GapMaterial g = (GapMaterial)Clone();
+            using GapMaterial copy = (GapMaterial)Clone();
 
-            g.SaveAs(folder);
+            copy.SaveAs(folder);
 
         }
         /// <summary>
@@ -1790,13 +1789,13 @@ namespace Keyboard_GAP.App.Material
                 // gives "A". A file whose owner matches no inspection is deleted; one with no '-'
                 // is none of these and is left alone.
                 if (fileName.LastIndexOf("-", StringComparison.Ordinal) < 0) continue;
-                var needRemoveBuffer = fileName.Substring(0, fileName.LastIndexOf("-", StringComparison.Ordinal));
+                var owner = fileName.Substring(0, fileName.LastIndexOf("-", StringComparison.Ordinal));
 
-                if (GapInspections.All(x => x.Name != needRemoveBuffer) &&
-                    CharacterInspections.All(x => x.SaveFileSuffix + x.Name != needRemoveBuffer) &&
+                if (GapInspections.All(x => x.Name != owner) &&
+                    CharacterInspections.All(x => x.SaveFileSuffix + x.Name != owner) &&
                     LabelInspections.All(
-                        x => x.SaveFileSuffix + x.Name != needRemoveBuffer &&
-                             LabelInspections.All(a => a.SaveFileSuffix + a.LabelName + "-" + a.Name != needRemoveBuffer)))
+                        x => x.SaveFileSuffix + x.Name != owner &&
+                             LabelInspections.All(a => a.SaveFileSuffix + a.LabelName + "-" + a.Name != owner)))
                     File.Delete(file);
             }
 
