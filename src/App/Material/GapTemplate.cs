@@ -157,18 +157,18 @@ namespace Keyboard_GAP.App.Material
 
                 var centerX = 0;
                 var centerY = 0;
-                var angle = 0f;
+                var matchRate = 0f;
                 DllInterface.findMarkDll(camSubImage.Scan0, camSubImage.Width, camSubImage.Stride, camSubImage.Height,
                     templateSubImage.Scan0, templateSubImage.Width, templateSubImage.Stride,
                     templateSubImage.Height, matchAcc, matchAcc, false, false, false, ref centerX, ref centerY,
-                    ref angle);
+                    ref matchRate);
                 // Centre of the search area in sub-image coordinates. A match exactly at the
                 // centre gives a zero offset.
                 var expandedCenterPt = expandedRect.GetCenterF()
                     .OffsetPoint(-expandedRect.X, -expandedRect.Y);
-                // findMarkDll's last out value (held in angle) is the match score, so it goes in
-                // the match-rate field; this path measures no angle and stores 0 for it.
-                bestItem = new MatchItem(centerX - expandedCenterPt.X, centerY - expandedCenterPt.Y, 0, angle);
+                // findMarkDll's last out value is the match score; this path measures no angle
+                // and stores 0 for it.
+                bestItem = new MatchItem(centerX - expandedCenterPt.X, centerY - expandedCenterPt.Y, 0, matchRate);
                 matchedImageWithExpandMargin = camSubImage.GetSubExtTo(centerX, centerY, 0, templateSubImage.Width,
                     templateSubImage.Height, nameof(SingleRunLabel));
             }
@@ -308,8 +308,8 @@ namespace Keyboard_GAP.App.Material
         {
             // The copy is saved and then disposed, which releases its cloned bitmaps. This
             // instance's folder and images are left untouched.
-            using var tempFixture = (GapTemplate)Clone();
-            tempFixture.SaveAs(folder);
+            using var copy = (GapTemplate)Clone();
+            copy.SaveAs(folder);
         }
 
         #region 移除多余的图片并保存图片

@@ -169,32 +169,32 @@ namespace Keyboard_GAP.App.Material
 		/// </summary>
 		public void KeyMatchTest(IBitmapData template, IBitmapData camImage, GapInspection material)
 		{
-			float? val = MatchRateLimit ?? material.DefaultKeyMatchLimit;
-			if (val == null)
+			float? matchRateLimit = MatchRateLimit ?? material.DefaultKeyMatchLimit;
+			if (matchRateLimit == null)
 			{
 				this.MatchRate = null;
 				MatchRatePassed = true;
 				return;
 			}
 
-			float matchAccMax = material.PixelSize;
+			float pixelSize = material.PixelSize;
 			float defaultKeyMatchInflect = material.DefaultKeyMatchInflect;
 			// The inset is in the same units as Location, so it is divided by the pixel size and
 			// truncated to whole pixels. For example, 0.5 / 0.1 gives 5 pixels on each side.
-			int pixelMatchInflect = (int)((KeyMatchInflect ?? defaultKeyMatchInflect) / matchAccMax);
+			int pixelMatchInflect = (int)((KeyMatchInflect ?? defaultKeyMatchInflect) / pixelSize);
 
-			Rectangle roi = GdiDrawingHelper.RoundRectangleF(this.GetRect(matchAccMax));
+			Rectangle roi = GdiDrawingHelper.RoundRectangleF(this.GetRect(pixelSize));
 			roi.Inflate(-pixelMatchInflect, -pixelMatchInflect);
-			Rectangle roi2 = roi;
+			Rectangle templateRoi = roi;
 			// The template is shrunk by the app-wide inset beyond the search area, so it is
 			// smaller than the search area and has room to slide.
-			roi2.Inflate(
+			templateRoi.Inflate(
 				-Core.AppConfig.Instance.KeyMatchInflect,
 				-Core.AppConfig.Instance.KeyMatchInflect);
-			if (roi2.Width <= 0 || roi2.Height <= 0) return;
+			if (templateRoi.Width <= 0 || templateRoi.Height <= 0) return;
 
 			using var searchImage = BitmapHelper.ToBitmap(camImage, roi);
-			using var matchSrc = BitmapHelper.ToBitmap(template, roi2);
+			using var matchSrc = BitmapHelper.ToBitmap(template, templateRoi);
 
 			// Both images are binarised the same way, so the match compares like with like.
 			if (material.AutoGray2Mono)
@@ -250,8 +250,8 @@ namespace Keyboard_GAP.App.Material
 
 			this.MatchRate = matchRate;
 
-			// val is non-null here, so this is a plain threshold compare.
-			this.MatchRatePassed = this.MatchRate >= val;
+			// matchRateLimit is non-null here, so this is a plain threshold compare.
+			this.MatchRatePassed = this.MatchRate >= matchRateLimit;
 		}
 
 		/// <summary>
