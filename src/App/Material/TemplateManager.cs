@@ -103,9 +103,9 @@ namespace Keyboard_GAP.App.Material
                 }
                 using (var template = TemplateManager.Instance.LoadProject(item.Name))
                 {
-                    foreach (var labelItem in template.LabelInspections)
+                    foreach (var labelInspection in template.LabelInspections)
                     {
-                        if (labelItem.LabelImage == null)
+                        if (labelInspection.LabelImage == null)
                         {
                             continue;
                         }
@@ -115,12 +115,12 @@ namespace Keyboard_GAP.App.Material
                         {
                             // Masking writes into the image, so every channel works on a fresh
                             // copy and the stored LabelImage keeps its original pixels.
-                            using (var srcCloned = labelItem.LabelImage.CloneData(true))
+                            using (var srcCloned = labelInspection.LabelImage.CloneData(true))
                             {
-                                if (labelItem?.MaskItems?.Count > 0)
+                                if (labelInspection?.MaskItems?.Count > 0)
                                 {
-                                    var transformer = new DefaultViewTransformer(labelItem.PixelSize);
-                                    foreach (var maskItem in labelItem.MaskItems)
+                                    var transformer = new DefaultViewTransformer(labelInspection.PixelSize);
+                                    foreach (var maskItem in labelInspection.MaskItems)
                                     {
                                         var maskObj = maskItem.GetRoiObjects(transformer)[0] as MaskItemObject;
                                         var point = maskObj.Location;
@@ -153,7 +153,7 @@ namespace Keyboard_GAP.App.Material
                                 var getResult = CharactorMatch.getTemplateCharactor(templateId, ref featurePoints, ref isValidResult);
                                 if (getResult.Success)
                                 {
-                                    var featureItems = labelItem.FeatureItems;
+                                    var featureItems = labelInspection.FeatureItems;
                                     // Without feature regions, every point keeps the validity flag
                                     // the matcher returned.
                                     if (featureItems != null && featureItems.Count > 0)
@@ -164,7 +164,7 @@ namespace Keyboard_GAP.App.Material
                                             // Points are scaled by PixelSize before the check. A
                                             // point stays valid if it lies in at least one feature
                                             // region and is flagged invalid if it lies in none.
-                                            if (labelItem.FeatureItems.All(x => !x.IsInRange(p.ScalePoint(labelItem.PixelSize))))
+                                            if (labelInspection.FeatureItems.All(x => !x.IsInRange(p.ScalePoint(labelInspection.PixelSize))))
                                             {
                                                 isValidResult.v[i] = false;
                                             }
@@ -178,18 +178,18 @@ namespace Keyboard_GAP.App.Material
                                     {
                                         Channel = channel,
                                         TemplateName = item.Name,
-                                        DuplicateName = labelItem.Name,
+                                        DuplicateName = labelInspection.Name,
                                         TemplateId = templateId.v,
                                         FeaturePoints = featurePoints,
                                         IsValid = isValidResult.v,
-                                        IsUseGamma = labelItem.Items[0].IsUseGamma,
+                                        IsUseGamma = labelInspection.Items[0].IsUseGamma,
                                         Bitmap = dstCloned.ToBitmap(),
                                     };
-                                    if (labelItem?.MaskItems?.Count > 0)
+                                    if (labelInspection?.MaskItems?.Count > 0)
                                     {
                                         // An unmasked copy is kept only when masks were applied;
                                         // otherwise the gray Bitmap is the only image stored.
-                                        using (var original = labelItem.LabelImage.CloneData(true)) bitmapFeature.OriginalBitmap = original.ToBitmap();
+                                        using (var original = labelInspection.LabelImage.CloneData(true)) bitmapFeature.OriginalBitmap = original.ToBitmap();
                                     }
                                     _features.Add(bitmapFeature);
                                 }
