@@ -460,7 +460,6 @@ namespace Keyboard_GAP.App.Material
             // Keyboard items take their template area from the template rectangle. Labels use the
             // item rectangle. Both are in pixels.
             RectangleF objectRectImage = labelInspection.TemplateType == TemplateType.Keyboard ? item.GetTemplateRect(pixelSize, ignoreBorder) : item.GetRect(pixelSize, ignoreBorder);//单位：像素
-            var templateRectRelative = template.GetRectangle();
             var templateMatchInfos = new List<TemplateMatchInfo>();
 
             try

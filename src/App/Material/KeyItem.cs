@@ -284,9 +284,7 @@ namespace Keyboard_GAP.App.Material
 		{
 			// Gap items with no result count as passed, so a key with no gap items depends only on
 			// the match test.
-			bool r = MatchRatePassed && GapItems.All(d => d.Result == null || d.Result.IsPassed);
-
-			return r;
+			return MatchRatePassed && GapItems.All(d => d.Result == null || d.Result.IsPassed);
 		}
 
 		public void Clear()

@@ -160,7 +160,7 @@ namespace Keyboard_GAP.App.Material
                                     {
                                         for (int i = 0; i < featurePoints.Length; i++)
                                         {
-                                            var p = new PointF((float)featurePoints[i].x, (float)featurePoints[i].y);
+                                            var p = new PointF(featurePoints[i].x, featurePoints[i].y);
                                             // Points are scaled by PixelSize before the check. A
                                             // point stays valid if it lies in at least one feature
                                             // region and is flagged invalid if it lies in none.
