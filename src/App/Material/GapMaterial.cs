@@ -1526,8 +1526,8 @@ namespace Keyboard_GAP.App.Material
                 //注意！！！这个布局是面向界面对应的，如果界面布局变了，这里需要同步变化
                 item.LineItems[1] = lineTop;
                 item.LineItems[3] = lineBottom;
-                overlayInfo.TopAndButtonItems.Add(lineTop);
-                overlayInfo.TopAndButtonItems.Add(lineBottom);
+                overlayInfo.TopAndBottomItems.Add(lineTop);
+                overlayInfo.TopAndBottomItems.Add(lineBottom);
                 overlayInfo.ViewTransformer = new DefaultViewTransformer(pxSize: pixelSize, adjustImage);
 
                 if (item.UseAlgorithmProcess)

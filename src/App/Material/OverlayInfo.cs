@@ -35,7 +35,7 @@ namespace Keyboard_GAP.App.Material
         public IBitmapData AlgorithmProcessData2 { get; set; }
 
         [System.ComponentModel.Browsable(false)]
-        public List<GraspLineItem> TopAndButtonItems { get; set; } = new List<GraspLineItem>();
+        public List<GraspLineItem> TopAndBottomItems { get; set; } = new List<GraspLineItem>();
         [System.ComponentModel.Browsable(false)]
         public List<GraspLineItem> LeftAndRightItems { get; set; } = new List<GraspLineItem>();
 
