@@ -183,11 +183,11 @@ namespace Keyboard_GAP.App.UI.Controls
                     RemoveListViewItem();
                     // The time column shows only the time of day; the date is dropped.
                     var items = new[] { message.Title, message.MessageTime.ToString("HH:mm:ss") };
-                    var turples = GetListViewItemStyle(message.Type.ToString());
+                    var style = GetListViewItemStyle(message.Type.ToString());
 
                     // Only the second colour of the style is used, as the text colour; the
                     // background is always the window colour.
-                    ListViewItem item = new ListViewItem(items, -1, turples.Item2, System.Drawing.SystemColors.Window, null);
+                    ListViewItem item = new ListViewItem(items, -1, style.Item2, System.Drawing.SystemColors.Window, null);
                     item.Tag = item;
                     item.UseItemStyleForSubItems = true;
                     listRecord.Items.Insert(0, item);
