@@ -372,7 +372,7 @@ namespace Keyboard_GAP.App.UI
                     }
                     else if (e.KeyCode != Keys.Back)
                     {
-                        keyItemObject.Item.Name += Core.Common.KeyboardExt.ToUnicode((Keys) e.KeyCode);
+                        keyItemObject.Item.Name += Core.Common.KeyboardExt.ToUnicode(e.KeyCode);
                     }
 
                     _canvas.Invalidate();
@@ -483,7 +483,7 @@ namespace Keyboard_GAP.App.UI
             try
             {
                 IFullImageFetcher largeImageFetcher = !localMode
-                    ? (IFullImageFetcher) _stitchFullLargeImageFetcher
+                    ? _stitchFullLargeImageFetcher
                     : _userSelectFullImageFetcher;
 
                 if (largeImageFetcher is StitchFullImageFetcher stitchFetcher)
