@@ -902,8 +902,7 @@ namespace Keyboard_GAP.App.UI
         /// </summary>
         private GapItem[] GetGapItems(KeyItem keyItem)
         {
-            var gapItems = this._gapItems.Where(d => keyItem.GetRect().Contains(d.Location)).ToArray();
-            return gapItems;
+            return _gapItems.Where(d => keyItem.GetRect().Contains(d.Location)).ToArray();
         }
 
         /// <summary>
@@ -1144,7 +1143,7 @@ namespace Keyboard_GAP.App.UI
                 var tasks = Domain.Instance.CalibrationData.Items
                     .Select(d => new CalibrationModel.TaskItem(d) {LightState = d.LightStates})
                     .ToArray();
-                Domain.Instance.HardwareService.WriteFetchPosition(tasks.ToArray(), yPos);
+                Domain.Instance.HardwareService.WriteFetchPosition(tasks, yPos);
             }
         }
 
