@@ -328,14 +328,14 @@ namespace Keyboard_GAP.App.UI
             var selectionTool = new RegionSelectionTool();
             // Box selection picks only gap objects. When it finishes, all selected gaps go to the
             // property grid together and the tool is dropped.
-            selectionTool.Selecting += (s, x) =>
+            selectionTool.Selecting += (s, args) =>
             {
-                if (x.Object is not GapItemObject)
+                if (args.Object is not GapItemObject)
                 {
-                    x.CanSelect = false;
+                    args.CanSelect = false;
                 }
             };
-            selectionTool.Finished += (sender, z) =>
+            selectionTool.Finished += (sender, args) =>
             {
                 var arr = _canvas.GetAllObjects()
                     .Where(s => s.Selected)
@@ -1075,13 +1075,13 @@ namespace Keyboard_GAP.App.UI
             if (_gapInspection.CameraParameters[0] != null)
                 sdkCamera.LoadParameter(_gapInspection.CameraParameters[0]);
 
-            if (!sdkCamera.ShowConfigDialog() || !sdkCamera.GetParameter(out var x))
+            if (!sdkCamera.ShowConfigDialog() || !sdkCamera.GetParameter(out var parameter))
             {
                 DialogHelper.Info("配置未改变");
                 return;
             }
 
-            _gapInspection.CameraParameters[0] = x;
+            _gapInspection.CameraParameters[0] = parameter;
         }
 
         private void toolStripButton6_Click(object sender, EventArgs e)
