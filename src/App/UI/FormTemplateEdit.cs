@@ -303,25 +303,25 @@ namespace Keyboard_GAP.App.UI
             // canvas objects on those layers.
             _keyItems = new SimpleObservableList<KeyItem>();
             _gapItems = new SimpleObservableList<GapItem>();
-            _keyItems.ItemAdded += (_, args) =>
+            _keyItems.ItemAdded += (_, keyItem) =>
             {
-                _keyLayer.Objects.AddRange(args.GetRoiObjects(_context));
+                _keyLayer.Objects.AddRange(keyItem.GetRoiObjects(_context));
             };
-            _gapItems.ItemAdded += (_, args) =>
+            _gapItems.ItemAdded += (_, gapItem) =>
             {
-                _gapLayer.Objects.AddRange(args.GetRoiObjects(_context));
+                _gapLayer.Objects.AddRange(gapItem.GetRoiObjects(_context));
             };
-            _keyItems.ItemRemoved += (_, args) =>
+            _keyItems.ItemRemoved += (_, keyItem) =>
             {
-                var keyItemObject = _keyLayer.Objects.OfType<KeyItemObject>().FirstOrDefault(d => d.Item == args);
+                var keyItemObject = _keyLayer.Objects.OfType<KeyItemObject>().FirstOrDefault(d => d.Item == keyItem);
                 keyItemObject?.RemoveFromLayer();
                 // The removed key item is disposed here, so it must not be used again after
                 // Remove. Removed gap items are not disposed.
-                args?.Dispose();
+                keyItem?.Dispose();
             };
-            _gapItems.ItemRemoved += (_, args) =>
+            _gapItems.ItemRemoved += (_, gapItem) =>
             {
-                var gapItemObject = _gapLayer.Objects.OfType<GapItemObject>().FirstOrDefault(d => d.ItemData == args);
+                var gapItemObject = _gapLayer.Objects.OfType<GapItemObject>().FirstOrDefault(d => d.ItemData == gapItem);
                 gapItemObject?.RemoveFromLayer();
             };
 

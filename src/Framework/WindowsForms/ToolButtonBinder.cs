@@ -33,8 +33,8 @@ namespace Keyboard_GAP.Framework.WindowsForms
             _canvas = canvas;
             // Click handlers are attached and detached through the list events, so Bind and Unbind
             // never touch the button directly.
-            _mappings.ItemAdded += (sender, args) => { args.Button.Click += CheckBoxClick; };
-            _mappings.ItemRemoved += (sender, args) => { args.Button.Click -= CheckBoxClick; };
+            _mappings.ItemAdded += (sender, item) => { item.Button.Click += CheckBoxClick; };
+            _mappings.ItemRemoved += (sender, item) => { item.Button.Click -= CheckBoxClick; };
 
             _canvas.SelectedToolChanged += SelectedToolChanged;
         }
