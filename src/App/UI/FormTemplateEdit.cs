@@ -303,39 +303,39 @@ namespace Keyboard_GAP.App.UI
             // canvas objects on those layers.
             _keyItems = new SimpleObservableList<KeyItem>();
             _gapItems = new SimpleObservableList<GapItem>();
-            _keyItems.ItemAdded += (_, args) =>
+            _keyItems.ItemAdded += (_, keyItem) =>
             {
-                _keyLayer.Objects.AddRange(args.GetRoiObjects(_context));
+                _keyLayer.Objects.AddRange(keyItem.GetRoiObjects(_context));
             };
-            _gapItems.ItemAdded += (_, args) =>
+            _gapItems.ItemAdded += (_, gapItem) =>
             {
-                _gapLayer.Objects.AddRange(args.GetRoiObjects(_context));
+                _gapLayer.Objects.AddRange(gapItem.GetRoiObjects(_context));
             };
-            _keyItems.ItemRemoved += (_, args) =>
+            _keyItems.ItemRemoved += (_, keyItem) =>
             {
-                var keyItemObject = _keyLayer.Objects.OfType<KeyItemObject>().FirstOrDefault(d => d.Item == args);
+                var keyItemObject = _keyLayer.Objects.OfType<KeyItemObject>().FirstOrDefault(d => d.Item == keyItem);
                 keyItemObject?.RemoveFromLayer();
                 // The removed key item is disposed here, so it must not be used again after
                 // Remove. Removed gap items are not disposed.
-                args?.Dispose();
+                keyItem?.Dispose();
             };
-            _gapItems.ItemRemoved += (_, args) =>
+            _gapItems.ItemRemoved += (_, gapItem) =>
             {
-                var gapItemObject = _gapLayer.Objects.OfType<GapItemObject>().FirstOrDefault(d => d.ItemData == args);
+                var gapItemObject = _gapLayer.Objects.OfType<GapItemObject>().FirstOrDefault(d => d.ItemData == gapItem);
                 gapItemObject?.RemoveFromLayer();
             };
 
             var selectionTool = new RegionSelectionTool();
             // Box selection picks only gap objects. When it finishes, all selected gaps go to the
             // property grid together and the tool is dropped.
-            selectionTool.Selecting += (s, x) =>
+            selectionTool.Selecting += (s, args) =>
             {
-                if (x.Object is not GapItemObject)
+                if (args.Object is not GapItemObject)
                 {
-                    x.CanSelect = false;
+                    args.CanSelect = false;
                 }
             };
-            selectionTool.Finished += (sender, z) =>
+            selectionTool.Finished += (sender, args) =>
             {
                 var arr = _canvas.GetAllObjects()
                     .Where(s => s.Selected)
@@ -372,7 +372,7 @@ namespace Keyboard_GAP.App.UI
                     }
                     else if (e.KeyCode != Keys.Back)
                     {
-                        keyItemObject.Item.Name += Core.Common.KeyboardExt.ToUnicode((Keys) e.KeyCode);
+                        keyItemObject.Item.Name += Core.Common.KeyboardExt.ToUnicode(e.KeyCode);
                     }
 
                     _canvas.Invalidate();
@@ -483,7 +483,7 @@ namespace Keyboard_GAP.App.UI
             try
             {
                 IFullImageFetcher largeImageFetcher = !localMode
-                    ? (IFullImageFetcher) _stitchFullLargeImageFetcher
+                    ? _stitchFullLargeImageFetcher
                     : _userSelectFullImageFetcher;
 
                 if (largeImageFetcher is StitchFullImageFetcher stitchFetcher)
@@ -902,8 +902,7 @@ namespace Keyboard_GAP.App.UI
         /// </summary>
         private GapItem[] GetGapItems(KeyItem keyItem)
         {
-            var gapItems = this._gapItems.Where(d => keyItem.GetRect().Contains(d.Location)).ToArray();
-            return gapItems;
+            return _gapItems.Where(d => keyItem.GetRect().Contains(d.Location)).ToArray();
         }
 
         /// <summary>
@@ -1076,13 +1075,13 @@ namespace Keyboard_GAP.App.UI
             if (_gapInspection.CameraParameters[0] != null)
                 sdkCamera.LoadParameter(_gapInspection.CameraParameters[0]);
 
-            if (!sdkCamera.ShowConfigDialog() || !sdkCamera.GetParameter(out var x))
+            if (!sdkCamera.ShowConfigDialog() || !sdkCamera.GetParameter(out var parameter))
             {
                 DialogHelper.Info("配置未改变");
                 return;
             }
 
-            _gapInspection.CameraParameters[0] = x;
+            _gapInspection.CameraParameters[0] = parameter;
         }
 
         private void toolStripButton6_Click(object sender, EventArgs e)
@@ -1144,7 +1143,7 @@ namespace Keyboard_GAP.App.UI
                 var tasks = Domain.Instance.CalibrationData.Items
                     .Select(d => new CalibrationModel.TaskItem(d) {LightState = d.LightStates})
                     .ToArray();
-                Domain.Instance.HardwareService.WriteFetchPosition(tasks.ToArray(), yPos);
+                Domain.Instance.HardwareService.WriteFetchPosition(tasks, yPos);
             }
         }
 
