@@ -27,7 +27,5 @@ namespace Keyboard_GAP.App.Core
             Directory.CreateDirectory(FolderPath);
             File.WriteAllText(GetFilePath(name), JsonConvert.SerializeObject(value, Formatting.Indented));
         }
-
-        public void SavePlcPosition<T>(string name, T value) => Save(name, value);
     }
 }

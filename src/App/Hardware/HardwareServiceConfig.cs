@@ -308,7 +308,7 @@ namespace Keyboard_GAP.App.Hardware
                 // and written once. After that, edits to the file take precedence over the
                 // defaults.
                 InitAlarmItems();
-                Storage.SavePlcPosition<List<AlarmItem>>("IOAlarmItems", AlarmItems);
+                Storage.Save<List<AlarmItem>>("IOAlarmItems", AlarmItems);
             }
             else
             {
