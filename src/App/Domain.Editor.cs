@@ -14,7 +14,7 @@ namespace Keyboard_GAP.App
         /// <summary>
         /// Longest side of the template image that the canvas shows.
         /// </summary>
-        private const float MaxTemplateImageSide = 16380f;
+        internal const float MaxTemplateImageSide = 16380f;
 
         /// <summary>
         /// The image scaled so that neither side exceeds 16380 px (smaller images are scaled up to it).

@@ -509,8 +509,8 @@ namespace Keyboard_GAP.App.UI
                     // Example: 40000×12000 px gives min(0.4095, 1.365) = 0.4095. A smaller image
                     // scales up: 8000×3000 gives 2.0475.
                     _gapInspection.TemplateImageScale = Math.Min(
-                        16380f / largeImage.Width,
-                        16380f / largeImage.Height);
+                        Domain.MaxTemplateImageSide / largeImage.Width,
+                        Domain.MaxTemplateImageSide / largeImage.Height);
                     _gapInspection.TemplateImage?.Dispose();
                     _gapInspection.TemplateImage = PictureProcessCaller.PictureProcessArithm.scale(largeImage,
                         _gapInspection.TemplateImageScale, _gapInspection.TemplateImageScale);
@@ -1173,8 +1173,8 @@ namespace Keyboard_GAP.App.UI
 
             // 乘以图片比例（当前坐标比例 * 图片比例 = 新的比例
             var scale = _gapInspection.TemplateImageScale = Math.Min(
-                16380f / processed.Width,
-                16380f / processed.Height);
+                Domain.MaxTemplateImageSide / processed.Width,
+                Domain.MaxTemplateImageSide / processed.Height);
 
             _gapInspection.TemplateImage?.Dispose();
             _gapInspection.TemplateImage = PictureProcessCaller.PictureProcessArithm.scale(processed, scale, scale);
